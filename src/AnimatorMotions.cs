@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using UnityEditor;
+using UnityEditor.Animations;
+using UnityEngine;
+
+/// <summary>
+/// Holds a list of clips assigned in the inspector.
+/// </summary>
+[System.Serializable]
+public class AnimatorMotions : MonoBehaviour
+{
+    public List<AnimationClip> m_clips = new List<AnimationClip>();
+    
+}

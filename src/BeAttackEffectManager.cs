@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using CinemaDirector;
+
+public  class BeAttackEffectManager
+{
+	/// <summary>
+	/// The single shared instance.
+	/// </summary>
+	public static readonly BeAttackEffectManager Instance = new BeAttackEffectManager();
+
+	List<BeAttackEffectInst> m_BeAttackEffectInst = new List<BeAttackEffectInst>();
+
+	public void Update()
+	{
+		// Instances stay in the list after they die; only Update is called on them here.
+		foreach(BeAttackEffectInst inst in m_BeAttackEffectInst)
+		{
+			inst.Update();
+		}
+	}
+
+	/// <summary>
+	/// The new instance's start time is taken at this call.
+	/// </summary>
+	public void Add(BeAttackEffectItem item)
+	{
+		m_BeAttackEffectInst.Add(new BeAttackEffectInst(item));
+	}
+}

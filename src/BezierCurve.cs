@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class BezierCurve : MonoBehaviour {
+	
+	public Vector3[] points;
+
+	public Vector3 GetPoint (float t) {
+		return transform.TransformPoint(Bezier.GetPoint(points[0], points[1], points[2], points[3], t));
+	}
+
+	/// <summary>
+	/// Transforms the derivative as a point, then subtracts the origin, so it gets rotation and
+	/// scale but no offset.
+	/// </summary>
+	public Vector3 GetVelocity (float t) {
+		return transform.TransformPoint(Bezier.GetFirstDerivative(points[0], points[1], points[2], points[3], t)) - transform.position;
+	}
+	
+	public Vector3 GetDirection (float t) {
+		return GetVelocity(t).normalized;
+	}
+
+	/// <summary>
+	/// Unity calls this on reset, giving a straight curve along local x.
+	/// </summary>
+	public void Reset () {
+		points = new Vector3[] {
+			new Vector3(1f, 0f, 0f),
+			new Vector3(2f, 0f, 0f),
+			new Vector3(3f, 0f, 0f),
+			new Vector3(4f, 0f, 0f)
+		};
+	}
+}

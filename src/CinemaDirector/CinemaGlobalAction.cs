@@ -1,0 +1,34 @@
+using UnityEngine;
+using System;
+using UnityEngine.Events;
+namespace CinemaDirector
+{
+    [ExecuteInEditMode]
+    public abstract class CinemaGlobalAction : TimelineAction, IComparable
+    {
+        public int CompareTo(object other)
+        {
+            CinemaGlobalAction other2 = (CinemaGlobalAction)other;
+            // Sorts later fire times first. The difference is truncated to int, so times under one
+            // apart compare equal: 2.9 against 2.1 gives 0.
+            return (int)(other2.Firetime - this.Firetime);
+        }
+        public abstract void Trigger();
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        protected CinemaGlobalAction()
+        {
+        }
+        public abstract void End();
+        /// <summary>
+        /// Playback hooks do nothing by default; subclasses override what they need.
+        /// </summary>
+        public virtual void UpdateTime(float time, float deltaTime) { }
+        public virtual void SetTime(float time, float deltaTime) { }
+        public virtual void Pause() { }
+        public virtual void Resume() { }
+        public virtual void ReverseTrigger() { }
+        public virtual void ReverseEnd() { }
+    }
+}

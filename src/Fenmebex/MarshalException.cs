@@ -1,0 +1,12 @@
+using System;
+
+namespace Fenmebex
+{
+	public sealed class MarshalException : Exception
+	{
+		public MarshalException()
+          : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+namespace PlotDirector
+{
+    /// <summary>
+    /// ObjectName is only stored here. Nothing shown here reads it.
+    /// </summary>
+    public class EventBaseObjectLoad : PlotElement
+    {
+
+        [PlotVariable]
+        public string ObjectName = string.Empty;
+
+        public EventBaseObjectLoad()
+        {
+        }
+    }
+
+}

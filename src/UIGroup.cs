@@ -1,0 +1,6 @@
+using UnityEngine;
+/// <summary>
+/// Adds nothing to UIWidgetContainer.
+/// </summary>
+public class UIGroup : UIWidgetContainer{
+}

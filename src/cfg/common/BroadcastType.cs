@@ -1,0 +1,23 @@
+namespace cfg.common
+{
+/// <summary>
+/// Reads the id before the name; the order must match the writer.
+/// </summary>
+public sealed class BroadcastType : CfgObject
+{
+	public const int TYPEID = 698647554;
+	public readonly int id;
+	public readonly string name;
+	public BroadcastType(DataStream fs) : base()
+	{
+		id = fs.GetInt();
+		name = fs.GetString();
+	}
+
+
+	public override int GetTypeId()
+	{
+	    return TYPEID;
+	}
+}
+}

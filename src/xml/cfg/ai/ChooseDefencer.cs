@@ -1,0 +1,34 @@
+using ICSharpCode.SharpZipLib.Checksums;
+using System.Xml;
+using System.Collections.Generic;
+using System.IO;
+
+namespace xml.cfg.ai
+{
+	/// <summary>
+	/// Target policy with no parameters; the class itself is the setting.
+	/// </summary>
+	public class ChooseDefencer : ChooseTargetPolicy
+	{
+		private static Dictionary<string, int> __ref_hash_table = null;
+		public ChooseDefencer()
+		{
+		}
+
+		public override void Write(TextWriter aout)
+		{
+			base.Write(aout);
+		}
+
+		public override void Read(XmlNode _n)
+		{
+			base.Read(_n);
+			foreach (XmlNode __cur in XmlMarshaller.GetChilds(_n))
+			{
+				switch ((__cur.Name))
+				{
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,59 @@
+using System.IO;
+using System.Collections.Generic;
+using System.Xml;
+using xml.cfg;
+
+namespace xml.cfg.buff
+{
+/// <summary>
+/// Interval MP effect with per-level introductions and values.
+/// </summary>
+public class AddMPByLevel : IntervalEffect
+{
+	public readonly List<string> introduction = new List<string>();
+	public readonly List<float> value = new List<float>();
+	
+	public AddMPByLevel()
+	{
+	}
+	
+	/// <summary>
+	/// No check that introduction and value have the same length.
+	/// </summary>
+	public override void Write(TextWriter _1)
+	{
+		base.Write(_1);
+		Write<string>(_1, "introduction", introduction);
+		Write<float>(_1, "value", value);
+	}
+	
+	public override void Read(XmlNode _1)
+	{
+		base.Read(_1);
+		
+		foreach(XmlNode _2 in GetChilds(_1))
+		{
+			switch(_2.Name)
+			{
+			case "introduction":
+				// Appends in order, so entries from repeated elements accumulate.
+				GetChilds(_2).ForEach((XmlNode _3) => 
+				{
+					introduction.Add(ReadString(_3));
+				});
+			
+				break;
+			case "value":
+				GetChilds(_2).ForEach((XmlNode _3) => 
+				{
+					value.Add(ReadFloat(_3));
+				});
+			
+				break;
+			default:
+				break;
+			}
+		}
+	}
+}
+}

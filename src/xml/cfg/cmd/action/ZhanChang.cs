@@ -1,0 +1,33 @@
+using System.Xml;
+using System.IO;
+
+namespace xml.cfg.cmd.action
+{
+/// <summary>
+///  战场积分货币
+/// </summary>
+public class ZhanChang : FixCurrency
+{
+	public ZhanChang():base()
+	{
+	}
+
+	public override void Write(TextWriter _1)
+	{
+		base.Write(_1);
+	}
+
+	public override void Read(XmlNode _1)
+	{
+		base.Read(_1);
+		// Empty switch: only the inherited amount is carried.
+		foreach (XmlNode x in XmlMarshaller.GetChilds(_1))
+		{
+			switch (x.Name)
+			{
+			}
+		}
+	}
+
+} // End of ZhanChang
+} // End of package xml.cfg.cmd.action

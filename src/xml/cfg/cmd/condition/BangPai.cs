@@ -1,0 +1,33 @@
+using System.Xml;
+using System.IO;
+
+namespace xml.cfg.cmd.condition
+{
+/// <summary>
+///  帮派
+/// </summary>
+public class BangPai : FixCurrency
+{
+	public BangPai():base()
+	{
+	}
+
+	public override void Write(TextWriter _1)
+	{
+		base.Write(_1);
+	}
+
+	public override void Read(XmlNode _1)
+	{
+		base.Read(_1);
+		// Empty switch: only the inherited amount is carried.
+		foreach (XmlNode x in XmlMarshaller.GetChilds(_1))
+		{
+			switch (x.Name)
+			{
+			}
+		}
+	}
+
+} // End of BangPai
+} // End of package xml.cfg.cmd.condition

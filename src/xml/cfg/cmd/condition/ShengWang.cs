@@ -1,0 +1,42 @@
+using System.IO;
+using System.Collections.Generic;
+using System.Xml;
+using System;
+
+
+namespace xml.cfg.cmd.condition{
+/// <summary>
+/// Adds no fields of its own. All data comes from the FixCurrency base.
+/// </summary>
+public class ShengWang : FixCurrency  {
+
+	static  Dictionary<string,System.Int32> _fieldIndex;public ShengWang()
+	{
+
+	}
+
+	override public void Write(TextWriter _s0) 
+	{
+		base.Write(_s0);
+
+	}
+	
+	/// <summary>
+	/// This switch has no cases, so the loop only walks the children that base.Read has already
+	/// handled.
+	/// </summary>
+	override public void Read(XmlNode _s0) 
+	{
+		base.Read(_s0);
+		foreach(XmlNode _s1 in XmlMarshaller.GetChilds(_s0))
+		{
+			switch(_s1.Name)
+			{
+
+
+			}
+
+		}
+	}
+}
+}

@@ -1,0 +1,38 @@
+using System.IO;
+using System.Xml;
+using xml.cfg.ectype;
+namespace xml.cfg.ectype
+{
+/// <summary>
+/// Condition with one int id, read and written after the base ExeCondition fields.
+/// </summary>
+public class SpecialSwitch:ExeCondition
+{
+	public int id;
+	public SpecialSwitch()
+	{
+	}
+	
+	public override void Write(TextWriter _1)
+	{
+		base.Write(_1);
+		XmlMarshaller.Write(_1,"id",id);
+	}
+	
+	public override void Read(XmlNode _1)
+	{
+		base.Read(_1);
+		foreach(XmlNode _2 in XmlMarshaller.GetChilds(_1))
+		{
+			switch(_2.Name)
+			{
+				case "id":
+				{
+					id=XmlMarshaller.ReadInt(_2);
+					break;
+				}
+			}
+		}
+	}
+}
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.IO;
+using cfg = xml.cfg;
+using cmd_cond = xml.cfg.cmd.condition;
+using cmd_act = xml.cfg.cmd.action;
+using cmd_spe = xml.cfg.cmd.special;
+using System.Xml;
+using p = Proto;
+
+namespace xml.cfg.equip
+{
+	/// <summary>
+	/// [InheritExcel:equip.Accessory]
+	/// </summary>
+	public class Necklace : Accessory
+	{
+		/// <summary>
+		/// Necklace adds no fields. Everything comes from Accessory.
+		/// </summary>
+		private static Dictionary<string, int> __esTable;public Necklace()
+		{
+		}
+		public override void Write(TextWriter _)
+		{
+			base.Write(_);
+		}
+
+		/// <summary>
+		/// The base read runs first. The empty switch below means no Necklace-specific tags exist.
+		/// </summary>
+		public override void Read(XmlNode _)
+		{
+			base.Read(_);
+
+			foreach (XmlNode node in XmlMarshaller.GetChilds(_))
+			{
+				string xmltag = node.Name;
+				switch (xmltag)
+				{
+				}
+			} // foreach
+		} // Read
+	} // class Necklace
+} // namespace xml.cfg.equip
