@@ -31,7 +31,7 @@ public sealed class BossFeed : CfgObject
     /// <summary>
     /// 每次喂养所得的帮贡
     /// </summary>
-    public readonly BangGong familycontribution;
+    public readonly cfg.cmd.action.BangGong familycontribution;
 
     /// <summary>
     /// Three condition or action records are read inline, around the single exp int.
@@ -42,7 +42,7 @@ public sealed class BossFeed : CfgObject
         feedlimit = new VipLimits(fs);
         exp = fs.GetInt();
         buildrate = new AddFamilyMoneyBuild(fs);
-        familycontribution = new BangGong(fs);
+        familycontribution = new cfg.cmd.action.BangGong(fs);
     }
 
     public override int GetTypeId()

@@ -1,0 +1,3 @@
+// Namespaces that record files name on a using line only.
+namespace Bright.Serialization { }
+namespace MCDataStreamLib { }
