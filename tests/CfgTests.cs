@@ -45,7 +45,14 @@ public class CfgTests : IDisposable
 
     void Put(string table, byte[] data) { File.WriteAllBytes(dir + table, data); }
 
-    static object[] Profession(int faction, string model) { return new object[] { faction, "name", "icon", true, model, model + "b", 5, "act", 100 + faction, 0, 0 }; }
+    /// <summary>profession.data with one row per faction (model "m" + faction, default weapon 100 + faction).</summary>
+    static byte[] Professions(params int[] factions)
+    {
+        var rows = new System.Collections.Generic.List<object> { factions.Length };
+        foreach (int f in factions)
+            rows.AddRange(new object[] { f, "name", "icon", true, "m" + f, "m" + f + "b", 5, "act", 100 + f, 0, 0 });
+        return Data(rows.ToArray());
+    }
 
     [Fact]
     public void ShippedTablesLoad()
@@ -62,10 +69,7 @@ public class CfgTests : IDisposable
     [Fact]
     public void LoadFillsKeyedSingleAndPolymorphicTables()
     {
-        var rows = new System.Collections.Generic.List<object> { 2 };
-        rows.AddRange(Profession(1, "m1"));
-        rows.AddRange(Profession(2, "m2"));
-        Put("/role/profession.data", Data(rows.ToArray()));
+        Put("/role/profession.data", Professions(1, 2));
         Put("/ai/ai.data", Data(2, "cfg.ai.ControllerAI", 7, 2, 3, 4, "cfg.ai.BossAI", 8));
         Put("/controller/globalcontroller.data", Data(1, "cfg.controller.IntervalController", 5, "n", "i", "o", 1.5f, 2, 3,
             "cfg.controller.Normal", 10, 30, 2026, 12, 13, 7));
@@ -115,10 +119,7 @@ public class CfgTests : IDisposable
     [InlineData("/ai/ai.data", "unknown type", typeof(Exception), "cfg.ai.Nothing")]
     public void BadTableStopsLoad(string table, string bad, Type error, string message)
     {
-        var rows = new System.Collections.Generic.List<object> { 2 };
-        rows.AddRange(Profession(1, "m1"));
-        rows.AddRange(Profession(1, "m1"));
-        var data = bad == "two rows" ? Data(2, 0, 0, 0, 0) : bad == "unknown type" ? Data(1, "cfg.ai.Nothing", 1) : Data(rows.ToArray());
+        var data = bad == "two rows" ? Data(2, 0, 0, 0, 0) : bad == "unknown type" ? Data(1, "cfg.ai.Nothing", 1) : Professions(1, 1);
         Put(table, bad == "truncated" ? data[..^3] : data);
         cfg.CfgMgr.DataDir.Dir = dir;
         var e = Assert.Throws(error, () => cfg.CfgMgr.Load());
