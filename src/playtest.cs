@@ -77,9 +77,9 @@ public class playtest : MonoBehaviour {
 				gfx.Translate(forward*Time.deltaTime*flySpeed);
 			}
 		}
-		// After the fly step, the effect is placed on the linked object, or on this object when
+		// Without fly, the effect is placed on the linked object, or on this object when
 		// linkName is empty.
-		if(!ExtendedString.IsNullOrEmpty(linkName))
+		else if(!ExtendedString.IsNullOrEmpty(linkName))
 		{
 			gfx.position = goaltemp.transform.position;
 			gfx.rotation = goaltemp.transform.rotation;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Linq;
 using Game;
 
 /// <summary>
@@ -76,7 +77,7 @@ public class tp_ObjDelayShowRandom : NcEffectBehaviour
 		if( currentcount < maxcount || maxcount == -1 )
 		{
 			//延时发射
-            if( escapetime - delaytime > ( currentcount - 1 ) * frequency )
+            if( escapetime - delaytime > currentcount * frequency )
 			{
 				DelayShowRandomObject effect = GetEffect();
 				effect.SetActive(true);

@@ -1,0 +1,21 @@
+// Stands in for FXMaker's NsEffectManager (speed and activation of a whole effect hierarchy).
+using UnityEngine;
+
+public partial class NsEffectManager
+{
+	/// <summary>Tells every effect script under root the new speed rate while running.</summary>
+	public static void AdjustSpeedRuntime(GameObject root, float fSpeedRate)
+	{
+		foreach (NcEffectBehaviour com in root.GetComponentsInChildren<NcEffectBehaviour>(true))
+			com.OnUpdateEffectSpeed(fSpeedRate, true);
+	}
+
+	/// <summary>Tells every effect script under root, then (de)activates root and all its children.</summary>
+	public static void SetActiveRecursively(GameObject root, bool bActive)
+	{
+		foreach (NcEffectBehaviour com in root.GetComponentsInChildren<NcEffectBehaviour>(true))
+			com.OnSetActiveRecursively(bActive);
+		foreach (Transform t in root.GetComponentsInChildren<Transform>(true))
+			t.gameObject.SetActive(bActive);
+	}
+}
