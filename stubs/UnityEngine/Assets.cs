@@ -1,0 +1,357 @@
+// Stand-in for the Unity engine's asset loading: Resources (from a folder), TextAsset, ScriptableObject, AssetBundle, WWW, WWWForm, scenes.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+namespace UnityEngine
+{
+    public partial class TextAsset : Object
+    {
+        internal byte[] m_bytes;
+        public TextAsset() { m_bytes = new byte[0]; }
+        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text ?? ""); }
+        internal TextAsset(byte[] bytes, string name) { m_bytes = bytes; this.name = name; }
+        public byte[] bytes { get { return m_bytes; } }
+        public string text { get { return WWW.Decode(m_bytes); } }
+        public override string ToString() { return text; }
+    }
+
+    public partial class ScriptableObject : Object
+    {
+        public static ScriptableObject CreateInstance(Type type) { var o = (ScriptableObject)Cloner.Create(type); Messages.Find(type, "Awake", 0)?.Invoke(o, null); return o; }
+        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+        public static ScriptableObject CreateInstance(string className) { var t = EngineLoop.FindType(className); return t == null ? null : CreateInstance(t); }
+    }
+
+    // Resources.Load reads from a folder (Root, default <dataPath>/Resources); objects may also be registered by code.
+    public static partial class Resources
+    {
+        static readonly Dictionary<string, Object> s_registered = new Dictionary<string, Object>();
+        static string s_root;
+        public static string Root { get { return s_root ?? Application.dataPath + "/Resources"; } set { s_root = value; } }
+        static readonly string[] s_textExt = { ".txt", ".bytes", ".lua", ".xml", ".json", ".csv", ".html", ".htm", ".yaml", ".fnt" };
+        static readonly string[] s_audioExt = { ".ogg", ".wav", ".mp3" };
+        static readonly string[] s_texExt = { ".png", ".jpg", ".jpeg", ".tga" };
+
+        /// <summary>Makes Load(path) return obj (e.g. a prefab built by code).</summary>
+        public static void Register(string path, Object obj) { s_registered[Norm(path)] = obj; }
+        static string Norm(string p) { return p.Replace('\\', '/').Trim('/'); }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+        public static Object Load(string path, Type type)
+        {
+            if (path == null) return null;
+            path = Norm(path);
+            if (s_registered.TryGetValue(path, out var r) && r != null && type.IsInstanceOfType(r)) return r;
+            string baseName = Path.GetFileName(path);
+            foreach (var file in Candidates(path))
+            {
+                var ext = Path.GetExtension(file).ToLowerInvariant();
+                Object o = null;
+                if (Array.IndexOf(s_audioExt, ext) >= 0) o = new AudioClip { name = baseName };
+                else if (Array.IndexOf(s_texExt, ext) >= 0) o = Texture2D.FromFile(file, baseName);
+                else if (Array.IndexOf(s_textExt, ext) >= 0 || ext == "") o = new TextAsset(File.ReadAllBytes(file), baseName);
+                if (o != null && type.IsInstanceOfType(o)) return o;
+            }
+            return null;
+        }
+        static IEnumerable<string> Candidates(string path)
+        {
+            var full = Path.Combine(Root, path);
+            var dir = Path.GetDirectoryName(full);
+            if (!Directory.Exists(dir)) yield break;
+            if (File.Exists(full)) yield return full;
+            var name = Path.GetFileName(full);
+            foreach (var f in Directory.GetFiles(dir, name + ".*"))
+                if (Path.GetFileNameWithoutExtension(f) == name && !f.EndsWith(".meta")) yield return f;
+        }
+        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
+        public static Object[] LoadAll(string path, Type type)
+        {
+            var l = new List<Object>();
+            var dir = Path.Combine(Root, Norm(path));
+            if (Directory.Exists(dir))
+                foreach (var f in Directory.GetFiles(dir))
+                {
+                    if (f.EndsWith(".meta")) continue;
+                    var o = Load(Norm(path) + "/" + Path.GetFileNameWithoutExtension(f), type);
+                    if (o != null) l.Add(o);
+                }
+            return l.ToArray();
+        }
+        public static T[] LoadAll<T>(string path) where T : Object { return Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o); }
+        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+        public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { asset = Load(path, type) }; r.Complete(); return r; }
+        public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
+        public static void UnloadAsset(Object asset) { }
+        internal static void ResetState() { s_registered.Clear(); s_root = null; }
+    }
+
+    public partial class ResourceRequest : AsyncOperation { public Object asset { get; internal set; } }
+
+    // An asset bundle stand-in: holds the downloaded bytes and objects registered into it by name.
+    public partial class AssetBundle : Object
+    {
+        internal byte[] m_bytes;
+        internal readonly Dictionary<string, Object> m_assets = new Dictionary<string, Object>();
+        public bool isStreamedSceneAssetBundle { get; set; }
+        public byte[] bytes { get { return m_bytes; } }
+        public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle { m_bytes = binary }; }
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
+        public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? new AssetBundle { m_bytes = File.ReadAllBytes(path), name = Path.GetFileName(path) } : null; }
+        public static AssetBundle CreateFromFile(string path) { return LoadFromFile(path); }
+        public void Register(string name, Object asset) { m_assets[name] = asset; }
+        public bool Contains(string name) { return m_assets.ContainsKey(name); }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
+        public Object LoadAsset(string name, Type type) { return m_assets.TryGetValue(name, out var o) && type.IsInstanceOfType(o) ? o : null; }
+        public Object Load(string name) { return LoadAsset(name); }
+        public Object Load(string name, Type type) { return LoadAsset(name, type); }
+        public Object[] LoadAllAssets() { return new List<Object>(m_assets.Values).ToArray(); }
+        public string[] GetAllAssetNames() { return new List<string>(m_assets.Keys).ToArray(); }
+        public AssetBundleRequest LoadAssetAsync(string name, Type type) { var r = new AssetBundleRequest { asset = LoadAsset(name, type) }; r.Complete(); return r; }
+        public void Unload(bool unloadAllLoadedObjects) { m_destroyed = true; }
+    }
+    public partial class AssetBundleRequest : AsyncOperation { public Object asset { get; internal set; } }
+
+    public partial class WWWForm
+    {
+        readonly List<KeyValuePair<string, byte[]>> m_fields = new List<KeyValuePair<string, byte[]>>();
+        readonly List<string> m_fileNames = new List<string>();
+        public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
+        bool m_binary;
+        public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, byte[]>(fieldName, Encoding.UTF8.GetBytes(value ?? ""))); m_fileNames.Add(null); }
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
+        {
+            m_fields.Add(new KeyValuePair<string, byte[]>(fieldName, contents)); m_fileNames.Add(fileName ?? "file.dat"); m_binary = true;
+        }
+        internal string ContentType { get { return m_binary ? "multipart/form-data; boundary=" + Boundary : "application/x-www-form-urlencoded"; } }
+        const string Boundary = "unity-form-boundary-7d3";
+        public byte[] data
+        {
+            get
+            {
+                var ms = new MemoryStream();
+                for (int i = 0; i < m_fields.Count; i++)
+                {
+                    var f = m_fields[i];
+                    if (m_binary)
+                    {
+                        var head = "--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"" +
+                                   (m_fileNames[i] != null ? "; filename=\"" + m_fileNames[i] + "\"\r\nContent-Type: application/octet-stream" : "") + "\r\n\r\n";
+                        var hb = Encoding.UTF8.GetBytes(head); ms.Write(hb, 0, hb.Length); ms.Write(f.Value, 0, f.Value.Length); ms.Write(new byte[] { 13, 10 }, 0, 2);
+                    }
+                    else
+                    {
+                        var s = (i > 0 ? "&" : "") + Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(Encoding.UTF8.GetString(f.Value));
+                        var b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length);
+                    }
+                }
+                if (m_binary) { var e = Encoding.UTF8.GetBytes("--" + Boundary + "--\r\n"); ms.Write(e, 0, e.Length); }
+                return ms.ToArray();
+            }
+        }
+    }
+
+    // WWW: a download over file:// or http(s):// on a background thread.
+    public partial class WWW : CustomYieldInstruction, IDisposable
+    {
+        static readonly System.Net.Http.HttpClient s_http = new System.Net.Http.HttpClient();
+        readonly object m_lock = new object();
+        volatile bool m_done;
+        byte[] m_bytes;
+        string m_error;
+        float m_progress;
+        long m_total;
+        AssetBundle m_bundle;
+        public string url { get; }
+        public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
+        public ThreadPriority threadPriority { get; set; }
+
+        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url, WWWForm form) : this(url, form.data, new Dictionary<string, string>(form.headers) { ["Content-Type"] = form.ContentType }) { }
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            this.url = url;
+            var t = new Thread(() => Run(postData, headers)) { IsBackground = true, Name = "WWW" };
+            t.Start();
+        }
+
+        void Run(byte[] post, Dictionary<string, string> headers)
+        {
+            try
+            {
+                var uri = new Uri(url);
+                if (uri.IsFile)
+                {
+                    var b = File.ReadAllBytes(uri.LocalPath);
+                    lock (m_lock) { m_bytes = b; m_progress = 1; }
+                }
+                else
+                {
+                    var req = new System.Net.Http.HttpRequestMessage(post == null ? System.Net.Http.HttpMethod.Get : System.Net.Http.HttpMethod.Post, uri);
+                    if (post != null)
+                    {
+                        req.Content = new System.Net.Http.ByteArrayContent(post);
+                        string ct = null;
+                        if (headers != null) headers.TryGetValue("Content-Type", out ct);
+                        req.Content.Headers.TryAddWithoutValidation("Content-Type", ct ?? "application/x-www-form-urlencoded");
+                    }
+                    if (headers != null) foreach (var h in headers) if (h.Key != "Content-Type") req.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                    using (var resp = s_http.Send(req, System.Net.Http.HttpCompletionOption.ResponseHeadersRead))
+                    {
+                        lock (m_lock)
+                        {
+                            foreach (var h in resp.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
+                            foreach (var h in resp.Content.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
+                            m_total = resp.Content.Headers.ContentLength ?? 0;
+                        }
+                        var ms = new MemoryStream();
+                        using (var s = resp.Content.ReadAsStream())
+                        {
+                            var buf = new byte[65536]; int n;
+                            while ((n = s.Read(buf, 0, buf.Length)) > 0)
+                            {
+                                ms.Write(buf, 0, n);
+                                lock (m_lock) if (m_total > 0) m_progress = Math.Min(0.99f, (float)ms.Length / m_total);
+                            }
+                        }
+                        lock (m_lock)
+                        {
+                            m_bytes = ms.ToArray(); m_progress = 1;
+                            if (!resp.IsSuccessStatusCode) m_error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                lock (m_lock) { m_error = e is FileNotFoundException || e is DirectoryNotFoundException ? "Couldn't open file " + url : e.Message; m_bytes = new byte[0]; m_progress = 1; }
+            }
+            m_done = true;
+        }
+
+        public bool isDone { get { return m_done; } }
+        public override bool keepWaiting { get { return !m_done; } }
+        public float progress { get { lock (m_lock) return m_progress; } }
+        public float uploadProgress { get { return m_done ? 1 : 0; } }
+        public int bytesDownloaded { get { lock (m_lock) return m_bytes == null ? 0 : m_bytes.Length; } }
+        public string error { get { if (!m_done) return null; lock (m_lock) return m_error; } }
+        public byte[] bytes { get { if (!m_done) return new byte[0]; lock (m_lock) return m_bytes; } }
+        public string text { get { return m_done ? Decode(bytes) : ""; } }
+        public AssetBundle assetBundle
+        {
+            get { if (!m_done || m_error != null) return null; return m_bundle ?? (m_bundle = new AssetBundle { m_bytes = bytes, name = Path.GetFileName(url) }); }
+        }
+        public Texture2D texture { get { var t = new Texture2D(2, 2); if (m_done) t.LoadImage(bytes); return t; } }
+        public AudioClip audioClip { get { return GetAudioClip(true); } }
+        public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(threeD, false); }
+        public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(threeD, stream, AudioType.UNKNOWN); }
+        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType)
+        {
+            return new AudioClip { name = Path.GetFileNameWithoutExtension(url), m_ready = m_done && m_error == null, m_data = m_done ? bytes : null };
+        }
+        public void Dispose() { }
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s).Replace("%20", "+"); }
+        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s.Replace('+', ' ')); }
+
+        internal static string Decode(byte[] b)
+        {
+            if (b == null) return "";
+            int o = b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF ? 3 : 0;
+            return Encoding.UTF8.GetString(b, o, b.Length - o);
+        }
+    }
+
+    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, IT = 10, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21, XMA = 22, VAG = 23, AUDIOQUEUE = 24 }
+}
+
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode { Single, Additive }
+
+    public partial struct Scene
+    {
+        internal string m_name; internal int m_index;
+        public string name { get { return m_name; } }
+        public int buildIndex { get { return m_index; } }
+        public string path { get { return m_name == null ? null : "Assets/" + m_name + ".unity"; } }
+        public bool isLoaded { get { return m_name != null; } }
+        public bool IsValid() { return m_name != null; }
+        public GameObject[] GetRootGameObjects()
+        {
+            var l = new List<GameObject>();
+            foreach (var go in EngineLoop.LiveObjects()) if (go.transform.parent == null) l.Add(go);
+            return l.ToArray();
+        }
+    }
+
+    // Scene loading: the scene's content is not rebuilt; loading unloads the current scene's objects (except
+    // DontDestroyOnLoad ones) and makes the named scene the active one, over a few frames when async.
+    public static partial class SceneManager
+    {
+        static Scene s_active = new Scene { m_name = "Main", m_index = 0 };
+        static readonly List<KeyValuePair<AsyncOperation, Scene>> s_pending = new List<KeyValuePair<AsyncOperation, Scene>>();
+        static readonly List<KeyValuePair<string, LoadSceneMode>> s_history = new List<KeyValuePair<string, LoadSceneMode>>();
+        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+        public static event Action<Scene> sceneUnloaded;
+        public static event Action<Scene, Scene> activeSceneChanged;
+        /// <summary>Every scene load requested so far (name, mode).</summary>
+        public static List<KeyValuePair<string, LoadSceneMode>> LoadHistory { get { return s_history; } }
+        public static int sceneCount { get { return 1; } }
+        public static int sceneCountInBuildSettings { get; set; } = 1;
+        public static Scene GetActiveScene() { return s_active; }
+        public static bool SetActiveScene(Scene s) { s_active = s; return true; }
+        public static Scene GetSceneByName(string name) { return name == s_active.name ? s_active : new Scene(); }
+        public static void LoadScene(string name) { LoadScene(name, LoadSceneMode.Single); }
+        public static void LoadScene(int index) { LoadScene("Scene" + index, LoadSceneMode.Single); }
+        public static void LoadScene(string name, LoadSceneMode mode) { var op = LoadSceneAsync(name, mode); op.m_progress = 0.9f; }
+        public static AsyncOperation LoadSceneAsync(string name) { return LoadSceneAsync(name, LoadSceneMode.Single); }
+        public static AsyncOperation LoadSceneAsync(int index) { return LoadSceneAsync("Scene" + index, LoadSceneMode.Single); }
+        public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode)
+        {
+            var op = new AsyncOperation();
+            s_history.Add(new KeyValuePair<string, LoadSceneMode>(name, mode));
+            s_pending.Add(new KeyValuePair<AsyncOperation, Scene>(op, new Scene { m_name = name, m_index = mode == LoadSceneMode.Single ? 0 : 1 }));
+            return op;
+        }
+        public static AsyncOperation UnloadSceneAsync(string name) { var op = new AsyncOperation(); op.Complete(); return op; }
+
+        // Called by the loop each frame: a pending load reaches 0.9, then (if allowed) activates.
+        internal static void Step()
+        {
+            foreach (var p in s_pending.ToArray())
+            {
+                var op = p.Key;
+                if (op.m_progress < 0.9f) { op.m_progress = 0.9f; continue; }
+                if (!op.allowSceneActivation) continue;
+                s_pending.Remove(p);
+                var old = s_active;
+                bool single = p.Value.m_index == 0;
+                if (single)
+                {
+                    EngineLoop.UnloadScene();
+                    sceneUnloaded?.Invoke(old);
+                    s_active = p.Value;
+                    Time.LevelLoaded();
+                }
+                op.Complete();
+                sceneLoaded?.Invoke(p.Value, single ? LoadSceneMode.Single : LoadSceneMode.Additive);
+                if (single) activeSceneChanged?.Invoke(old, s_active);
+            }
+        }
+        internal static void ResetState()
+        {
+            s_pending.Clear(); s_history.Clear(); s_active = new Scene { m_name = "Main", m_index = 0 };
+            sceneLoaded = null; sceneUnloaded = null; activeSceneChanged = null;
+        }
+    }
+}

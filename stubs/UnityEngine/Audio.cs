@@ -1,0 +1,124 @@
+// Stand-in for the Unity engine's audio: clips and sources hold what is set and report play state from the clip length; no sound is output.
+using System;
+
+namespace UnityEngine
+{
+    public enum AudioRolloffMode { Logarithmic, Linear, Custom }
+    public enum AudioDataLoadState { Unloaded, Loading, Loaded, Failed }
+
+    public partial class AudioClip : Object
+    {
+        internal bool m_ready = true;
+        internal byte[] m_data;
+        float m_length = -1;
+        float[] m_samples;
+        public int channels { get; private set; } = 1;
+        public int frequency { get; private set; } = 44100;
+        public int samples { get { return (int)(length * frequency); } }
+        // Length from the data when it is a WAV file, else as created.
+        public float length
+        {
+            get
+            {
+                if (m_length >= 0) return m_length;
+                if (m_data != null && m_data.Length > 44 && m_data[0] == 'R' && m_data[8] == 'W')
+                {
+                    channels = BitConverter.ToInt16(m_data, 22); frequency = BitConverter.ToInt32(m_data, 24);
+                    int byteRate = BitConverter.ToInt32(m_data, 28);
+                    return m_length = byteRate > 0 ? (m_data.Length - 44) / (float)byteRate : 0;
+                }
+                return 0;
+            }
+        }
+        public bool isReadyToPlay { get { return m_ready; } }
+        public AudioDataLoadState loadState { get { return m_ready ? AudioDataLoadState.Loaded : AudioDataLoadState.Unloaded; } }
+        public bool preloadAudioData { get; set; } = true;
+        public bool LoadAudioData() { m_ready = true; return true; }
+        public bool UnloadAudioData() { return true; }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, channels = channels, frequency = frequency, m_length = frequency > 0 ? lengthSamples / (float)frequency : 0, m_samples = new float[lengthSamples * channels] };
+        }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) { return Create(name, lengthSamples, channels, frequency, stream); }
+        public bool SetData(float[] data, int offsetSamples) { if (m_samples != null) Array.Copy(data, 0, m_samples, offsetSamples * channels, Math.Min(data.Length, m_samples.Length - offsetSamples * channels)); return true; }
+        public bool GetData(float[] data, int offsetSamples) { if (m_samples != null) Array.Copy(m_samples, offsetSamples * channels, data, 0, Math.Min(data.Length, m_samples.Length - offsetSamples * channels)); return true; }
+    }
+
+    public partial class AudioSource : Behaviour
+    {
+        AudioClip m_clip;
+        bool m_playing, m_paused;
+        float m_startTime, m_pausedAt;
+        public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
+        public float volume { get; set; } = 1;
+        public float pitch { get; set; } = 1;
+        public bool loop { get; set; }
+        public bool mute { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public float minDistance { get; set; } = 1;
+        public float maxDistance { get; set; } = 500;
+        public AudioRolloffMode rolloffMode { get; set; }
+        public float spatialBlend { get; set; }
+        public float panStereo { get; set; }
+        public float spread { get; set; }
+        public float dopplerLevel { get; set; } = 1;
+        public int priority { get; set; } = 128;
+        public bool bypassEffects { get; set; }
+        public bool ignoreListenerPause { get; set; }
+        public bool ignoreListenerVolume { get; set; }
+        /// <summary>The last clip given to PlayOneShot, for hosts and tests.</summary>
+        public AudioClip lastOneShot { get; private set; }
+        AnimationCurve m_curve;
+        public void SetCustomCurve(AudioSourceCurveType type, AnimationCurve curve) { m_curve = curve; }
+        public AnimationCurve GetCustomCurve(AudioSourceCurveType type) { return m_curve; }
+
+        float Elapsed { get { return m_paused ? m_pausedAt : (Time.unscaledTime - m_startTime) * Math.Abs(pitch); } }
+        public bool isPlaying
+        {
+            get
+            {
+                if (!m_playing || m_paused || m_clip == null) return false;
+                float len = m_clip.length;
+                if (!loop && len > 0 && Elapsed >= len) m_playing = false;
+                return m_playing;
+            }
+        }
+        public float time
+        {
+            get { if (!m_playing || m_clip == null) return 0; float len = m_clip.length, e = Elapsed; return len > 0 ? (loop ? e % len : Math.Min(e, len)) : e; }
+            set { m_startTime = Time.unscaledTime - value; if (m_paused) m_pausedAt = value; }
+        }
+        public int timeSamples { get { return m_clip == null ? 0 : (int)(time * m_clip.frequency); } set { if (m_clip != null) time = value / (float)m_clip.frequency; } }
+        public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime; }
+        public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float delay) { Play(); m_startTime += delay; }
+        public void PlayOneShot(AudioClip c) { lastOneShot = c; }
+        public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; }
+        public void Stop() { m_playing = false; m_paused = false; }
+        public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
+        public void UnPause() { if (m_paused) { m_paused = false; m_startTime = Time.unscaledTime - m_pausedAt; } }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { PlayClipAtPoint(clip, position, 1); }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
+        {
+            var go = new GameObject("One shot audio");
+            go.transform.position = position;
+            var s = go.AddComponent<AudioSource>(); s.clip = clip; s.volume = volume; s.Play();
+            Object.Destroy(go, clip == null ? 0 : clip.length);
+        }
+        internal override void Activate()
+        {
+            bool first = !m_awoken;
+            base.Activate();
+            if (first && playOnAwake && m_enabled) Play();
+        }
+        internal override void Deactivate() { Stop(); }
+        internal override void OnDisabledInternal() { Stop(); }
+    }
+    public enum AudioSourceCurveType { CustomRolloff, SpatialBlend, ReverbZoneMix, Spread }
+
+    public partial class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1;
+        public static bool pause { get; set; }
+    }
+}

@@ -1,0 +1,138 @@
+// Stand-in for the Unity engine's Camera and Light: a plain perspective/orthographic projection for point conversions; nothing is drawn.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+    [Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
+    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
+
+    public partial class Camera : Behaviour
+    {
+        float[] m_cull = new float[32];
+        public float fieldOfView { get; set; } = 60;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000;
+        public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
+        public Rect pixelRect { get { var r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); } set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); } }
+        public int pixelWidth { get { return (int)pixelRect.width; } }
+        public int pixelHeight { get { return (int)pixelRect.height; } }
+        float m_aspect = -1;
+        public float aspect { get { return m_aspect > 0 ? m_aspect : (pixelHeight > 0 ? pixelRect.width / pixelRect.height : 1); } set { m_aspect = value; } }
+        public void ResetAspect() { m_aspect = -1; }
+        public float depth { get; set; }
+        public int cullingMask { get; set; } = -1;
+        public int eventMask { get; set; } = -1;
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0);
+        public RenderTexture targetTexture { get; set; }
+        public float[] layerCullDistances { get { return (float[])m_cull.Clone(); } set { m_cull = value == null ? new float[32] : (float[])value.Clone(); } }
+        public bool layerCullSpherical { get; set; }
+        public bool useOcclusionCulling { get; set; } = true;
+        public bool hdr { get; set; }
+        public bool allowHDR { get { return hdr; } set { hdr = value; } }
+        public bool allowMSAA { get; set; } = true;
+        public DepthTextureMode depthTextureMode { get; set; }
+        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+        public Matrix4x4 worldToCameraMatrix { get { return Matrix4x4.Scale(new Vector3(1, 1, -1)) * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse; } }
+        public Matrix4x4 cameraToWorldMatrix { get { return worldToCameraMatrix.inverse; } }
+        public Matrix4x4 projectionMatrix
+        {
+            get
+            {
+                if (orthographic) { float h = orthographicSize, w = h * aspect; return Matrix4x4.Ortho(-w, w, -h, h, nearClipPlane, farClipPlane); }
+                return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
+            }
+        }
+        public Vector3 velocity { get { return Vector3.zero; } }
+
+        // The first enabled camera tagged MainCamera.
+        public static Camera main
+        {
+            get
+            {
+                foreach (Camera c in Object.FindObjectsOfType(typeof(Camera))) if (c.CompareTag("MainCamera")) return c;
+                return null;
+            }
+        }
+        public static Camera current { get; internal set; }
+        public static Camera[] allCameras { get { return Array.ConvertAll(Object.FindObjectsOfType(typeof(Camera)), o => (Camera)o); } }
+        public static int allCamerasCount { get { return allCameras.Length; } }
+
+        Vector2 HalfExtent(float dist)
+        {
+            float h = orthographic ? orthographicSize : dist * (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+            return new Vector2(h * aspect, h);
+        }
+        public Vector3 WorldToViewportPoint(Vector3 p)
+        {
+            var c = Quaternion.Inverse(transform.rotation) * (p - transform.position);
+            var e = HalfExtent(c.z);
+            if (e.x == 0 || e.y == 0) return new Vector3(0.5f, 0.5f, c.z);
+            return new Vector3((c.x / e.x + 1) / 2, (c.y / e.y + 1) / 2, c.z);
+        }
+        public Vector3 ViewportToWorldPoint(Vector3 v)
+        {
+            var e = HalfExtent(v.z);
+            var c = new Vector3((v.x * 2 - 1) * e.x, (v.y * 2 - 1) * e.y, v.z);
+            return transform.position + transform.rotation * c;
+        }
+        public Vector3 ViewportToScreenPoint(Vector3 v) { var r = pixelRect; return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z); }
+        public Vector3 ScreenToViewportPoint(Vector3 s) { var r = pixelRect; return new Vector3(r.width == 0 ? 0 : (s.x - r.x) / r.width, r.height == 0 ? 0 : (s.y - r.y) / r.height, s.z); }
+        public Vector3 WorldToScreenPoint(Vector3 p) { return ViewportToScreenPoint(WorldToViewportPoint(p)); }
+        public Vector3 ScreenToWorldPoint(Vector3 s) { return ViewportToWorldPoint(ScreenToViewportPoint(s)); }
+        public Ray ViewportPointToRay(Vector3 v)
+        {
+            if (orthographic) return new Ray(ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane)), transform.forward);
+            var o = transform.position;
+            return new Ray(o, ViewportToWorldPoint(new Vector3(v.x, v.y, 1)) - o);
+        }
+        public Ray ScreenPointToRay(Vector3 s) { return ViewportPointToRay(ScreenToViewportPoint(s)); }
+        public void Render() { current = this; }
+        public void RenderWithShader(Shader shader, string replacementTag) { }
+        public void SetReplacementShader(Shader shader, string replacementTag) { }
+        public void ResetReplacementShader() { }
+        public void CopyFrom(Camera other)
+        {
+            fieldOfView = other.fieldOfView; orthographic = other.orthographic; orthographicSize = other.orthographicSize;
+            nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane; rect = other.rect; depth = other.depth;
+            cullingMask = other.cullingMask; clearFlags = other.clearFlags; backgroundColor = other.backgroundColor;
+            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
+        }
+    }
+
+    public enum LightType { Spot, Directional, Point, Area }
+    public enum LightShadows { None, Hard, Soft }
+    public enum LightRenderMode { Auto, ForcePixel, ForceVertex }
+
+    public partial class Light : Behaviour
+    {
+        public LightType type { get; set; } = LightType.Point;
+        public Color color { get; set; } = Color.white;
+        public float intensity { get; set; } = 1;
+        public float bounceIntensity { get; set; } = 1;
+        public float range { get; set; } = 10;
+        public float spotAngle { get; set; } = 30;
+        public LightShadows shadows { get; set; }
+        public float shadowStrength { get; set; } = 1;
+        public float shadowBias { get; set; } = 0.05f;
+        public int cullingMask { get; set; } = -1;
+        public LightRenderMode renderMode { get; set; }
+        public Texture cookie { get; set; }
+    }
+
+    public partial class Projector : Behaviour
+    {
+        public Material material { get; set; }
+        public float nearClipPlane { get; set; } = 0.1f;
+        public float farClipPlane { get; set; } = 100;
+        public float fieldOfView { get; set; } = 30;
+        public float aspectRatio { get; set; } = 1;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 2;
+        public int ignoreLayers { get; set; }
+    }
+}

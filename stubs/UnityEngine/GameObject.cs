@@ -1,0 +1,228 @@
+// Stand-in for the Unity engine's GameObject: components, activation (Awake/OnEnable/OnDisable), messages, Find.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public partial class GameObject : Object
+    {
+        internal readonly List<Component> m_components = new List<Component>();
+        internal bool m_activeSelf = true;
+        internal bool m_activeInHierarchy;
+        internal bool m_dontDestroy;
+        internal bool m_building;
+        Transform m_transform;
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, false) { RefreshActive(); }
+        public GameObject(string name, params Type[] components) : this(name, false)
+        {
+            RefreshActive();
+            foreach (var t in components) AddComponent(t);
+        }
+        internal GameObject(string name, bool building)
+        {
+            base.name = name;
+            m_building = building;
+            m_transform = new Transform();
+            m_transform.m_go = this;
+            m_components.Add(m_transform);
+            EngineLoop.Register(this);
+        }
+
+        public Transform transform { get { return m_transform; } }
+        public GameObject gameObject { get { return this; } }
+        public int layer { get; set; }
+        public bool isStatic { get; set; }
+        string m_tag = "Untagged";
+        public string tag { get { return m_tag; } set { m_tag = value ?? "Untagged"; } }
+        public bool CompareTag(string t) { return m_tag == t; }
+        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
+
+        public bool activeSelf { get { return m_activeSelf; } }
+        public bool activeInHierarchy { get { return m_activeInHierarchy; } }
+        [Obsolete] public bool active { get { return m_activeInHierarchy; } set { SetActive(value); } }
+        public void SetActive(bool value)
+        {
+            if (m_activeSelf == value || m_destroyed) return;
+            m_activeSelf = value;
+            RefreshActive();
+        }
+        [Obsolete] public void SetActiveRecursively(bool value) { foreach (var t in transform.GetComponentsInChildren<Transform>(true)) t.gameObject.SetActive(value); }
+
+        // Brings activeInHierarchy up to date for this object and its children, sending Awake/OnEnable/OnDisable.
+        internal void RefreshActive()
+        {
+            if (m_building || m_destroyed) return;
+            var p = m_transform.m_parent;
+            bool now = m_activeSelf && (p == null || p.gameObject.m_activeInHierarchy);
+            if (p != null && p.gameObject.m_building) return;
+            if (now != m_activeInHierarchy)
+            {
+                m_activeInHierarchy = now;
+                if (now)
+                {
+                    foreach (var c in m_components.ToArray()) if (!c.m_destroyed) c.Activate();
+                }
+                else
+                {
+                    foreach (var c in m_components.ToArray()) if (!c.m_destroyed) c.Deactivate();
+                }
+            }
+            foreach (var child in m_transform.m_children.ToArray()) child.gameObject.RefreshActive();
+        }
+
+        public Component AddComponent(Type type) { return AddComponentInternal(type, true); }
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+        public Component AddComponent(string className)
+        {
+            var t = EngineLoop.FindType(className);
+            return t == null ? null : AddComponent(t);
+        }
+        internal Component AddComponentInternal(Type type, bool activate)
+        {
+            if (type == typeof(Transform)) return m_transform;
+            foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var rt in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+                    if (rt != null && GetComponent(rt) == null) AddComponentInternal(rt, activate);
+            var c = (Component)Cloner.Create(type);
+            c.m_go = this;
+            m_components.Add(c);
+            EngineLoop.Register(c);
+            if (activate && m_activeInHierarchy) c.Activate();
+            return c;
+        }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (var c in m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+        public Component GetComponent(string type)
+        {
+            foreach (var c in m_components) if (!c.m_destroyed && c.GetType().Name == type) return c;
+            return null;
+        }
+        public Component[] GetComponents(Type type) { var l = new List<Component>(); Collect(type, l, false, false, true); return l.ToArray(); }
+        public T[] GetComponents<T>() { return Cast<T>(GetComponents(typeof(T))); }
+        public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
+        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
+        public Component GetComponentInChildren(Type type, bool includeInactive)
+        {
+            var l = new List<Component>(); Collect(type, l, true, includeInactive, false);
+            return l.Count > 0 ? l[0] : null;
+        }
+        public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
+        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive) { var l = new List<Component>(); Collect(type, l, true, includeInactive, true); return l.ToArray(); }
+        public T[] GetComponentsInChildren<T>() { return Cast<T>(GetComponentsInChildren(typeof(T), false)); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return Cast<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
+        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInChildren<T>(includeInactive)); }
+        public void GetComponentsInChildren<T>(List<T> results) { GetComponentsInChildren(false, results); }
+        public Component GetComponentInParent(Type type)
+        {
+            for (var t = m_transform; t != null; t = t.m_parent)
+                if (t.gameObject.m_activeInHierarchy) { var c = t.gameObject.GetComponent(type); if (c != null) return c; }
+            return null;
+        }
+        public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
+        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
+        {
+            var l = new List<Component>();
+            for (var t = m_transform; t != null; t = t.m_parent)
+                if (includeInactive || t.gameObject.m_activeInHierarchy) t.gameObject.Collect(type, l, false, true, true);
+            return l.ToArray();
+        }
+        public T[] GetComponentsInParent<T>() { return Cast<T>(GetComponentsInParent(typeof(T), false)); }
+        public T[] GetComponentsInParent<T>(bool includeInactive) { return Cast<T>(GetComponentsInParent(typeof(T), includeInactive)); }
+
+        internal void Collect(Type type, List<Component> l, bool children, bool includeInactive, bool all)
+        {
+            if (children && !includeInactive && !m_activeInHierarchy) return;
+            foreach (var c in m_components)
+                if (!c.m_destroyed && type.IsInstanceOfType(c)) { l.Add(c); if (!all) return; }
+            if (!children) return;
+            foreach (var ch in m_transform.m_children)
+            {
+                ch.gameObject.Collect(type, l, true, includeInactive, all);
+                if (!all && l.Count > 0) return;
+            }
+        }
+        static T[] Cast<T>(Component[] a) { var r = new T[a.Length]; for (int i = 0; i < a.Length; i++) r[i] = (T)(object)a[i]; return r; }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            if (!Messages.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+        {
+            bool any = false;
+            foreach (var t in m_transform.GetComponentsInChildren<Transform>(false)) any |= Messages.Send(t.gameObject, methodName, parameter);
+            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+        }
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            bool any = false;
+            for (var t = m_transform; t != null; t = t.m_parent) any |= Messages.Send(t.gameObject, methodName, value);
+            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+        }
+
+        // Finds an active object by name, or by a path "a/b/c" ("/a/b" starts from a root object).
+        public static GameObject Find(string name)
+        {
+            if (string.IsNullOrEmpty(name)) return null;
+            bool rooted = name[0] == '/';
+            var path = name.TrimStart('/');
+            int slash = path.IndexOf('/');
+            string first = slash < 0 ? path : path.Substring(0, slash);
+            foreach (var go in EngineLoop.LiveObjects())
+            {
+                if (!go.m_activeInHierarchy || go.name != first) continue;
+                if (rooted && go.transform.m_parent != null) continue;
+                if (slash < 0) return go;
+                var t = go.transform.Find(path.Substring(slash + 1));
+                if (t != null && t.gameObject.m_activeInHierarchy) return t.gameObject;
+            }
+            return null;
+        }
+        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            foreach (var go in EngineLoop.LiveObjects()) if (go.m_activeInHierarchy && go.CompareTag(tag)) return go;
+            return null;
+        }
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            var l = new List<GameObject>();
+            foreach (var go in EngineLoop.LiveObjects()) if (go.m_activeInHierarchy && go.CompareTag(tag)) l.Add(go);
+            return l.ToArray();
+        }
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            var go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
+            go.AddComponent<MeshRenderer>();
+            switch (type)
+            {
+                case PrimitiveType.Sphere: go.AddComponent<SphereCollider>(); break;
+                case PrimitiveType.Capsule: go.AddComponent<CapsuleCollider>(); break;
+                case PrimitiveType.Plane: case PrimitiveType.Quad: go.AddComponent<MeshCollider>(); break;
+                default: go.AddComponent<BoxCollider>(); break;
+            }
+            return go;
+        }
+    }
+
+    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+    [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+}

@@ -1,0 +1,258 @@
+// Stand-in for the Unity engine's physics: colliders and rigidbodies hold what is set; Raycast tests rays against box, sphere and mesh-bounds colliders.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public partial class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
+        public PhysicMaterial material { get; set; }
+        public PhysicMaterial sharedMaterial { get; set; }
+        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+        internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.one); } }
+        public Bounds bounds { get { return Physics.WorldBounds(transform, LocalBounds); } }
+        public Vector3 ClosestPointOnBounds(Vector3 p) { return bounds.ClosestPoint(p); }
+        public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { return Physics.Hit(this, ray, maxDistance, out hit); }
+        // Distance along the ray to this collider, in world units, or -1.
+        internal virtual float Intersect(Ray ray)
+        {
+            var inv = transform.worldToLocalMatrix;
+            var o = inv.MultiplyPoint3x4(ray.origin); var d = inv.MultiplyVector(ray.direction);
+            var b = LocalBounds;
+            float tmin = 0, tmax = float.MaxValue;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(d[i]) < 1e-9f) { if (o[i] < b.min[i] || o[i] > b.max[i]) return -1; continue; }
+                float t1 = (b.min[i] - o[i]) / d[i], t2 = (b.max[i] - o[i]) / d[i];
+                if (t1 > t2) { var t = t1; t1 = t2; t2 = t; }
+                tmin = Math.Max(tmin, t1); tmax = Math.Min(tmax, t2);
+                if (tmin > tmax) return -1;
+            }
+            return (transform.TransformPoint(o + d * tmin) - ray.origin).magnitude;
+        }
+    }
+    public partial class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+        internal override Bounds LocalBounds { get { return new Bounds(center, size); } }
+    }
+    public partial class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        internal override Bounds LocalBounds { get { return new Bounds(center, Vector3.one * radius * 2); } }
+        internal override float Intersect(Ray ray)
+        {
+            var s = transform.lossyScale;
+            float r = radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+            var c = transform.TransformPoint(center);
+            var oc = ray.origin - c;
+            float b = Vector3.Dot(oc, ray.direction), q = oc.sqrMagnitude - r * r, disc = b * b - q;
+            if (disc < 0) return -1;
+            float t = -b - (float)Math.Sqrt(disc);
+            if (t < 0) t = -b + (float)Math.Sqrt(disc);
+            return t < 0 ? -1 : t;
+        }
+    }
+    public partial class CapsuleCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2;
+        public int direction { get; set; } = 1;
+        internal override Bounds LocalBounds { get { var s = Vector3.one * radius * 2; s[direction] = Math.Max(height, radius * 2); return new Bounds(center, s); } }
+    }
+    public partial class MeshCollider : Collider
+    {
+        public Mesh sharedMesh { get; set; }
+        public bool convex { get; set; }
+        internal override Bounds LocalBounds { get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, new Vector3(10, 0, 10)); } }
+    }
+    public partial class TerrainCollider : Collider { }
+
+    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+
+    // Moves its transform as told; there is no collision world.
+    public partial class CharacterController : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2;
+        public float slopeLimit { get; set; } = 45;
+        public float stepOffset { get; set; } = 0.3f;
+        public float skinWidth { get; set; } = 0.08f;
+        public float minMoveDistance { get; set; }
+        public bool detectCollisions { get; set; } = true;
+        public Vector3 velocity { get; private set; }
+        public bool isGrounded { get; private set; } = true;
+        public CollisionFlags collisionFlags { get; private set; }
+        internal override Bounds LocalBounds { get { return new Bounds(center, new Vector3(radius * 2, height, radius * 2)); } }
+        public CollisionFlags Move(Vector3 motion)
+        {
+            transform.position += motion;
+            velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
+            return collisionFlags = CollisionFlags.None;
+        }
+        public bool SimpleMove(Vector3 speed)
+        {
+            Move(new Vector3(speed.x, 0, speed.z) * Time.deltaTime);
+            return isGrounded;
+        }
+    }
+
+    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
+    public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
+    public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+
+    public partial class Rigidbody : Component
+    {
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+        public float mass { get; set; } = 1;
+        public float drag { get; set; }
+        public float angularDrag { get; set; } = 0.05f;
+        public bool useGravity { get; set; } = true;
+        public bool isKinematic { get; set; }
+        public bool detectCollisions { get; set; } = true;
+        public bool freezeRotation { get; set; }
+        public RigidbodyConstraints constraints { get; set; }
+        public RigidbodyInterpolation interpolation { get; set; }
+        public CollisionDetectionMode collisionDetectionMode { get; set; }
+        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+        public void MovePosition(Vector3 p) { transform.position = p; }
+        public void MoveRotation(Quaternion r) { transform.rotation = r; }
+        public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
+        {
+            velocity += mode == ForceMode.VelocityChange ? f : mode == ForceMode.Impulse ? f / mass : mode == ForceMode.Acceleration ? f * Time.fixedDeltaTime : f * Time.fixedDeltaTime / mass;
+        }
+        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { angularVelocity += t * Time.fixedDeltaTime / mass; }
+        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
+        public void WakeUp() { }
+        public bool IsSleeping() { return velocity == Vector3.zero; }
+    }
+
+    public partial class PhysicMaterial : Object
+    {
+        public float bounciness { get; set; }
+        public float dynamicFriction { get; set; } = 0.6f;
+        public float staticFriction { get; set; } = 0.6f;
+    }
+
+    public partial struct RaycastHit
+    {
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Collider collider { get; set; }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+        public Vector2 textureCoord { get; set; }
+    }
+
+    public partial class Collision
+    {
+        public Collider collider { get; set; }
+        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+        public Vector3 relativeVelocity { get; set; }
+        public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
+    }
+    public partial struct ContactPoint { public Vector3 point { get; set; } public Vector3 normal { get; set; } }
+    public partial class ControllerColliderHit
+    {
+        public CharacterController controller { get; set; }
+        public Collider collider { get; set; }
+        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public Vector3 moveDirection { get; set; }
+        public float moveLength { get; set; }
+    }
+
+    public partial struct LayerMask
+    {
+        int m_Mask;
+        public int value { get { return m_Mask; } set { m_Mask = value; } }
+        public static implicit operator int(LayerMask m) { return m.m_Mask; }
+        public static implicit operator LayerMask(int i) { return new LayerMask { m_Mask = i }; }
+        static readonly string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+        internal static readonly Dictionary<int, string> s_extra = new Dictionary<int, string>();
+        public static string LayerToName(int layer) { return s_extra.TryGetValue(layer, out var n) ? n : layer >= 0 && layer < s_names.Length ? s_names[layer] : ""; }
+        public static int NameToLayer(string name)
+        {
+            for (int i = 0; i < s_names.Length; i++) if (s_names[i] == name && name != "") return i;
+            foreach (var kv in s_extra) if (kv.Value == name) return kv.Key;
+            return -1;
+        }
+        /// <summary>Names a user layer (the project's layer settings).</summary>
+        public static void SetLayerName(int layer, string name) { s_extra[layer] = name; }
+        public static int GetMask(params string[] names) { int m = 0; foreach (var n in names) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
+    }
+
+    public static partial class Physics
+    {
+        public const int DefaultRaycastLayers = -5;
+        public const int IgnoreRaycastLayer = 4;
+        public const int AllLayers = -1;
+        public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
+        static readonly HashSet<long> s_ignored = new HashSet<long>();
+
+        internal static Bounds WorldBounds(Transform t, Bounds local)
+        {
+            var m = t.localToWorldMatrix;
+            var b = new Bounds(m.MultiplyPoint3x4(local.center), Vector3.zero);
+            var e = local.extents;
+            for (int i = 0; i < 8; i++)
+                b.Encapsulate(m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
+            return b;
+        }
+
+        internal static bool Hit(Collider c, Ray ray, float maxDistance, out RaycastHit hit)
+        {
+            hit = default(RaycastHit);
+            if (!c.enabled || !c.gameObject.activeInHierarchy) return false;
+            float d = c.Intersect(ray);
+            if (d < 0 || d > maxDistance) return false;
+            var p = ray.GetPoint(d);
+            hit = new RaycastHit { point = p, distance = d, collider = c, normal = -ray.direction };
+            return true;
+        }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            var l = new List<RaycastHit>();
+            foreach (Collider c in Object.FindObjectsOfType(typeof(Collider)))
+                if (c.isTrigger == false && ((1 << c.gameObject.layer) & layerMask) != 0 && Hit(c, ray, maxDistance, out var h)) l.Add(h);
+            l.Sort((a, b) => a.distance.CompareTo(b.distance));
+            return l.ToArray();
+        }
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return RaycastAll(new Ray(origin, direction), maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            var all = RaycastAll(ray, maxDistance, layerMask);
+            hit = all.Length > 0 ? all[0] : default(RaycastHit);
+            return all.Length > 0;
+        }
+        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return RaycastAll(ray, maxDistance, layerMask).Length > 0; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), maxDistance, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers) { return Raycast(start, end - start, (end - start).magnitude, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hit, int layerMask = DefaultRaycastLayers) { return Raycast(start, end - start, out hit, (end - start).magnitude, layerMask); }
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
+        {
+            var l = new List<Collider>();
+            foreach (Collider c in Object.FindObjectsOfType(typeof(Collider)))
+                if (((1 << c.gameObject.layer) & layerMask) != 0 && c.bounds.SqrDistance(position) <= radius * radius) l.Add(c);
+            return l.ToArray();
+        }
+        public static void IgnoreCollision(Collider a, Collider b, bool ignore = true) { long k = (long)a.GetInstanceID() << 32 | (uint)b.GetInstanceID(); if (ignore) s_ignored.Add(k); else s_ignored.Remove(k); }
+        public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
+    }
+}
