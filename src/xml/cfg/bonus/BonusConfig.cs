@@ -4,6 +4,7 @@ using System.Xml;
 using xml.cfg;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using YuanBao = xml.cfg.cmd.condition.YuanBao;
 
 namespace xml.cfg.bonus
 {

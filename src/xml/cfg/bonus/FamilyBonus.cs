@@ -3,6 +3,7 @@ using System.Xml;
 using xml.cfg;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using Items = xml.cfg.cmd.action.Items;
 
 namespace xml.cfg.bonus
 {

@@ -1,7 +1,7 @@
 namespace xml.cfg.commoneffect
 {
     // @commoneffect:特效播放动作
-    public class ParticleEffect : xml.cfg.ectype.Action
+    public class ParticleEffect : Action
     {
         // @@effect_type:type:特效描播放类型
         // @@effect_duration:fadeouttime:特效延迟删除时间(毫秒)，如果为0则永不消失
@@ -85,8 +85,8 @@ namespace xml.cfg.commoneffect
 
         override public void Write(System.IO.TextWriter _1)
         {
-            // The base Action fields (actionid, isglobal) are written before this record's own
-            // fields, so every effect record begins with the same two elements.
+            // The base Action field (timeline) is written before this record's own fields, so every
+            // effect record begins with the same element.
             base.Write(_1);
             XmlMarshaller.Write(_1, "type", this.type);
             XmlMarshaller.Write(_1, "fadeouttime", this.fadeouttime);
@@ -124,8 +124,8 @@ namespace xml.cfg.commoneffect
         /// </summary>
         override public void Read(System.Xml.XmlNode _1)
         {
-            // The base reads actionid and isglobal from the same node; this loop then visits the
-            // same children again and skips those two names, because no case here matches them.
+            // The base reads timeline from the same node; this loop then visits the same children
+            // again and skips that name, because no case here matches it.
             base.Read(_1);
             foreach (System.Xml.XmlNode _2 in XmlMarshaller.GetChilds(_1))
             {
@@ -219,7 +219,7 @@ namespace xml.cfg.commoneffect
     }
 
     // @commoneffect:震动屏幕
-    public class ShakeScreen : xml.cfg.ectype.Action
+    public class ShakeScreen : Action
     {
         // @@commoneffect_type:type:震动类型
         // @@commoneffect_frequency:frequency:频率
@@ -306,7 +306,7 @@ namespace xml.cfg.commoneffect
     }
 
     // @commoneffect:播放声音
-    public class SoundEffect : xml.cfg.ectype.Action
+    public class SoundEffect : Action
     {
         // @@comment_type:type:播放的声音类型
         // @@comment_subid:subid:情绪或风格或发音的类型

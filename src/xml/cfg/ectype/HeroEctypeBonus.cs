@@ -2,6 +2,7 @@ using System.Xml;
 using System.IO;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using Currency = xml.cfg.cmd.condition.Currency;
 namespace xml.cfg.ectype
 {
 	/// <summary>

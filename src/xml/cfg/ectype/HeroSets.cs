@@ -3,6 +3,7 @@ using System.Xml;
 using System.IO;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using YuanBao = xml.cfg.cmd.condition.YuanBao;
 namespace xml.cfg.ectype
 {
 	/// <summary>

@@ -3,6 +3,7 @@ using System.Xml;
 using System.Collections.Generic;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using OneItem = xml.cfg.cmd.action.OneItem;
 using xml.cfg.ectype;
 namespace xml.cfg.ectype
 {

@@ -84,7 +84,7 @@ namespace xml.cfg.equip
 			XmlMarshaller.Write(_,"quality", quality);
 			// The quality check runs after quality has already been written, so an invalid colour
 			// throws with part of the record already on the writer.
-			if (!global::Enums.EItemColor.Contains(this.quality))
+			if (!xml.cfg.Enums.EItemColor.Contains(this.quality))
 				throw new System.Exception("EItemColor.quality=" + quality + " isn't valid enum value");
 			XmlMarshaller.Write(_,"prize", prize);
 			XmlMarshaller.Write(_,"professionlimit", professionlimit);

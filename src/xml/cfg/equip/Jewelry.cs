@@ -65,12 +65,12 @@ namespace xml.cfg.equip
 			XmlMarshaller.Write(_,"quality", quality);
 			// Catches the "NULL" default when quality was never read, because it has to be an
 			// EItemColor value.
-			if (!global::Enums.EItemColor.Contains(this.quality))
+			if (!xml.cfg.Enums.EItemColor.Contains(this.quality))
 				throw new System.Exception("EItemColor.quality=" + quality + " isn't valid enum value");
 			XmlMarshaller.Write(_,"propertytype", propertytype);
 			// Catches the "NULL" default when propertytype was never read, because it has to be a
 			// member of AttrId.
-			if (!global::Enums.AttrId.Contains(this.propertytype))
+			if (!xml.cfg.Enums.AttrId.Contains(this.propertytype))
 				throw new System.Exception("AttrId.propertytype=" + propertytype + " isn't valid enum value");
 			XmlMarshaller.Write(_,"basicvalue", basicvalue);
 			XmlMarshaller.Write(_,"maturerate", maturerate);

@@ -153,7 +153,7 @@ namespace xml.cfg.equip
 			XmlMarshaller.Write(_,"quality", quality);
 			// quality defaults to "NULL". A mount record without a valid colour throws here, after
 			// the fields before it have been written.
-			if (!global::Enums.EItemColor.Contains(this.quality))
+			if (!xml.cfg.Enums.EItemColor.Contains(this.quality))
 				throw new System.Exception("EItemColor.quality=" + quality + " isn't valid enum value");
 			XmlMarshaller.Write(_,"speedbuff", speedbuff);
 			XmlMarshaller.Write(_,"initalminhigh", initalminhigh);

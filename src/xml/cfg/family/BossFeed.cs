@@ -2,6 +2,7 @@ using System.Xml;
 using System.IO;
 using xml.cfg.cmd.condition;
 using xml.cfg.cmd.action;
+using BangGong = xml.cfg.cmd.action.BangGong;
 namespace xml.cfg.family {
 /// <summary>
 /// One feeding option and its rewards; the three object fields stay null when their elements are

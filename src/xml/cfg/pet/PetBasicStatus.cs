@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using Enums;
+using static xml.cfg.Enums;
 using xml.cfg.fight;
 
 namespace xml.cfg.pet

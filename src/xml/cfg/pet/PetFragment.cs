@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
-using Enums;
+using static xml.cfg.Enums;
 using xml.cfg.cmd.action;
 using xml.cfg.cmd.condition;
 
