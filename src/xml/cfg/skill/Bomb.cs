@@ -12,9 +12,9 @@ namespace xml.cfg.skill {
 	   /// <summary>
 	   /// Returns null when the trace curve id is not in the table.
 	   /// </summary>
-	   public TraceCurve GetTraceCurve()
+	   public global::cfg.skill.TraceCurve GetTraceCurve()
 	   {
-		   TraceCurve tracecurve = null;
+		   global::cfg.skill.TraceCurve tracecurve = null;
 		   CfgMgr.tracecurve.TryGetValue(tracecurveid, out tracecurve);
 		   return tracecurve;
 	   }
@@ -27,7 +27,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.angle;
                return 0.0f;
@@ -38,7 +38,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.hacc;
                return 0.0f;
@@ -49,7 +49,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.vacc;
                return 0.0f;
@@ -60,7 +60,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.velocity;
                return 0.0f;
@@ -71,7 +71,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.bouncecoe;
                return 0.0f;
@@ -82,7 +82,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.hbounceacc;
                return 0.0f;
@@ -93,7 +93,7 @@ namespace xml.cfg.skill {
 	   {
 		   get
 		   {
-			   TraceCurve tracecurve = GetTraceCurve();
+			   var tracecurve = GetTraceCurve();
                if (tracecurve != null)
 				   return tracecurve.vbounceacc;
                return 0.0f;

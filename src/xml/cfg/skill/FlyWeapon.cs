@@ -17,9 +17,9 @@ namespace xml.cfg.skill {
 		/// Returns null when the trace curve id is not in the table; every curve property below
 		/// then reads 0.
 		/// </summary>
-		public TraceCurve GetTraceCurve()
+		public global::cfg.skill.TraceCurve GetTraceCurve()
 		{
-			TraceCurve tracecurve = null;
+			global::cfg.skill.TraceCurve tracecurve = null;
 			CfgMgr.tracecurve.TryGetValue(tracecurveid, out tracecurve);
 			return tracecurve;
 		}
@@ -32,7 +32,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.angle;
 				   return 0.0f;
@@ -43,7 +43,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.hacc;
 				   return 0.0f;
@@ -54,7 +54,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.vacc;
 				   return 0.0f;
@@ -65,7 +65,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.velocity;
 				   return 0.0f;
@@ -76,7 +76,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.bouncecoe;
 				   return 0.0f;
@@ -87,7 +87,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.hbounceacc;
 				   return 0.0f;
@@ -98,7 +98,7 @@ namespace xml.cfg.skill {
 		   {
 			   get
 			   {
-				   TraceCurve tracecurve = GetTraceCurve();
+				   var tracecurve = GetTraceCurve();
 				   if (tracecurve != null)
 					   return tracecurve.vbounceacc;
 				   return 0.0f;
