@@ -161,19 +161,19 @@ public class ParticleEffectInst
 			SkillConfig.ActionHostMono hostmono = beattacker.GetComponent<SkillConfig.ActionHostMono>();
 			switch(type)
 			{
-			case (int)PlayEffectItem.EffectInstanceBindType.BodyBottom:
+			case (int)PlayEffectItem.EffectInstanceBindType.Body:
 				pos.x = beattacker.transform.position.x;
 				// Example: a body height of 2 places the effect 1.4 above the victim's position;
-				// BodyTop uses 1.3, giving 2.6.
+				// Head uses 1.3, giving 2.6.
 				pos.y =beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * 0.7f;
 				pos.z= beattacker.transform.position.z;
 				bfindBindPos = true;
 				break;
-			case (int)PlayEffectItem.EffectInstanceBindType.AttackerPos:
+			case (int)PlayEffectItem.EffectInstanceBindType.Foot:
 				pos = beattacker.transform.position;
 				bfindBindPos = true;
 				break;
-			case (int)PlayEffectItem.EffectInstanceBindType.BodyTop:
+			case (int)PlayEffectItem.EffectInstanceBindType.Head:
 				pos.x = beattacker.transform.position.x;
 				pos.y = beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * 1.3f;
 				pos.z = beattacker.transform.position.z;

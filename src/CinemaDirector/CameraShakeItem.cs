@@ -42,7 +42,8 @@ namespace CinemaDirector
             return;
         }
 
-        float _CurrentTime = runningTime - Firetime;
+        // runningTime is already measured from the fire time.
+        float _CurrentTime = runningTime;
         float _AmplitudeBlend = 1;
         // With no amplitude attenuation this stays 0, so the shake amplitude is 0.
         float _AttenuationValue = 0;

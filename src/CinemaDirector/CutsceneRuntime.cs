@@ -122,7 +122,7 @@ namespace CinemaDirector
 		/// </summary>
         private static void Destroy(RunTimeObjectType type)
         {
-            GameObject go = GameObject.Find(type.ToString());
+            GameObject go = GameObject.Find(GetNameByType(type));
             if (go != null)
                 GameObject.DestroyImmediate(go, true);
         }

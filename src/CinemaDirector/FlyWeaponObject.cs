@@ -136,9 +136,10 @@ namespace CinemaDirector
                 disXZ.Normalize();
                 float num = -180;
                 float num2 = 180;
-                // Vector3.Angle returns 0 to 180 and is never negative, so a target below still
-                // gives an upward angle.
+                // Vector3.Angle returns 0 to 180, so it is negated for a target below.
                 m_fFlyAngle = Vector3.Angle(d, disXZ);
+                if (d.y < 0f)
+                    m_fFlyAngle = -m_fFlyAngle;
                 if (m_fFlyAngle > num2)
                 {
                     m_fFlyAngle = num2;

@@ -331,12 +331,12 @@ namespace CinemaDirector
                 // 动画播放
                 if (_effectGoAnimators != null)
                 {
-                    // Animators are sampled at the time since the fire time. For example, Firetime
-                    // 1.0 and runningTime 1.5 give Sample(0.5).
+                    // Animators are sampled at the time since the fire time, which runningTime
+                    // already is.
                     for (int i = 0; i < _effectGoAnimators.Length; i++)
                     {
-                        Debug.Log("Sample" + (runningTime - Firetime));
-                        _effectGoAnimators[i].Sample(runningTime - Firetime);
+                        Debug.Log("Sample" + runningTime);
+                        _effectGoAnimators[i].Sample(runningTime);
                     }
                 }
 
