@@ -3,12 +3,12 @@ using System;
 
 namespace UnityEngine
 {
-    [AttributeUsage(AttributeTargets.Field)] public sealed partial class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed partial class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed partial class NonReorderableAttribute : Attribute { }
+    public sealed partial class SerializeField : Attribute { }
+    public sealed partial class HideInInspector : Attribute { }
+    public sealed partial class NonReorderableAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public sealed partial class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed partial class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed partial class SelectionBaseAttribute : Attribute { }
+    public sealed partial class DisallowMultipleComponent : Attribute { }
+    public sealed partial class SelectionBaseAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed partial class RequireComponent : Attribute
     {
@@ -33,7 +33,7 @@ namespace UnityEngine
         public string menuItem { get; }
         public bool validate { get; }
     }
-    [AttributeUsage(AttributeTargets.Field)] public sealed partial class ContextMenuItemAttribute : Attribute { public ContextMenuItemAttribute(string name, string function) { } }
+    public sealed partial class ContextMenuItemAttribute : Attribute { public ContextMenuItemAttribute(string name, string function) { } }
 
     public abstract partial class PropertyAttribute : Attribute { public int order { get; set; } }
     [AttributeUsage(AttributeTargets.Field)]
@@ -42,7 +42,7 @@ namespace UnityEngine
         public readonly float min, max;
         public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
     }
-    [AttributeUsage(AttributeTargets.Field)] public sealed partial class MinAttribute : PropertyAttribute { public readonly float min; public MinAttribute(float min) { this.min = min; } }
+    public sealed partial class MinAttribute : PropertyAttribute { public readonly float min; public MinAttribute(float min) { this.min = min; } }
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public partial class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
     [AttributeUsage(AttributeTargets.Field)]
@@ -58,18 +58,15 @@ namespace UnityEngine
     }
     [AttributeUsage(AttributeTargets.Field)]
     public partial class MultilineAttribute : PropertyAttribute { public readonly int lines; public MultilineAttribute() { lines = 3; } public MultilineAttribute(int lines) { this.lines = lines; } }
-    [AttributeUsage(AttributeTargets.Field)] public partial class ColorUsageAttribute : PropertyAttribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
-    [AttributeUsage(AttributeTargets.Field)] public partial class DelayedAttribute : PropertyAttribute { }
-    [AttributeUsage(AttributeTargets.Method)] public sealed partial class RuntimeInitializeOnLoadMethodAttribute : Attribute { public RuntimeInitializeOnLoadMethodAttribute() { } }
-    [AttributeUsage(AttributeTargets.Method)] public sealed partial class ImageEffectOpaque : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed partial class ImageEffectAllowedInSceneView : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed partial class CreateAssetMenuAttribute : Attribute { public string fileName { get; set; } public string menuName { get; set; } public int order { get; set; } }
+    public partial class ColorUsageAttribute : PropertyAttribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
+    public partial class DelayedAttribute : PropertyAttribute { }
+    public sealed partial class RuntimeInitializeOnLoadMethodAttribute : Attribute { public RuntimeInitializeOnLoadMethodAttribute() { } }
+    public sealed partial class ImageEffectOpaque : Attribute { }
+    public sealed partial class ImageEffectAllowedInSceneView : Attribute { }
+    public sealed partial class CreateAssetMenuAttribute : Attribute { public string fileName { get; set; } public string menuName { get; set; } public int order { get; set; } }
 }
 
 namespace UnityEngine.Serialization
 {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public sealed partial class FormerlySerializedAsAttribute : System.Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
 }
-namespace UnityEngine.Events { }
-namespace UnityEditor { }
-namespace UnityEditor.Animations { }
