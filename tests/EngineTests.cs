@@ -82,4 +82,34 @@ public class EngineTests
         EngineLoop.Frames(6, 0.25f);
         Assert.Equal(new[] { 0f, 0.5f, 0.625f }, w.Times);
     }
+
+    class Holder : MonoBehaviour
+    {
+        public Transform target;
+        public List<int> list = new List<int>();
+        [SerializeField] int count;
+        int awoken;
+        void Awake() { awoken++; }
+        public int Count { get { return count; } set { count = value; } }
+        public int Awoken { get { return awoken; } }
+    }
+
+    [Fact]
+    public void InstantiateCopiesSerializedStateAndRemapsReferences()
+    {
+        EngineLoop.Reset();
+        var prefab = new GameObject("prefab");
+        var child = new GameObject("c").transform;
+        child.SetParent(prefab.transform, false);
+        var h = prefab.AddComponent<Holder>();
+        h.target = child; h.Count = 3; h.list.Add(1);
+        var clone = Object.Instantiate(prefab);
+        var h2 = clone.GetComponent<Holder>();
+        Assert.Equal("prefab(Clone)", clone.name);
+        Assert.Same(clone.transform.Find("c"), h2.target);
+        Assert.Equal(3, h2.Count);
+        Assert.Equal(new[] { 1 }, h2.list);
+        Assert.NotSame(h.list, h2.list);
+        Assert.Equal(1, h2.Awoken);
+    }
 }

@@ -93,21 +93,23 @@ namespace UnityEngine
             }
             var map = new Dictionary<Object, Object>();
             var pairs = new List<KeyValuePair<Component, Component>>();
-            var root = CopyTree(srcGo, map, pairs);
+            var built = new List<GameObject>();
+            var root = CopyTree(srcGo, map, pairs, built);
             root.name = srcGo.name + "(Clone)";
             foreach (var p in pairs)
                 CopyFields(p.Key, p.Value, map, p.Key.GetType().Assembly == typeof(Object).Assembly);
             var t = root.transform;
             if (parent != null) t.SetParent(parent, worldStays);
             if (pos.HasValue) { t.position = pos.Value; t.rotation = rot.Value; }
-            root.m_building = false;
+            foreach (var g in built) g.m_building = false;
             root.RefreshActive();
             return original is GameObject ? root : map[original];
         }
 
-        static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map, List<KeyValuePair<Component, Component>> pairs)
+        static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map, List<KeyValuePair<Component, Component>> pairs, List<GameObject> built)
         {
             var go = new GameObject(src.name, true);
+            built.Add(go);
             map[src] = go;
             go.m_activeSelf = src.m_activeSelf;
             go.layer = src.layer; go.tag = src.tag; go.hideFlags = src.hideFlags; go.isStatic = src.isStatic;
@@ -118,12 +120,13 @@ namespace UnityEngine
             {
                 if (c is Transform || c.m_destroyed) continue;
                 var nc = go.AddComponentInternal(c.GetType(), false);
+                if (c is Behaviour b) ((Behaviour)nc).m_enabled = b.m_enabled;
                 map[c] = nc;
                 pairs.Add(new KeyValuePair<Component, Component>(c, nc));
             }
             foreach (var child in st.m_children)
             {
-                var cg = CopyTree(child.gameObject, map, pairs);
+                var cg = CopyTree(child.gameObject, map, pairs, built);
                 cg.transform.SetParent(dt, false);
             }
             return go;
