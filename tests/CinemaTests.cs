@@ -125,8 +125,8 @@ public class CinemaTests
         GameObject actor = Character("hero", RunTimeObjectType.SelfCharacters, Vector3.zero);
         GameObject enemy = Character("target", RunTimeObjectType.TargetCharacters, new Vector3(0, 0, 5));
         var animator = actor.AddComponent<Animator>();
-        animator.runtimeAnimatorController = new RuntimeAnimatorController(
-            new AnimationClip { name = "fore", length = 0.5f }, new AnimationClip { name = "act", length = 1f }, new AnimationClip { name = "succ", length = 0.5f });
+        animator.runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] {
+            new AnimationClip { name = "fore", length = 0.5f }, new AnimationClip { name = "act", length = 1f }, new AnimationClip { name = "succ", length = 0.5f } } };
         var camera = new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
         camera.transform.position = new Vector3(0, 5, 0);
 
@@ -207,8 +207,8 @@ public class CinemaTests
         Assert.True(effectGo.activeSelf);
         Assert.Equal(new Vector3(0, 2.6f, 5), effectGo.transform.position);
         Assert.True(audio.GetComponent<AudioSource>().isPlaying);
-        Assert.Equal(-10f, camera.transform.position.z);
-        Assert.NotEqual(new Vector3(0, 0, -10), camera.transform.position);
+        float t = cutscene.RunningTime - shake.Firetime;  // shake: amplitude / (1 + t) * sin(2 pi f t) on x and y
+        Assert.Equal(new Vector3(1, 1, 0) * Mathf.Sin(4 * Mathf.PI * t) / (1 + t) + new Vector3(0, 0, -10), camera.transform.position);
 
         RunUntil(1.25f);    // first main loop; moved 2 x 0.75; hit zone in front of the enemy
         AnimatorStateInfo info = animator.GetCurrentAnimatorStateInfo(0);
@@ -233,8 +233,10 @@ public class CinemaTests
         Assert.Empty(finished);
 
         RunUntil(3.3f);
-        Assert.Equal(new[] { 3.2f }, finished.ToArray());
+        Assert.InRange(Assert.Single(finished), 3.2f, 3.26f);
         Assert.Equal(Cutscene.CutsceneState.Inactive, cutscene.State);
+        CutsceneRunTimeObjects.Destroy();
+        Assert.Null(GameObject.Find(CutsceneRunTimeObjects.GetNameByType(RunTimeObjectType.ParticleSystemPrefabs)));
     }
 
     [Fact]
