@@ -142,3 +142,93 @@ public class XmlTests : IDisposable
         }
     }
 }
+
+/// <summary>The skill editor model over a temp copy of the shipped data with tables made for the run.</summary>
+public class SkillEditorTests : IDisposable
+{
+    readonly string root = Path.Combine(Path.GetTempPath(), "skilleditor-" + Guid.NewGuid().ToString("N"));
+    readonly string savedDataPath = UnityEngine.Application.dataPath, savedCfgDir = cfg.CfgMgr.DataDir.Dir;
+
+    public SkillEditorTests()
+    {
+        foreach (var dir in new[] { "GameWindows4.2.0/Data/config", "csv" })
+            foreach (var f in Directory.GetFiles(Path.Combine(Repo.Root, dir), "*", SearchOption.AllDirectories))
+            {
+                var to = Path.Combine(root, Path.GetRelativePath(Repo.Root, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+        UnityEngine.Application.dataPath = Path.Combine(root, "GameWindows4.2.0", "Game_Data");
+    }
+
+    public void Dispose()
+    {
+        UnityEngine.Application.dataPath = savedDataPath;
+        cfg.CfgMgr.DataDir.Dir = savedCfgDir;
+        Directory.Delete(root, true);
+    }
+
+    /// <summary>A table file: row count, then each value (int, float, bool, string as byte count + UTF-8).</summary>
+    void Table(string name, params object[] values)
+    {
+        var w = new BinaryWriter(File.Create(Path.Combine(root, "GameWindows4.2.0/Data/config/csv", name)));
+        foreach (var v in values)
+        {
+            if (v is string s) { var b = System.Text.Encoding.UTF8.GetBytes(s); w.Write(b.Length); w.Write(b); }
+            else if (v is int i) w.Write(i);
+            else if (v is float f) w.Write(f);
+            else w.Write((bool)v);
+        }
+        w.Dispose();
+    }
+
+    static object[] Model(int type, string name) { return new object[] { type, name, "", "", name, "", 0f, 2f, 0f, 1f, 0f }; }
+
+    static object[] Skill(int id, string action) { return new object[] { id, "s", 0, action, 0, "", "", false, 0f, 0f, 0f, 0 }; }
+
+    [Fact]
+    public void ReloadLoadsHostsSavesAndReportsMissingActions()
+    {
+        var models = new System.Collections.Generic.List<object> { 3 };
+        models.AddRange(Model(0, "玩家基类"));
+        models.AddRange(Model(1, "m01"));
+        models.AddRange(Model(2, "m02"));
+        Table("character/model.data", models.ToArray());
+        var skills = new System.Collections.Generic.List<object> { 3 };
+        skills.AddRange(Skill(101, "skill01"));
+        skills.AddRange(Skill(102, "skill02"));
+        skills.AddRange(Skill(103, "skill03"));
+        Table("skill/skilldmg.data", skills.ToArray());
+        Table("monster/skillmodelbind.data", 1, "m01", 3f, 3, 101, 102, 103);
+        var made = new xml.cfg.skill.ModelActions { modelname = "m01", basemodelname = "玩家基类" };
+        var skill01 = new xml.cfg.skill.SkillAction { actionname = "skill01" };
+        skill01.actions.Add(new xml.cfg.skill.Attack { id = 1 });
+        made.skillactions.Add("skill01", skill01);
+        made.SaveAConfig(ActionSettings.ModelActionConfigDir + "m01.xml");
+
+        Assert.Equal("", ActionSettings.ReLoadAll());
+
+        var m02 = new xml.cfg.skill.ModelActions();
+        m02.LoadAConfig(ActionSettings.ModelActionConfigDir + "m02.xml");
+        Assert.Equal("怪物基类", m02.basemodelname);
+        var host = ActionSettings.GetActionHost("m01");
+        Assert.Equal("玩家基类", host.BaseModelName);
+        Assert.Equal(1, ((xml.cfg.skill.SkillAction)host.GetAction("skill01")).GetAttacks()[0].id);
+
+        var skillShows = new System.Collections.Generic.List<SkillConfig.ShowAction>();
+        host.InitShowSkillActions(ref skillShows);
+        var copy = skillShows[0].Clone();
+        copy.action.actionname = "skill02";
+        skillShows.Add(copy);
+        host.Save(new System.Collections.Generic.List<SkillConfig.ShowAction>(), skillShows, new System.Collections.Generic.List<SkillConfig.ShowAction>());
+        var saved = new xml.cfg.skill.ModelActions();
+        saved.LoadAConfig(host.FileName);
+        Assert.Equal(new[] { "skill01", "skill02" }, saved.skillactions.Keys);
+
+        string report = ActionSettings.GetCheckActionInfo();
+        Assert.Contains("skillid:103    modelname:m01   没有动作文件：skill03", report);
+        Assert.DoesNotContain("没有动作文件：skill01", report);
+        Assert.DoesNotContain("没有动作文件：skill02", report);
+        Assert.Contains("打击点个数不一致：skillid:101 modelname:m01 动作：skill01 【skilldmg:0】【动作:1】", report);
+    }
+}
