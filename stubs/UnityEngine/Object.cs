@@ -196,8 +196,9 @@ namespace UnityEngine
                 return nd;
             }
             if (t.IsValueType) return v;
-            if (!engine && !t.IsSerializable) return v;
-            if (engine && t.Assembly != typeof(Object).Assembly) return v;
+            bool own = t.Assembly == typeof(Object).Assembly;
+            if (!own && (engine || !t.IsSerializable)) return v;
+            engine |= own;
             var c = Create(t);
             foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 if (engine || (Serialized(f) && SerializableType(f.FieldType)))
