@@ -400,6 +400,8 @@ public class UIList :UIWidgetContainer
             }
             GameObject.Destroy(uiListItem.gameObject);
             m_uiListItems.Remove(uiListItem);
+            m_uiListItemsSelected.Remove(uiListItem);
+            if (m_uiListItemSelected == uiListItem) m_uiListItemSelected = null;
             Refresh();
         }
     }
@@ -434,11 +436,11 @@ public class UIList :UIWidgetContainer
         }
         else
         {
-            // Single mode reacts only to a newly checked item; unchecking the current item leaves
-            // it selected.
+            // Single mode reacts only to a newly checked item (or one without a toggle); unchecking
+            // the current item leaves it selected.
             if (uiListItem != m_uiListItemSelected)
             {
-                if (uiListItem.Checked)
+                if (uiListItem.Checked || uiListItem.Checkbox == null)
                 {
                     // Unselect for the previous item fires before select for the new one; a null
                     // previous item is skipped.

@@ -85,7 +85,7 @@ public class UIListView : MonoBehaviour {
             for (int i = 0; i < uiList.Count; i++)
             {
                 UIListItem item = uiList.GetItemByIndex(i);
-                                
+                if (refresh) UpdateItem(item, i);
             }
         }
         else
@@ -94,8 +94,8 @@ public class UIListView : MonoBehaviour {
             {
                 UIListItem item = uiList.GetItemByIndex(i);
 
-                float distance = itemSize + (isHorizontal ? item.transform.localScale.x - center.x : item.transform.localScale.y - center.y);
-                Vector3 pos = item.transform.position;
+                float distance = itemSize + (isHorizontal ? item.transform.localPosition.x - center.x : item.transform.localPosition.y - center.y);
+                Vector3 pos = item.transform.localPosition;
 
                 if (distance < -extent)
                 {
@@ -106,7 +106,7 @@ public class UIListView : MonoBehaviour {
                     // and the scroll view is restricted, so scrolling halts at the ends.
                     if (0 <= movePos && movePos < itemCount)
                     {
-                        item.transform.position = moveTo;
+                        item.transform.localPosition = moveTo;
                         UpdateItem(item, i);
                     }
                     else
@@ -120,7 +120,7 @@ public class UIListView : MonoBehaviour {
                     int movePos = isHorizontal ? Mathf.RoundToInt(moveTo.x / itemSize) : Mathf.RoundToInt(moveTo.y / itemSize);
                     if (0 <= movePos && movePos < itemCount)
                     {
-                        item.transform.position = moveTo;
+                        item.transform.localPosition = moveTo;
                         UpdateItem(item, i);
                     }
                     else
@@ -139,8 +139,7 @@ public class UIListView : MonoBehaviour {
     }
 
     /// <summary>
-    /// refresh also re-initialises widgets that do not wrap, but only once the widget count has
-    /// reached maxCount.
+    /// refresh also re-initialises widgets that do not wrap.
     /// </summary>
     public void ResetAllItem()
     {

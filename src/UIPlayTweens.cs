@@ -179,6 +179,7 @@ public class UIPlayTweens : MonoBehaviour
             for (int i = 0; i < m_UIPlayTweenDatas.Count; i++)
             {
                 UIPlayTweenData mUIPlayTweenData = m_UIPlayTweenDatas[i];
+                if (mUIPlayTweenData.mTweens == null) continue;
 
                 bool mUIPlayTweendisHovered = true;
                 bool mUIPlayTweenKeep = true;

@@ -215,11 +215,13 @@ public class UIRichLabel2 : UIWidget
 
     public int GetIndexForFixedLength(string text, int length)
     {
+        int n = 0;
         if (null != mFont)
         {
             UpdateNGUIText();
+            while (n < text.Length && NGUIText.CalculatePrintedSize(text.Substring(0, n + 1)).x <= length) n++;
         }
-        return 0;
+        return n;
     }
 
     public override void OnFill(BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color32> cols)

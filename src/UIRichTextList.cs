@@ -879,6 +879,9 @@ public class UIRichTextList : MonoBehaviour
         }
     }
 
+    void Start() { Init(); OnStart(); }
+    void Update() { OnUpdate(); }
+
     protected void OnStart()
     {
         UpdateScrollBar();
@@ -1293,9 +1296,7 @@ public class UIRichTextList : MonoBehaviour
                 e.SetText(newStr);
                 e.SetWidth(GetWidth() - m_nSpaceX - m_nX);
                 e.SetRenderWidth((int)size.x);
-                // Wrapped pieces never call SetHeight, so a wrapped piece carries whatever height
-                // the element held before, often the default 0 or a value left from an earlier
-                // piece.
+                e.SetHeight((int)(size.y + m_nSpaceY));
                 e.SetRenderHeight((int)size.y);
                 Debug.Log("while03");
                 m_CurLine.AddElement(ref e);
@@ -1416,6 +1417,7 @@ public class UIRichTextList : MonoBehaviour
                 }
 			}
 
+			if (bIsLeftMark) color = e.GetColorTemp(); else e.SetColorTemp(e.GetColor());
 			e.SetColor((color));
 			nType = (int)UI_TextParseType.UTPT_COLOR;
 		}

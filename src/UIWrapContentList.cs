@@ -145,11 +145,11 @@ public class UIWrapContentList : UIWrapContent
 
     
     /// <summary>
-    /// Setting 10 gives minIndex -9 and maxIndex 0, so the getter returns 9.
+    /// Setting 10 gives minIndex -9 and maxIndex 0, and the getter returns 10.
     /// </summary>
     public int dataCount{
         get{
-            return Math.Abs(minIndex - maxIndex);
+            return Math.Abs(minIndex - maxIndex) + 1;
         }
         set{
             minIndex = -value + 1;
@@ -190,6 +190,7 @@ public class UIWrapContentList : UIWrapContent
     public void Awake()
     {
         uiList = base.gameObject.GetComponent<UIList>();
+        SortBasedOnScrollMovement(); // fills mChildren, which the base otherwise fills only in Start
         for (int i = 0, imax = mChildren.Count; i < imax; ++i)
         {
             Transform tran = mChildren[i];
