@@ -8,7 +8,7 @@ using System.Collections.Generic;
 public class UIRichVoiceSprite : UIWidget
 {
 	public UIRichTextList m_parentRichTextList;
-	private UIAtlas mAtlas;
+	public UIAtlas atlas;
 	private BetterList<Vector3> m_verts = new BetterList<Vector3>();
 	private BetterList<Vector2> m_uvs = new BetterList<Vector2>();
 	private BetterList<Color32> m_cols = new BetterList<Color32>();
@@ -25,31 +25,12 @@ public class UIRichVoiceSprite : UIWidget
 	private int m_nFrame = 1;
 	private float m_fFrameTime;
 
-	public UIAtlas atlas
-	{
-		get
-		{
-			return mAtlas;
-		}
-		set
-		{
-			if (mAtlas != value)
-			{
-				mAtlas = value;
-			}
-		}
-	}
-
 	public override Material material
 	{
 		get
 		{
-			return this.mAtlas != null ? this.mAtlas.spriteMaterial : null;
+			return this.atlas != null ? this.atlas.spriteMaterial : null;
 		}
-	}
-
-	public override void MarkAsChanged()
-	{
 	}
 
 	public void Clear()
@@ -68,9 +49,9 @@ public class UIRichVoiceSprite : UIWidget
 	public void Draw(int x, int y, int nWidth, int nHeight, string strVoice, Color color)
 	{
 		color = Color.white;
-		if (null == mAtlas)
+		if (null == atlas)
 		{
-			Debug.LogError("null == mAtlas");
+			Debug.LogError("null == atlas");
 			return;
 		}
 
@@ -94,7 +75,7 @@ public class UIRichVoiceSprite : UIWidget
 
 	private bool AddQuad(int x, int y, int nWidth, int nHeight, string strSprite, Color color)
 	{
-		UISpriteData sprite = mAtlas.GetSprite(strSprite);
+		UISpriteData sprite = atlas.GetSprite(strSprite);
 		if (sprite == null) return false;
 
 		m_verts.Add(new Vector3(x + nWidth, -y - nHeight, 0));
@@ -113,7 +94,7 @@ public class UIRichVoiceSprite : UIWidget
 	private void SetUV(int start, UISpriteData sprite)
 	{
 		Rect outer = new Rect(sprite.x, sprite.y, sprite.width, sprite.height);
-		outer = NGUIMath.ConvertToTexCoords(outer, mAtlas.texture.width, mAtlas.texture.height);
+		outer = NGUIMath.ConvertToTexCoords(outer, atlas.texture.width, atlas.texture.height);
 
 		m_uvs[start] = new Vector2(outer.xMax, outer.yMin);
 		m_uvs[start + 1] = new Vector2(outer.xMax, outer.yMax);
@@ -146,7 +127,7 @@ public class UIRichVoiceSprite : UIWidget
 		{
 			if (m_iconVerts[i] < 0 || !m_playing.Contains(m_voiceIds[i]))
 				continue;
-			UISpriteData sprite = mAtlas.GetSprite(IconName(m_voiceIds[i]));
+			UISpriteData sprite = atlas.GetSprite(IconName(m_voiceIds[i]));
 			if (sprite == null)
 				continue;
 			SetUV(m_iconVerts[i], sprite);
