@@ -96,7 +96,13 @@ public class CinemaTests
             EngineLoop.Frame(0.05f);
     }
 
-    /// <summary>The skill the editor loads: windup 0.5 s, main 1 s twice, follow 0.5 s; a move, an effect group and a hit.</summary>
+    /// <summary>Trace curve 77: speed 10 at 30 degrees up, no acceleration.</summary>
+    static void Curve()
+    {
+        cfg.CfgMgr.tracecurve[77] = new cfg.skill.TraceCurve(Row(w => { w.Write(77); foreach (float f in new[] { 10f, 30f, 0, 0, 0, 0, 0 }) w.Write(f); }));
+    }
+
+    /// <summary>The skill the editor loads: windup 0.5 s, main 1 s twice, follow 0.5 s; a move, an effect group, a fly weapon and a hit.</summary>
     static SkillAction Skill()
     {
         var skill = new SkillAction
@@ -106,6 +112,7 @@ public class CinemaTests
         };
         skill.actions.Add(new Movement { timeline = 0.5f, duration = 1f, speed = 2f });
         skill.actions.Add(new Attack { timeline = 1f, id = 1, hitzoneid = 1, beattackeffectid = 1 });
+        skill.actions.Add(new FlyWeapon { timeline = 0.5f, id = 1, life = 1f, tracecurveid = 77, effectid = 1, bulletradius = 0.5f });
         var effect = new Effect { id = 1 };
         effect.actions.Add(new ParticleEffect { timeline = 0.2f, path = "fx_fire", life = 1f, type = 6, targetbindtype = 1 });
         effect.actions.Add(new ShakeScreen { timeline = 0.5f, life = 1f, maxrange = 10, amplitude = 1, amplitudeattenuation = 1, frequency = 2 });
@@ -121,6 +128,7 @@ public class CinemaTests
     public void SkillActionPlaysOnTheTimeline()
     {
         Start();
+        Curve();
         SkillAction skill = Skill();
         GameObject actor = Character("hero", RunTimeObjectType.SelfCharacters, Vector3.zero);
         GameObject enemy = Character("target", RunTimeObjectType.TargetCharacters, new Vector3(0, 0, 5));
@@ -148,6 +156,12 @@ public class CinemaTests
         playEffect.targetbindtype = particle.targetbindtype;
         playEffect.Init(particle);
         playEffect.RefreshEffectArtGO(Prefab(particle.path));
+        FlyWeapon flyData = skill.GetFlyWeapons()[0];
+        var fly = Item<PlayEffectItem>(effectTrack, flyData.timeline, 0);
+        fly.type = (int)PlayEffectItem.EffectInstanceType.TracePos;
+        fly.spawnObject = flyData;
+        fly.RefreshEffectArtGO(Prefab("fx_arrow"));
+        fly.Duration = flyData.life + 0.5f;  // the weapon's own life ends it first
         var audio = Item<PlayAudioItem>(effectTrack, 0.3f, 0);
         audio.Clips.Add(AudioClip.Create("hit", 22050, 1, 44100, false));
         var shakeData = (ShakeScreen)effect.actions[1];
@@ -199,32 +213,36 @@ public class CinemaTests
         RunUntil(0.15f);    // windup; nothing else has fired yet
         Assert.True(animator.GetCurrentAnimatorStateInfo(0).IsName("fore"));
         Assert.Equal(new Vector3(0, 5, 0), camera.transform.position);
-        GameObject effectGo = fx.GetChild(fx.childCount - 1).gameObject;
+        GameObject effectGo = fx.Find("fx_fire(Clone)").gameObject;
         Assert.False(effectGo.activeSelf);
 
         RunUntil(0.6f);     // effect on the target's head (bind Head: 1.3 x 2), sound playing, camera shaking
-        effectGo = fx.GetChild(fx.childCount - 1).gameObject;
+        effectGo = fx.Find("fx_fire(Clone)").gameObject;
         Assert.True(effectGo.activeSelf);
         Assert.Equal(new Vector3(0, 2.6f, 5), effectGo.transform.position);
         Assert.True(audio.GetComponent<AudioSource>().isPlaying);
         float t = cutscene.RunningTime - shake.Firetime;  // shake: amplitude / (1 + t) * sin(2 pi f t) on x and y
         Assert.Equal(new Vector3(1, 1, 0) * Mathf.Sin(4 * Mathf.PI * t) / (1 + t) + new Vector3(0, 0, -10), camera.transform.position);
 
-        RunUntil(1.25f);    // first main loop; moved 2 x 0.75; hit zone in front of the enemy
+        RunUntil(1.25f);    // first main loop; moved 2 x 0.75; hit zone in front of the enemy; the arrow rides the fly weapon
         AnimatorStateInfo info = animator.GetCurrentAnimatorStateInfo(0);
         Assert.True(info.IsName("act"));
         Assert.Equal(0.75f, animator.playbackTime, 3);
         Assert.Equal(1.5f, actor.transform.position.z, 3);
         Transform zones = CutsceneRunTimeObjects.GetGameObjectByType(RunTimeObjectType.HitZones).transform;
-        Assert.Equal(1, zones.childCount);
-        Assert.Equal(5f, zones.GetChild(0).position.z, 3);
+        Transform hit = zones.Find("Cube(Clone)"), sphere = zones.Find("FlySphere");
+        Assert.Equal(5f, hit.position.z, 3);
+        Assert.Equal(sphere.position, fx.Find("fx_arrow(Clone)").position);
+        Assert.Equal(Mathf.Tan(30 * Mathf.Deg2Rad), (sphere.position.y - 1.4f) / sphere.position.z, 2);
         Assert.False(effectGo.activeSelf);  // 0.2 + life 1 has passed
 
-        RunUntil(1.6f);     // sound (0.5 s), shake and hit are over; the list's attack never drew a zone
+        RunUntil(1.6f);     // sound (0.5 s), shake, fly weapon and hit are over; the list's attack never drew a zone
         Assert.False(audio.GetComponent<AudioSource>().isPlaying);
         Assert.Equal(new Vector3(0, 0, -10), camera.transform.position);
-        Assert.Equal(1, zones.childCount);
-        Assert.True(zones.GetChild(0).position.z > 1000);
+        Assert.False(sphere.gameObject.activeSelf);
+        Assert.False(fx.Find("fx_arrow(Clone)").gameObject.activeSelf);
+        Assert.Equal(2, zones.childCount);
+        Assert.True(hit.position.z > 1000);
 
         RunUntil(2.75f);    // follow-up phase, 0.25 into its clip; the move ended at 2 units
         Assert.True(animator.GetCurrentAnimatorStateInfo(0).IsName("succ"));
@@ -314,7 +332,7 @@ public class CinemaTests
     public void FlyWeaponAimsUpOrDownAtItsTarget(float targetHeight, int sign)
     {
         Start();
-        cfg.CfgMgr.tracecurve[77] = new cfg.skill.TraceCurve(Row(w => { w.Write(77); foreach (float f in new[] { 10f, 30f, 0, 0, 0, 0, 0 }) w.Write(f); }));
+        Curve();
         var weapon = new FlyWeaponObject(new FlyWeapon { tracecurveid = 77, totarget = true, life = 5, bulletradius = 0.5f });
         weapon.Start(Vector3.zero, false, new Vector3(0, targetHeight, 5), 0);
         EngineLoop.Frames(10, 0.05f);
