@@ -1,0 +1,15 @@
+// Stand-in for the ulua runtime's generated LuaBinder: registers every *Wrap of the build in a Lua VM.
+using System;
+
+public static class LuaBinder
+{
+    public static void Bind(IntPtr L)
+    {
+        // Each part adds the line of its wrap here when that wrap comes into the build.
+        BuglyAgentWrap.Register(L);
+        Game_Tools_TimeToolWrap.Register(L);
+        Game_lua_LuaMonoBehaviourWrap.Register(L);
+        TypesWrap.Register(L);
+        UtilWrap.Register(L);
+    }
+}

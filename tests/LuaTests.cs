@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using Game.lua;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class LuaTests
+{
+    /// <summary>A fresh VM with all wraps bound, whose module names resolve under a temp Data folder
+    /// holding the given scripts (module name -> source).</summary>
+    static LuaScriptMgr NewVM(params string[] modules)
+    {
+        EngineLoop.Reset();
+        string root = Path.Combine(Path.GetTempPath(), "luatests-" + Guid.NewGuid().ToString("N"));
+        for (int i = 0; i < modules.Length; i += 2)
+        {
+            string file = Path.Combine(root, "Data", "scripts", modules[i].Replace('.', '/') + ".lua");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, modules[i + 1]);
+        }
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        Game.Platform.Interface.Create();
+        LuaScriptMgr mgr = new LuaScriptMgr();
+        mgr.Start();
+        return mgr;
+    }
+
+    [Fact]
+    public void ScriptDrivesWrapsThroughTheBinder()
+    {
+        LuaScriptMgr mgr = NewVM(
+            "t.bind", @"
+local M = {}
+function M.run(go, comp)
+  Game.Tools.TimeTool.SetServerTime(1000)
+  M.now = Game.Tools.TimeTool.ServerNow()
+  M.file = comp.ScriptFile
+  comp.ScriptFile = 'written'
+  Util.StartCo(Util._Delay(function() M.delayed = true end, 0.5))
+  Util.DeferOneFrame(function() M.deferred = true end)
+  local other = Util.AddComponent(go, 'Game.lua.LuaMonoBehaviour')
+  M.otherFile = tostring(other.ScriptFile)
+end
+return M",
+            "t.comp", @"
+local C = {}
+function C.Awake(go) C.go = go end
+function C.Update() C.updates = (C.updates or 0) + 1 end
+return C");
+        GameObject go = new GameObject("host");
+        Util.Init(go);
+        go.SetActive(false);
+        LuaMonoBehaviour comp = go.AddComponent<LuaMonoBehaviour>();
+        comp.ScriptFile = "t.comp";
+        go.SetActive(true);
+
+        LuaTable m = (LuaTable)mgr.DoString("return require 't.bind'")[0];
+        ((LuaFunction)m["run"]).Call(go, comp);
+        LuaTable c = (LuaTable)mgr.DoString("return require 't.comp'")[0];
+
+        Assert.InRange((double)m["now"], 1000, 1001);
+        Assert.Equal("t.comp", m["file"]);
+        Assert.Equal("written", comp.ScriptFile);
+        Assert.Equal("nil", m["otherFile"]);
+        Assert.Same(go, c["go"]);
+        EngineLoop.Frames(2);
+        Assert.Equal(true, m["deferred"]);
+        Assert.Null(m["delayed"]);
+        EngineLoop.Frames(20);
+        Assert.Equal(true, m["delayed"]);
+        Assert.True((double)c["updates"] >= 20);
+    }
+
+    [Fact]
+    public void SameObjectIsSameHandleAndDestroyedReadsNil()
+    {
+        LuaScriptMgr mgr = NewVM();
+        GameObject a = new GameObject("a"), b = new GameObject("b");
+        LuaFunction same = (LuaFunction)mgr.DoString("return function(x, y) collectgarbage() return rawequal(x, y), x == nil end")[0];
+
+        Assert.Equal(new object[] { true, false }, same.Call(a, a));
+        Assert.Equal(new object[] { false, false }, same.Call(a, b));
+        LuaFunction keep = (LuaFunction)mgr.DoString("local kept return function(x) kept = kept or x return kept end")[0];
+        Assert.Same(a, keep.Call(a)[0]);
+        UnityEngine.Object.DestroyImmediate(a);
+        Assert.Equal(new object[] { false, true }, same.Call(a, a));
+        Assert.Null(keep.Call(b)[0] as GameObject);
+    }
+
+    class Animal { public string Name = "animal"; public string Speak() { return Name + " speaks"; } }
+    class Dog : Animal { }
+    class Puppy : Dog { }
+
+    static int Speak(IntPtr L)
+    {
+        LuaScriptMgr.CheckArgsCount(L, 1);
+        LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetNetObjectSelf(L, 1, "Animal")).Speak());
+        return 1;
+    }
+
+    static int GetName(IntPtr L) { LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name); return 1; }
+    static int SetName(IntPtr L) { ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name = LuaScriptMgr.GetString(L, 3); return 0; }
+    static int Bark(IntPtr L) { LuaScriptMgr.Push(L, "woof"); return 1; }
+
+    [Fact]
+    public void MembersAreFoundOnTheBaseTypesMetatable()
+    {
+        LuaScriptMgr mgr = NewVM();
+        IntPtr L = mgr.lua.L;
+        // derived first: the link to its base is made when the base comes
+        LuaScriptMgr.RegisterLib(L, "T.Dog", typeof(Dog), new[] { new LuaMethod("Bark", Bark) }, new LuaField[0], typeof(Animal));
+        LuaScriptMgr.RegisterLib(L, "T.Animal", typeof(Animal), new[] { new LuaMethod("Speak", Speak) },
+            new[] { new LuaField("Name", GetName, SetName) }, typeof(object));
+        LuaFunction f = (LuaFunction)mgr.DoString("return function(d) d.Name = 'rex' return d:Speak(), d:Bark(), T.Dog.Bark ~= nil, T.Animal.Bark end")[0];
+
+        Puppy p = new Puppy();
+        Assert.Equal(new object[] { "rex speaks", "woof", true, null }, f.Call(p));
+        Assert.Equal("rex", p.Name);
+    }
+
+    [Theory]
+    [InlineData("return pcall(Game.Tools.TimeTool.ServerNow, 1)", "'1' arguments")]
+    [InlineData("return pcall(Game.Tools.TimeTool.New, 1)", "invalid arguments to method: Game.Tools.TimeTool.New")]
+    [InlineData("return pcall(Game.Tools.TimeTool.SetServerTime, {})", "bad argument #1 (number expected, got table)")]
+    [InlineData("return pcall(function() return Util.AddComponent(nil, 'Util') end)", "NullReferenceException")]
+    public void ErrorsReachTheScriptsPcall(string code, string message)
+    {
+        LuaScriptMgr mgr = NewVM();
+        object[] r = mgr.DoString(code);
+        Assert.Equal(false, r[0]);
+        Assert.Contains(message, (string)r[1]);
+        // the VM goes on, and an error no script catches comes to C#
+        Assert.Equal(3.0, mgr.DoString("return 1 + 2")[0]);
+        LuaException e = Assert.Throws<LuaException>(() => mgr.DoString("Game.Tools.TimeTool.ServerNow(1)"));
+        Assert.Contains("'1' arguments", e.Message);
+    }
+}
