@@ -8,8 +8,6 @@ public static class LuaBinder
         // Each part adds the line of its wrap here when that wrap comes into the build.
         BuglyAgentWrap.Register(L);
         Game_Tools_TimeToolWrap.Register(L);
-        Game_lua_LuaMonoBehaviourWrap.Register(L);
         TypesWrap.Register(L);
-        UtilWrap.Register(L);
     }
 }

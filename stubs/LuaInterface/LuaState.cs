@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using UnityEngine;
 
 namespace LuaInterface
 {
@@ -21,9 +22,15 @@ namespace LuaInterface
         /// <summary>Runs a module ("a.b" is scripts/a/b.lua, resolved through Util.LuaPath) and returns its results.</summary>
         public object[] DoFile(string fileName)
         {
-            string path = Util.LuaPath(fileName);
+            string path = LuaPath(fileName);
             if (path == null || !File.Exists(path)) throw new LuaException("cannot open lua file " + fileName + " (" + path + ")");
             return Run(File.ReadAllBytes(path), "@" + fileName.Replace('.', '/') + ".lua");
+        }
+
+        // Interim until Util joins the build (with Game.ResourceManager): the Win player's Data folder.
+        internal static string LuaPath(string name)
+        {
+            return Application.dataPath + "/../Data/scripts/" + name.Replace('.', '/') + ".lua";
         }
 
         public object[] DoString(string chunk)

@@ -354,7 +354,7 @@ return H
         static int Loader(IntPtr L)
         {
             string name = LuaDLL.lua_tostring(L, 1);
-            string path = Util.LuaPath(name);
+            string path = LuaState.LuaPath(name);
             if (path == null || !System.IO.File.Exists(path))
             {
                 LuaDLL.lua_pushstring(L, "\n\tno file '" + path + "'");
