@@ -35,8 +35,8 @@ namespace UnityEngine
         static readonly string[] s_audioExt = { ".ogg", ".wav", ".mp3" };
         static readonly string[] s_texExt = { ".png", ".jpg", ".jpeg", ".tga" };
 
-        /// <summary>Makes Load(path) return obj (e.g. a prefab built by code).</summary>
-        public static void Register(string path, Object obj) { s_registered[Norm(path)] = obj; }
+        /// <summary>Makes Load(path) return obj. A GameObject becomes a prefab: outside the scene, never active; Instantiate copies it.</summary>
+        public static void Register(string path, Object obj) { s_registered[Norm(path)] = obj; EngineLoop.MakeAsset(obj); }
         static string Norm(string p) { return p.Replace('\\', '/').Trim('/'); }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
@@ -104,7 +104,7 @@ namespace UnityEngine
         public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
         public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? new AssetBundle { m_bytes = File.ReadAllBytes(path), name = Path.GetFileName(path) } : null; }
         public static AssetBundle CreateFromFile(string path) { return LoadFromFile(path); }
-        public void Register(string name, Object asset) { m_assets[name] = asset; }
+        public void Register(string name, Object asset) { m_assets[name] = asset; EngineLoop.MakeAsset(asset); }
         public bool Contains(string name) { return m_assets.ContainsKey(name); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
@@ -289,7 +289,7 @@ namespace UnityEngine.SceneManagement
         public GameObject[] GetRootGameObjects()
         {
             var l = new List<GameObject>();
-            foreach (var go in EngineLoop.LiveObjects()) if (go.transform.parent == null) l.Add(go);
+            foreach (var go in EngineLoop.LiveObjects()) if (go.transform.parent == null && !go.m_asset) l.Add(go);
             return l.ToArray();
         }
     }

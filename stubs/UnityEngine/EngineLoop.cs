@@ -53,6 +53,16 @@ namespace UnityEngine
             return null;
         }
 
+        // A prefab registered by code (Resources, AssetBundle): an asset outside the scene, never active, that Instantiate copies.
+        internal static void MakeAsset(Object o)
+        {
+            var go = o as GameObject ?? (o as Component)?.gameObject;
+            if (go == null || go.m_asset) return;
+            go = go.transform.root.gameObject;
+            go.m_asset = true;
+            go.RefreshActive();
+        }
+
         internal static void MarkDestroy(Object obj, float t)
         {
             if (obj.m_destroyMarked && t <= 0) return;
@@ -225,15 +235,13 @@ namespace UnityEngine
             PlayerPrefs.DeleteAll();
             Resources.ResetState();
             SceneManagement.SceneManager.ResetState();
-            ResetExtra();
         }
-        static partial void ResetExtra();
 
         // Scene change: every root object not marked DontDestroyOnLoad goes.
         internal static void UnloadScene()
         {
             foreach (var go in s_objects.ToArray())
-                if (!go.m_destroyed && go.transform.m_parent == null && !go.m_dontDestroy) DestroyNow(go);
+                if (!go.m_destroyed && go.transform.m_parent == null && !go.m_dontDestroy && !go.m_asset) DestroyNow(go);
         }
     }
 }

@@ -11,6 +11,7 @@ namespace UnityEngine
         internal bool m_activeInHierarchy;
         internal bool m_dontDestroy;
         internal bool m_building;
+        internal bool m_asset;
         Transform m_transform;
 
         public GameObject() : this("New Game Object") { }
@@ -55,7 +56,7 @@ namespace UnityEngine
         {
             if (m_building || m_destroyed) return;
             var p = m_transform.m_parent;
-            bool now = m_activeSelf && (p == null || p.gameObject.m_activeInHierarchy);
+            bool now = m_activeSelf && (p == null ? !m_asset : p.gameObject.m_activeInHierarchy);
             if (p != null && p.gameObject.m_building) return;
             if (now != m_activeInHierarchy)
             {
