@@ -18,7 +18,9 @@ public class CinemaTests
         string path = Path.GetTempFileName();
         using (var w = new BinaryWriter(File.Create(path)))
             write(w);
-        return cfg.DataStream.Create(path, null);
+        cfg.DataStream stream = cfg.DataStream.Create(path, null);
+        File.Delete(path);
+        return stream;
     }
 
     static void Str(BinaryWriter w, string s)
