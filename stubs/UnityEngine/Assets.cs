@@ -51,7 +51,7 @@ namespace UnityEngine
             {
                 var ext = Path.GetExtension(file).ToLowerInvariant();
                 Object o = null;
-                if (Array.IndexOf(s_audioExt, ext) >= 0) o = new AudioClip { name = baseName };
+                if (Array.IndexOf(s_audioExt, ext) >= 0) o = new AudioClip { name = baseName, m_data = ext == ".wav" ? File.ReadAllBytes(file) : null };
                 else if (Array.IndexOf(s_texExt, ext) >= 0) o = Texture2D.FromFile(file, baseName);
                 else if (Array.IndexOf(s_textExt, ext) >= 0 || ext == "") o = new TextAsset(File.ReadAllBytes(file), baseName);
                 if (o != null && type.IsInstanceOfType(o)) return o;
