@@ -32,7 +32,7 @@ public class PlayerController : MonoBehaviour {
 		// This offset is taken once. Each frame the camera point is placed at the player position
 		// plus this vector. Only its position follows the player; its rotation changes only
 		// through the drag code.
-		cameraDistance = m_transform.position - cameraPoint.transform.position;
+		cameraDistance = cameraPoint.transform.position - m_transform.position;
 	}
 	
 	void Update () {

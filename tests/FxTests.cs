@@ -198,4 +198,362 @@ public class FxTests
 		Near(0.2f, rd.material.GetFloat("_DissolveWidth"));
 		Assert.False(dissolve.enabled);
 	}
+	[Fact]
+	public void ColourUvAndWaterComponentsWriteTheirFieldsToMeshesAndMaterials()
+	{
+		EngineLoop.Reset();
+		var tex = new Texture2D(2, 2);
+		var mat = new Material(Shader.Find("Test")) { mainTexture = tex };
+		var tile = Obj("tile");
+		Rend(tile, mat);
+		Add<UVmove_tile>(tile, c => { c._Material = mat; c.m_SpeedU = 0.5f; c.m_SpeedV = -1; c.Tile = false; });
+
+		var water = Obj("water");
+		var wr = Rend(water, new Material(Shader.Find("A")), new Material(Shader.Find("B")));
+		Add<SimpleWaterParam>(water, c => { c.Disturb1Power = 2; c.DiffuseUVClamp = 0.25f; });
+
+		var amb = Obj("ambient");
+		var ar = Rend(amb);
+		Add<AmbientColorControl>(amb, c => c.AmbientColor = Color.yellow);
+
+		var cc = Obj("changer", null, new Vector3(0, 3, 0));
+		cc.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero, Vector3.up } };
+		cc.AddComponent<ColorChanger>();
+		var cv = Obj("vertex");
+		cv.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero, Vector3.up } };
+		cv.AddComponent<ColorChangerVertex>();
+
+		EngineLoop.Frames(20, 0.05f);
+		Near(0.5f, mat.mainTextureOffset.x);
+		Near(-1f, mat.mainTextureOffset.y);
+		Assert.Equal(TextureWrapMode.Clamp, tex.wrapMode);
+		Assert.All(wr.materials, m => { Assert.Equal(2f, m.GetFloat("_Disturb1Power")); Assert.Equal(0.25f, m.GetFloat("_DiffuseUVClamp")); });
+		Assert.Equal(Color.yellow, ar.sharedMaterial.GetColor("AmbientLight"));
+		// The whole mesh takes one colour from the object's distance; each vertex its own from its distance.
+		var c1 = cc.GetComponent<MeshFilter>().mesh.colors;
+		Near(Mathf.Abs(Mathf.Sin(1f + 1f)), c1[0].r);
+		Assert.Equal(c1[0], c1[1]);
+		var c2 = cv.GetComponent<MeshFilter>().mesh.colors;
+		Near(Mathf.Abs(Mathf.Sin(1f)), c2[0].r);
+		Near(Mathf.Abs(Mathf.Sin(2f)), c2[1].r);
+	}
+
+	// ---- 42. Face expressions ----
+
+	[Fact]
+	public void FaceExpressionCrossFadesBetweenAtlasCells()
+	{
+		EngineLoop.Reset();
+		var go = Obj("face");
+		var r = Rend(go, new Material(Shader.Find("Other")), new Material(Shader.Find("Rockie/GLSL/Mobile/Face Expression")));
+		var face = Add<MBFaceExpression>(go, c =>
+		{
+			c.DefaultExpression = "calm"; c.FaceExpressionCountX = 4; c.FaceExpressionCountY = 2;
+			c.FaceExpressionNames = new[] { "calm", "angry", "bad" }; c.FaceExpressionIndex = new[] { 0, 5, 8 };
+		});
+		EngineLoop.Frame();
+		var m = r.materials[1];
+		Assert.Equal(new Vector4(0.25f, 0.5f, 0, 0), m.GetVector("_MainTex_ST"));
+		Assert.True(face.Play("angry", 1f));
+		Assert.False(face.Play("unknown", 1f));
+		EngineLoop.Frames(10, 0.05f);
+		Near(0.5f, m.GetFloat("_Factor"));
+		Assert.Equal(new Vector4(0, 0, 0.25f, 0.5f), m.GetVector("_Offset"));
+		EngineLoop.Frames(11, 0.05f);
+		Assert.Equal(0f, m.GetFloat("_Factor"));
+		Assert.Equal(new Vector4(0.25f, 0.5f, 0.25f, 0.5f), m.GetVector("_Offset"));
+		// An index outside the grid falls back to cell 0.
+		face.Play("bad", 0.1f);
+		EngineLoop.Frames(4, 0.05f);
+		Assert.Equal(new Vector4(0, 0, 0, 0), m.GetVector("_Offset"));
+	}
+
+	[Fact]
+	public void BiaoqingBlinksDuringIdleAndSwapsFacePerClip()
+	{
+		EngineLoop.Reset();
+		var go = Obj("tangqianer");
+		for (int i = 0; i < 5; i++) Obj(i == 3 ? "Plane004" : "c" + i, go.transform);
+		var faceRenderer = Rend(go.transform.Find("Plane004").gameObject);
+		var anim = go.AddComponent<Animation>();
+		foreach (var n in new[] { "idle", "xiuxian02" }) anim.AddClip(new AnimationClip { name = n, wrapMode = WrapMode.Loop }, n);
+		anim.Play("idle");
+		Texture idle = new Texture2D(1, 1), biyan = new Texture2D(1, 1), jingya = new Texture2D(1, 1);
+		Add<TangqianerBiaoqing>(go, c => { c.idle = idle; c.biyan = biyan; c.jingya = jingya; });
+		EngineLoop.Frames(61, 0.05f);
+		Assert.Same(biyan, faceRenderer.material.mainTexture);
+		EngineLoop.Frames(2, 0.05f);
+		Assert.Same(idle, faceRenderer.material.mainTexture);
+		anim.Play("xiuxian02");
+		EngineLoop.Frame();
+		Assert.Same(jingya, faceRenderer.material.mainTexture);
+	}
+
+	// ---- 43. Render order ----
+
+	[Fact]
+	public void RenderQueueAndSortingOrderAreSetOnTheHierarchy()
+	{
+		EngineLoop.Reset();
+		Material Mat() { return new Material(Shader.Find("Test")); }
+		var root = Obj("root");
+		var child = Obj("child", root.transform);
+		var hidden = Obj("hidden", child.transform);
+		Renderer r0 = Rend(root, Mat()), r1 = Rend(child, Mat(), Mat()), r2 = Rend(hidden, Mat());
+		hidden.SetActive(false);
+		Add<SetSortingOrder>(root, c => c.setOrder = 7);
+		Assert.All(new[] { r0, r1, r2 }, r => Assert.Equal(7, r.sortingOrder));
+
+		var q = Obj("queue");
+		var rq = Rend(Obj("q1", q.transform), Mat());
+		Add<SetRenderQueue>(q, c => c.mRendererQueue = 5);
+		var t = Obj("tp");
+		Renderer rt0 = Rend(t, Mat()), rt1 = Rend(Obj("t1", t.transform), Mat());
+		Add<tp_renderQueueSet>(t, c => { c.setChild = true; c.queue = 3100; c.isSharedMaterial = false; });
+		EngineLoop.Frames(2);
+		Assert.Equal(2005, rq.sharedMaterial.renderQueue);
+		Assert.All(new[] { rt0, rt1 }, r => { Assert.Equal(3100, r.sharedMaterial.renderQueue); Assert.EndsWith("(Instance)", r.sharedMaterial.name); });
+	}
+
+	// ---- 44. Motion and facing ----
+
+	[Fact]
+	public void RotatingFacingAndPinnedObjectsEndAtTheirTransforms()
+	{
+		EngineLoop.Reset();
+		var cam = MainCamera(new Vector3(0, 4, -10));
+		cam.transform.rotation = Quaternion.Euler(20, 30, 0);
+		var spin = Obj("spin");
+		Add<sfx_rotate>(spin, c => c.rotate_y = 90);
+		var plan = Obj("plan");
+		Add<PlanRotate>(plan, c => { c._axis = PlanRotate.Axis.x; c.Speed = 9; });
+		var parent = Obj("parent");
+		var pinned = Obj("pinned", parent.transform, new Vector3(1, 2, 3));
+		pinned.AddComponent<FX_FixedPosition>();
+		var toward = Obj("toward", null, new Vector3(0, 4, 10));
+		toward.AddComponent<TowardCamera>();
+		var look = Obj("look");
+		look.AddComponent<LookAtCamara>();
+		var lockedLook = Obj("locked");
+		Add<LookAtCamara>(lockedLook, c => c.Lock = true);
+		var fx = Obj("fx");
+		fx.AddComponent<CameraFX>();
+		var follow = Obj("follow");
+		Add<SmoothFollowTarget>(follow, c => c.height = 0.5f);
+
+		for (int i = 0; i < 10; i++) { parent.transform.position += Vector3.right; EngineLoop.Frame(0.1f); }
+		Near(new Vector3(0, 90, 0), spin.transform.eulerAngles, 0.05f);
+		Near(new Vector3(0, 0, 1), plan.transform.up, 1e-3f);
+		Near(new Vector3(1, 2, 3), pinned.transform.position);
+		Near(new Vector3(0, 0, -1), toward.transform.forward);
+		Near(cam.transform.forward, look.transform.forward);
+		Near(Quaternion.Euler(0, 30, 0) * Vector3.forward, lockedLook.transform.forward);
+		Near(cam.transform.position, fx.transform.position);
+		Near(cam.transform.forward, fx.transform.forward);
+		Near(new Vector3(0, 2, -10), follow.transform.position);
+	}
+
+	// ---- 45. Cameras ----
+
+	[Fact]
+	public void CameraFollowCullDistancesAndFrameRateAreSet()
+	{
+		EngineLoop.Reset();
+		var cam = MainCamera(Vector3.zero);
+		var target = Obj("target", null, new Vector3(5, 0, 5));
+		Add<CameraFollowTst1>(Obj("follow"), c => c.target = target.transform);
+		Add<SceneSet>(Obj("set"), c => { c.LayerCull = 9; c.CullDistances = 40; });
+		Obj("fps").AddComponent<Set60Fps>();
+		EngineLoop.Frame();
+		target.transform.position += Vector3.forward;
+		EngineLoop.Frame();
+		Near(new Vector3(5, 0, 6) - new Vector3(-29.6f, -32.5f, 33.2f), cam.transform.position);
+		Assert.Equal(40f, cam.layerCullDistances[9]);
+		Assert.Equal(0f, cam.layerCullDistances[8]);
+		Assert.Equal(60, Application.targetFrameRate);
+	}
+
+	// ---- 47. Bezier splines and walkers ----
+
+	static BezierSpline StraightSpline(Vector3 at)
+	{
+		var s = Obj("spline", null, at).AddComponent<BezierSpline>();
+		s.Reset();
+		return s;
+	}
+
+	[Theory]
+	[InlineData(SplineWalkerMode.Once, 4f)]
+	[InlineData(SplineWalkerMode.Loop, 1.75f)]
+	[InlineData(SplineWalkerMode.PingPong, 3.25f)]
+	public void WalkerFollowsTheSplineAndTurnsAtTheEndsByMode(SplineWalkerMode mode, float x)
+	{
+		EngineLoop.Reset();
+		var spline = StraightSpline(Vector3.zero);
+		var walker = Obj("walker").AddComponent<SplineWalker>();
+		walker.spline = spline; walker.duration = 1; walker.mode = mode; walker.lookForward = true;
+		EngineLoop.Frames(25, 0.05f);
+		Near(new Vector3(x, 0, 0), walker.transform.position);
+		// Without turnDirection the walker looks back along the curve.
+		Near(Vector3.left, walker.transform.forward);
+	}
+
+	[Fact]
+	public void DecoratorSpacesCopiesAlongTheSplineAndCurveGivesWorldPoints()
+	{
+		EngineLoop.Reset();
+		var spline = StraightSpline(Vector3.zero);
+		var item = Obj("item");
+		var deco = Obj("deco");
+		Add<SplineDecorator>(deco, c => { c.spline = spline; c.frequency = 2; c.items = new[] { item.transform, item.transform }; c.lookForward = true; });
+		var xs = deco.transform.Cast<Transform>().Select(t => t.position.x).ToArray();
+		Assert.Equal(4, xs.Length);
+		for (int i = 0; i < 4; i++) Near(1 + i, xs[i]);
+		Near(Vector3.right, deco.transform.GetChild(1).forward);
+
+		var curve = Obj("curve", null, new Vector3(0, 0, 5)).AddComponent<BezierCurve>();
+		curve.Reset();
+		curve.transform.localScale = new Vector3(2, 1, 1);
+		Near(new Vector3(5, 0, 5), curve.GetPoint(0.5f));
+		Near(Vector3.right, curve.GetDirection(0.5f));
+	}
+
+	// ---- 48. Scene animals ----
+
+	static AnimationClip Clip(string name) { return new AnimationClip { name = name, wrapMode = WrapMode.Loop }; }
+
+	[Fact]
+	public void SceneAnimalFliesAnimalsOnClosedSplinesInItsArea()
+	{
+		EngineLoop.Reset();
+		var bird = Obj("bird");
+		var area = Obj("area", null, new Vector3(100, 10, 0));
+		area.transform.localScale = new Vector3(10, 10, 10);
+		Add<SceneAnimal>(area, c =>
+		{
+			c.animalType = SceneAnimal.AnimalType.Fly; c.animal = bird.transform; c.flyNum = 2; c.speed = 2;
+			c.RunAnimation = new[] { Clip("fly"), Clip("glide") }; c.turnDirection = true;
+		});
+		EngineLoop.Frames(60, 0.1f);
+		var walkers = Object.FindObjectsOfType(typeof(SplineWalker)).Cast<SplineWalker>().ToArray();
+		Assert.Equal(2, walkers.Length);
+		foreach (var w in walkers)
+		{
+			Assert.Equal(13, w.spline.ControlPointCount);
+			Assert.True(w.spline.Loop);
+			Assert.True(w.turnDirection);
+			Assert.Same(area.transform, w.spline.transform.parent);
+			Near(w.spline.GetPoint(0), w.spline.GetPoint(1));
+			var p = w.transform.position - area.transform.position;
+			Assert.InRange(Math.Abs(p.x), 0, 5f);
+			Assert.InRange(Math.Abs(p.z), 0, 5f);
+			Assert.True(w.GetComponent<Animation>().IsPlaying("fly") || w.GetComponent<Animation>().IsPlaying("glide"));
+		}
+	}
+
+	[Fact]
+	public void SceneAnimalWalksAGroundAnimalAfterWaitingAndIdlesOnArrival()
+	{
+		EngineLoop.Reset();
+		var deer = Obj("deer");
+		var area = Obj("area", null, new Vector3(0, 2, 0));
+		area.transform.localScale = new Vector3(6, 1, 6);
+		Add<SceneAnimal>(area, c =>
+		{
+			c.animal = deer.transform; c.speed = 4;
+			c.RunAnimation = new[] { Clip("run") }; c.IdleAnimation = new[] { Clip("idle") };
+		});
+		EngineLoop.Frames(49, 0.1f);
+		var animal = area.transform.GetChild(0);
+		var anim = animal.GetComponent<Animation>();
+		Assert.True(anim.IsPlaying("idle"));
+		Near(new Vector3(0, 2, 0), animal.position);
+		bool ran = false;
+		for (int f = 0; f < 30; f++) { EngineLoop.Frame(0.1f); ran |= anim.IsPlaying("run"); }
+		Assert.True(ran);
+		Assert.True(anim.IsPlaying("idle"));
+		Assert.Equal(2f, animal.position.y);
+		Assert.NotEqual(new Vector3(0, 2, 0), animal.position);
+		Assert.InRange(Math.Abs(animal.position.x), 0, 3.2f);
+		Assert.InRange(Math.Abs(animal.position.z), 0, 3.2f);
+	}
+
+	// ---- 49. Player controller and effect test benches ----
+
+	[Fact]
+	public void PlayerControllerMovesAndTurnsFromKeysAndDragsTheCameraPoint()
+	{
+		EngineLoop.Reset();
+		Application.platform = RuntimePlatform.WindowsEditor;
+		var cam = MainCamera(new Vector3(0, 5, -5));
+		var point = Obj("CameraPoint", null, new Vector3(0, 5, -5));
+		point.transform.eulerAngles = new Vector3(0, 90, 0);
+		var player = Obj("player");
+		player.AddComponent<CharacterController>();
+		var animator = player.AddComponent<Animator>();
+		player.AddComponent<PlayerController>();
+		EngineLoop.Frame();
+		Input.SetKey(KeyCode.W, true);
+		EngineLoop.Frames(10, 0.1f);
+		Near(new Vector3(10, 0, 0), player.transform.position, 0.01f);
+		// The camera point keeps its offset, placed before this frame's move.
+		Near(new Vector3(9, 5, -5), point.transform.position, 0.01f);
+		Assert.True(animator.GetBool("ToRun"));
+		Input.SetKey(KeyCode.A, true);
+		EngineLoop.Frame();
+		Near(45f, player.transform.eulerAngles.y);
+		Input.SetKey(KeyCode.W, false);
+		Input.SetKey(KeyCode.A, false);
+		EngineLoop.Frame();
+		Assert.False(animator.GetBool("ToRun"));
+		Input.mousePosition = new Vector3(100, 100, 0);
+		Input.SetMouseButton(1, true);
+		EngineLoop.Frame();
+		Input.mousePosition = new Vector3(190, 100, 0);
+		EngineLoop.Frame();
+		Near(120f, point.transform.eulerAngles.y);
+		Input.SetAxis("Mouse ScrollWheel", 0.1f);
+		EngineLoop.Frame();
+		Near(new Vector3(0, 5, -6), cam.transform.position);
+	}
+
+	[Fact]
+	public void AnimatorBenchSpawnsEachEffectAtItsDelayAndAgainAfterJump()
+	{
+		EngineLoop.Reset();
+		var effect = Obj("spark");
+		var bone = Obj("bone", null, new Vector3(0, 1, 0));
+		var bench = Obj("bench");
+		bench.AddComponent<Animator>();
+		Add<playtest_animator>(bench, c => c.DelayEffects = new[] { new playtest_animator.EffectDelay { effect = effect.transform, delayTime = 500, bindbone = bone.transform } });
+		EngineLoop.Frames(5, 0.1f);
+		Assert.Equal(0, bone.transform.childCount);
+		EngineLoop.Frames(2, 0.1f);
+		var first = bone.transform.GetChild(0);
+		Near(new Vector3(0, 1, 0), first.position);
+		Input.SetButton("Jump", true);
+		EngineLoop.Frame(0.1f);
+		Input.SetButton("Jump", false);
+		EngineLoop.Frames(6, 0.1f);
+		Assert.True(first == null);
+		Assert.Equal(1, bone.transform.childCount);
+	}
+
+	// ---- 50. Editor helpers ----
+
+	[Fact]
+	public void ModelDeploymentDropsTheModelOntoGroundOnly()
+	{
+		EngineLoop.Reset();
+		var ground = Obj("ground", null, new Vector3(0, -0.5f, 0));
+		ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+		var roof = Obj("roof", null, new Vector3(0, 50, 0));
+		roof.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+		var model = Obj("model", null, new Vector3(3, 5, 3)).AddComponent<ModelDeployment>();
+		model.AdjustOnGround();
+		Assert.Equal(new Vector3(3, 5, 3), model.transform.position);
+		ground.tag = "Ground";
+		model.AdjustOnGround();
+		Near(new Vector3(3, 0, 3), model.transform.position);
+	}
 }
