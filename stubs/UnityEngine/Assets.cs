@@ -20,7 +20,12 @@ namespace UnityEngine
 
     public partial class ScriptableObject : Object
     {
-        public static ScriptableObject CreateInstance(Type type) { var o = (ScriptableObject)Cloner.Create(type); Messages.Find(type, "Awake", 0)?.Invoke(o, null); return o; }
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            var o = (ScriptableObject)Cloner.Create(type);
+            foreach (var msg in new[] { "Awake", "OnEnable" }) { var m = Messages.Find(type, msg, 0); if (m != null) Messages.Invoke(o, m, null); }
+            return o;
+        }
         public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
         public static ScriptableObject CreateInstance(string className) { var t = EngineLoop.FindType(className); return t == null ? null : CreateInstance(t); }
     }
