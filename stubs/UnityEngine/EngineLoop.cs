@@ -183,6 +183,7 @@ namespace UnityEngine
             s_invokes.RemoveAll(i => i.dead);
             var list = Behaviours();
             Broadcast(list, "LateUpdate");
+            Render();
             Broadcast(list, "OnGUI");
             RunCoroutines("end");
             for (int k = 0; k < s_destroy.Count; k++)
@@ -197,6 +198,35 @@ namespace UnityEngine
             s_components.RemoveAll(c => c.m_destroyed);
             s_objects.RemoveAll(g => g.m_destroyed);
             s_coroutines.RemoveAll(c => c.m_done);
+        }
+
+        // Each enabled camera "renders" in depth order: its object's scripts get OnPreCull, OnPreRender,
+        // OnRenderImage(source, destination) and OnPostRender; nothing is drawn.
+        static void Render()
+        {
+            var cams = Camera.allCameras;
+            Array.Sort(cams, (a, b) => a.depth.CompareTo(b.depth));
+            foreach (var cam in cams)
+            {
+                if (cam.m_destroyed || !cam.isActiveAndEnabled) continue;
+                Camera.current = cam;
+                var scripts = cam.GetComponents<MonoBehaviour>();
+                foreach (var msg in new[] { "OnPreCull", "OnPreRender" })
+                    foreach (var mb in scripts) if (mb.isActiveAndEnabled) Messages.Call(mb, msg);
+                RenderTexture src = null;
+                foreach (var mb in scripts)
+                {
+                    if (!mb.isActiveAndEnabled) continue;
+                    var m = Messages.Find(mb.GetType(), "OnRenderImage", 2);
+                    if (m == null) continue;
+                    src = src ?? new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    var dst = cam.targetTexture ?? new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    Messages.Invoke(mb, m, new object[] { src, dst });
+                    src = dst;
+                }
+                foreach (var mb in scripts) if (mb.isActiveAndEnabled) Messages.Call(mb, "OnPostRender");
+            }
+            Camera.current = null;
         }
 
         public static void Frames(int n, float dt = 1f / 30f)
