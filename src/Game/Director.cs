@@ -45,7 +45,7 @@ namespace Game
 
         public LuaCutscene CutsceneLoad(string name)
         {
-            return cutscenes.Add(name);
+            return cutscenes.GetCutscene(name);
         }
 
         public LuaCutscene GetCutscene(string name)

@@ -204,7 +204,7 @@ namespace PlotDirector
                     plotAssets[AssetInfo.AssetType.Audio].Add(a.Key,new AssetAudioInfo()
                     {
                         indexName = a.Value.index,
-                        assetType = AssetInfo.AssetType.Model,
+                        assetType = AssetInfo.AssetType.Audio,
                         detailType = a.Value.detailtype,
                         virtualPath = a.Value.path,
                         virtualPath2 = a.Value.path,

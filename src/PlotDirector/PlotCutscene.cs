@@ -232,13 +232,9 @@ namespace PlotDirector
 		{
 			get
 			{
-				// A stale "ObjectPool" child left from an earlier session is destroyed before a
-				// fresh pool builds its own, so two pools never coexist under the cutscene.
+				// An "ObjectPool" child left from an earlier session is taken over with its objects.
 				if(_objectPool==null)
 				{
-					var oldPool=gameObject.transform.Find("ObjectPool");
-					if(oldPool!=null)
-						DestroyImmediate(oldPool.gameObject);
 					_objectPool = new ComponentObjectPool(this);
 				}
 				return _objectPool;

@@ -162,7 +162,7 @@ namespace PlotDirector
             base.Sample(time, preTime);
             // When stopped, the state is only started at the offset; the baked playback time is
             // not applied.
-            if(Cutscene.PlayState == PlayCutsceneType.Stop)
+            if(Cutscene.PlayState == PlotCutscene.PlayStateType.Stop)
             {
                 if (!IsCrossFade)
                 {

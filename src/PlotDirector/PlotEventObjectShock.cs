@@ -107,7 +107,7 @@ namespace PlotDirector
         {
             base.Loop(time, deltaTime);
 
-            SetParameter(TargetGameObject.transform, CurrentTime);
+            SetParameter(targetGameObject.transform, CurrentTime);
         }
 
         public override void End()

@@ -16,7 +16,7 @@ namespace PlotDirector
 
         public override void Begin()
         {
-            // base.Begin is not called here, unlike in the other events.
+            base.Begin();
             Time.timeScale = Curve.Curve.Evaluate(0f);
         }
 

@@ -19,8 +19,9 @@ namespace PlotDirector.Components{
 		public GameObject gameObject;
 		public ComponentObjectPool(PlotElement element):base(element)
 		{
-			// Builds the pool's container object under the owning element.
-			this.gameObject = new GameObject ("ObjectPool");
+			// Takes over the owning element's "ObjectPool" child, or builds one under it.
+			var old = element.transform.Find ("ObjectPool");
+			this.gameObject = old != null ? old.gameObject : new GameObject ("ObjectPool");
 			this.gameObject.transform.parent = element.transform;
 		}
 			
@@ -30,9 +31,9 @@ namespace PlotDirector.Components{
 				}
 			}
 
-			// objs maps object name to index, but this checks the name against the asset keys.
+			// objs maps object name to index.
 			foreach(var kvp in objs){
-				if(assets.ContainsKey(kvp.Key)){
+				if(assets.ContainsKey(kvp.Value)){
 					Spawn(kvp.Value, kvp.Key);
 				}
 			}
