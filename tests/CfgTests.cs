@@ -28,7 +28,7 @@ public class CfgTests : IDisposable
     }
 
     /// <summary>Little-endian ints/longs/floats, one-byte bools, strings as int byte count + UTF-8.</summary>
-    static byte[] Data(params object[] values)
+    internal static byte[] Data(params object[] values)
     {
         var ms = new MemoryStream();
         var w = new BinaryWriter(ms);

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using PlotDirector;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Plot director: Lua story cutscenes, timeline plots, plot assets, plot audio, object lookup.</summary>
+public class PlotTests
+{
+    /// <summary>A plot element of type T under parent (listed in its Containers or Elements), as the timeline editor builds them.</summary>
+    static T Node<T>(string name, PlotContainer parent, float start = 0, float duration = 1) where T : PlotElement
+    {
+        var e = new GameObject(name).AddComponent<T>();
+        if (parent != null)
+        {
+            e.transform.parent = parent.transform;
+            if (e is PlotContainer c) parent.Containers.Add(c); else parent.Elements.Add(e);
+        }
+        e.StartTime = start;
+        e.Duration = duration;
+        return e;
+    }
+
+    static void Near(float expected, float actual) { Assert.Equal(expected, actual, 3); }
+
+    static void RunUntil(Func<bool> done, float dt = 0.1f)
+    {
+        for (int i = 0; i < 1000 && !done(); i++) EngineLoop.Frame(dt);
+        Assert.True(done());
+    }
+
+    [Fact]
+    public void TimelinePlotMovesAnimatesTalksScalesTimeAndSamplesBack()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null, 0, 3);
+        var pool = new GameObject("ObjectPool");
+        pool.transform.parent = cutscene.transform;
+        var hero = new GameObject("Hero");
+        hero.transform.parent = pool.transform;
+        var animator = hero.AddComponent<Animator>();
+
+        var objects = Node<TimeLineObject>("Objects", Node<GroupObject>("Object", cutscene));
+        var path = Node<PlotEventObjectPath>("Walk", objects, 0, 2);
+        path.ObjectName = "Hero";
+        path.PathMode = EventBaseTransformPath.PathModeType.Linear;
+        path.Initialize(); // nodes (0,0,0) at 0 s and (1,0,1) at 2 s
+        var run = Node<PlotEventAnimatorPlay>("Run", objects, 0.5f, 2);
+        run.ObjectName = "Hero";
+        run.StateName = "Run";
+        run.IsLoop = true;
+        var talk = Node<PlotEventTalk>("Hello", Node<TimeLineTalk>("Talk", Node<GroupTalk>("Talks", cutscene)), 1, 1);
+        talk.TalkContent = "Hello";
+        var slow = Node<PlotEventTimeScaleCurve>("Slow", Node<TimeLineGlobal>("Global", Node<GroupDirector>("Director", cutscene)), 0, 2);
+        slow.Curve.Curve = new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 0.5f));
+
+        cutscene.Play();
+        RunUntil(() => cutscene.CurrentTime >= 1.2f);
+        Near(path.CurrentTime / 2, hero.transform.position.x);
+        Near(path.CurrentTime / 2, hero.transform.position.z);
+        Assert.Equal("Run", animator.GetCurrentStateName(0));
+        Assert.Equal("Hello", GUI.lastText);
+        Assert.True(Time.timeScale < 1);
+        Near(slow.Curve.Curve.Evaluate(slow.CurrentTime), Time.timeScale);
+
+        cutscene.Pause();
+        cutscene.Sample(0.5f, 0);
+        Near(0.25f, hero.transform.position.x);
+        Assert.False(talk.isShowGUI);
+        Assert.Equal((int)PlotElement.PlotElementState.Loaded, talk.CurrentState);
+
+        cutscene.Play();
+        RunUntil(() => cutscene.PlayState == PlotCutscene.PlayStateType.Stop);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void ContainerBeginsLoopsAndEndsElementsByTime()
+    {
+        EngineLoop.Reset();
+        var track = Node<PlotContainer>("Track", null, 0, 10);
+        var e = Node<PlotElement>("E", track, 1, 1);
+        track.Begin();
+        track.Loop(0.5f, 0.5f);
+        Assert.Equal((int)PlotElement.PlotElementState.Loaded, e.CurrentState);
+        track.Loop(1.25f, 0.75f);
+        Assert.Equal((int)PlotElement.PlotElementState.Looping, e.CurrentState);
+        Near(0.25f, e.CurrentTime);
+        track.Loop(2.5f, 1.25f);
+        Assert.Equal((int)PlotElement.PlotElementState.Ended, e.CurrentState);
+        Near(1f, e.CurrentTime);
+    }
+
+    [Fact]
+    public void SamplingBackResetsLaterElementsAndResamplesEarlierOnes()
+    {
+        EngineLoop.Reset();
+        var track = Node<PlotContainer>("Track", null, 0, 10);
+        var a = Node<PlotElement>("A", track, 0, 1);
+        var b = Node<PlotElement>("B", track, 2, 1);
+        track.Sample(2.5f, 0);
+        Assert.Equal((int)PlotElement.PlotElementState.Ended, a.CurrentState);
+        Assert.Equal((int)PlotElement.PlotElementState.Looping, b.CurrentState);
+        track.Sample(0.5f, 2.5f);
+        Assert.Equal((int)PlotElement.PlotElementState.Loaded, b.CurrentState);
+        Assert.Equal((int)PlotElement.PlotElementState.Looping, a.CurrentState);
+        Near(0.5f, a.CurrentTime);
+    }
+
+    /// <summary>Nodes (0,0,0) at 2 s with out tangent (0,0,4), and (4,0,0) at 4 s with in tangent (4,0,4).</summary>
+    [Theory]
+    [InlineData(false, 3f, 2f, 0f)]     // linear: halfway
+    [InlineData(true, 3f, 2f, 3f)]      // bezier: 0.375*(0,0,4) + 0.375*(4,0,4) + 0.125*(4,0,0)
+    [InlineData(true, 1f, 0f, 0f)]      // before the first node: the first node
+    [InlineData(false, 5f, 4f, 0f)]     // after the last node: the last node
+    public void PathInterpolatesBetweenNodes(bool bezier, float time, float x, float z)
+    {
+        EngineLoop.Reset();
+        var owner = Node<PlotEventObjectPath>("Path", null);
+        var nodes = new List<PlotPathNode> { new PlotPathNode(0, 2, Vector3.zero, owner), new PlotPathNode(1, 4, new Vector3(4, 0, 0), owner) };
+        nodes[0].OutTangent = new Vector3(0, 0, 4);
+        nodes[1].InTangent = new Vector3(4, 0, 4);
+        Vector3 pos; Quaternion rot; Vector3 scale;
+        if (bezier) PlotMathHelper.PathBezierInterp(time, nodes, out pos, out rot, out scale);
+        else PlotMathHelper.PathLinearInterp(time, nodes, out pos, out rot, out scale);
+        Near(x, pos.x);
+        Near(z, pos.z);
+    }
+
+    [Fact]
+    public void FadeDarkensForHalfTimeThenBrightensThenGoes()
+    {
+        EngineLoop.Reset();
+        var camera = new GameObject("MainCamera").AddComponent<Camera>();
+        var fade = new GameObject("Fade").AddComponent<CutsceneFadeInOut>();
+        fade.HalfTime = 0.5f;
+        fade.AffectCamera = camera;
+        var seen = new List<(int, float)>();
+        for (int i = 0; i < 3; i++)
+        {
+            EngineLoop.Frame(0.25f);
+            var dark = camera.GetComponent<TransitionsDark>();
+            seen.Add((dark.Mode, dark.TimeIndex));
+        }
+        Assert.Equal(new List<(int, float)> { (0, 0.5f), (1, 0f), (1, 0.5f) }, seen);
+        EngineLoop.Frame(0.25f);
+        Assert.True(camera.GetComponent<TransitionsDark>() == null);
+        Assert.True(fade == null);
+    }
+
+    [Fact]
+    public void PlotAssetsIndexesModelsAndAudio()
+    {
+        EngineLoop.Reset();
+        string root = Path.Combine(Path.GetTempPath(), "plottests-" + Guid.NewGuid().ToString("N"));
+        string shipped = Path.Combine(Repo.Root, "GameWindows4.2.0", "Data", "config", "csv"), csv = Path.Combine(root, "GameWindows4.2.0", "Data", "config", "csv");
+        string savedDir = cfg.CfgMgr.DataDir.Dir;
+        try
+        {
+            foreach (var f in Directory.GetFiles(shipped, "*.data", SearchOption.AllDirectories))
+            {
+                var to = Path.Combine(csv, Path.GetRelativePath(shipped, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+            File.WriteAllBytes(csv + "/character/model.data", CfgTests.Data(1, 1, "hero", "", "", "hero_01", "", 0.5f, 1.8f, 0f, 1f, 1f));
+            File.WriteAllBytes(csv + "/plot/plotassets.data", CfgTests.Data(3,
+                "A1", 0, "character", "", "hero", "", false, "Models\\hero.prefab", "",
+                "A2", 1, "", "", "sound/bgm01", "", false, "", "",
+                "A3", 0, "sfx", "", "nomodel", "", false, "", ""));
+            Application.dataPath = Path.Combine(root, "Game", "Game_Data");
+            var assets = PlotAssets.Instance;
+            assets.ReLoad();
+            var model = assets.plotAssets[PlotAssets.AssetInfo.AssetType.Model];
+            var audio = assets.plotAssets[PlotAssets.AssetInfo.AssetType.Audio];
+            Assert.Equal(new[] { "A1" }, model.Keys);
+            Assert.Equal("character/c_hero_01.bundle", model["A1"].Path);
+            Assert.Equal("Assets/Models/hero.prefab", model["A1"].EditPath);
+            Assert.Equal(PlotAssets.AssetInfo.AssetType.Audio, audio["A2"].assetType);
+            Assert.Equal("sound/bgm01", audio["A2"].Path);
+            Assert.Single(assets.Check());
+        }
+        finally
+        {
+            cfg.CfgMgr.DataDir.Dir = savedDir;
+            Application.dataPath = Repo.DataPath;
+            Directory.Delete(root, true);
+        }
+    }
+}
