@@ -232,3 +232,38 @@ public class SkillEditorTests : IDisposable
         Assert.Contains("打击点个数不一致：skillid:101 modelname:m01 动作：skill01 【skilldmg:0】【动作:1】", report);
     }
 }
+
+public class CopyedActionTests
+{
+    [Fact]
+    public void CopiedTimelinePartsPasteWithFreshIds()
+    {
+        UnityEngine.EngineLoop.Reset();
+        var from = new xml.cfg.skill.SkillAction { actionname = "from" };
+        from.hitzones.Add(new xml.cfg.skill.HitZone { id = 1, xlength = 2 });
+        from.effects.Add(new xml.cfg.skill.Effect { id = 1 });
+        from.beattackeffects.Add(new xml.cfg.skill.BeAttackEffect { id = 1, defencereffectid = 1 });
+        from.actions.Add(new xml.cfg.skill.Attack { id = 1, hitzoneid = 1, beattackeffectid = 1 });
+        var go = new UnityEngine.GameObject("selected");
+        go.AddComponent<CinemaDirector.AttackItem>().id = 1;
+        var move = go.AddComponent<CinemaDirector.MoveItem>();
+        move.speed = 3;
+        move.Firetime = 0.5f;
+        move.Duration = 1.5f;
+        var copy = new CopyedAction();
+        copy.CopySelected(new SkillConfig.ShowAction(null, from), new[] { go });
+
+        var to = new xml.cfg.skill.SkillAction { actionname = "to" };
+        to.hitzones.Add(new xml.cfg.skill.HitZone { id = 1 });
+        to.actions.Add(new xml.cfg.skill.Attack { id = 1, hitzoneid = 1 });
+        var pasted = (xml.cfg.skill.SkillAction)copy.Prase(new SkillConfig.ShowAction(null, to));
+
+        Assert.Same(to, pasted);
+        var attack = pasted.GetAttackById(2);
+        Assert.Equal(2, attack.hitzoneid);
+        Assert.Equal(2, pasted.GetHitZoneById(2).xlength);
+        var m = Assert.Single(pasted.actions.FindAll(a => a is xml.cfg.skill.Movement));
+        Assert.Equal(new[] { 0.5f, 1.5f, 3f }, new[] { m.timeline, ((xml.cfg.skill.Movement)m).duration, ((xml.cfg.skill.Movement)m).speed });
+        Assert.Null(copy.Prase(new SkillConfig.ShowAction(null, new xml.cfg.skill.ModelAction())));
+    }
+}
