@@ -157,8 +157,11 @@ namespace UnityEngine
             if (t.IsArray) return t.GetArrayRank() == 1 && SerializableType(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return SerializableType(t.GetGenericArguments()[0]);
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract) return false;
-            return t.Assembly == typeof(Object).Assembly || t.IsSerializable;
+            return t.Assembly == typeof(Object).Assembly || UserSerializable(t);
         }
+
+        // The engine serializes the project's own [Serializable] types, not the framework's (dictionaries, sets, ...).
+        static bool UserSerializable(Type t) { return t.IsSerializable && t.Assembly != typeof(object).Assembly && !(t.Namespace ?? "").StartsWith("System"); }
 
         // engine: the component is an engine stand-in, all its state is copied.
         internal static void CopyFields(object src, object dst, Dictionary<Object, Object> map, bool engine)
@@ -197,7 +200,7 @@ namespace UnityEngine
             }
             if (t.IsValueType) return v;
             bool own = t.Assembly == typeof(Object).Assembly;
-            if (!own && (engine || !t.IsSerializable)) return v;
+            if (!own && (engine || !UserSerializable(t))) return v;
             engine |= own;
             var c = Create(t);
             foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
