@@ -69,4 +69,12 @@ public static class ExtendedGameObject
             ps.startSpeed *= scale;
         }
     }
+
+    /// <summary>
+    /// A copy of the object and its children (Instantiate).
+    /// </summary>
+    public static GameObject Clone(this GameObject go)
+    {
+        return Object.Instantiate(go);
+    }
 }

@@ -142,6 +142,8 @@ namespace Game
 
         public void PlayBgMusic(string path, float volumn)
         {
+            BackGroundVolumn = volumn;
+            TryDownLoadMusic(path, _OnDownLoadBgMusic);
         }
         /// <summary>
         /// Plays on the main camera's AudioSource, adding one if there is none, and needs
@@ -236,17 +238,54 @@ namespace Game
             public AudioClip targetClip;
         }
 
+        /// <summary>
+        /// Plays at the listener on a free pooled source. Returns the clip length when the clip is
+        /// cached, else 0 (action still gets the length once the clip is loaded).
+        /// </summary>
         public float Play2dSound(string audioName, System.Action<float> action = null)
         {
-            return 0;
+            Transform at = m_Listener != null ? m_Listener.transform : (Camera.main != null ? Camera.main.transform : null);
+            return PlayOnFreeSource(audioName, at != null ? at.position : Vector3.zero, -1, action);
         }
 
         public void Play3dSound(string path, Vector3 pos, float volume)
         {
+            PlayOnFreeSource(path, pos, volume, null);
         }
 
         public void PlayStepSound(string path, Vector3 pos, float volume)
         {
+            PlayOnFreeSource(path, pos, volume, null);
+        }
+
+        /// <summary>
+        /// A cached clip plays at once unless the same name played within IntervalTime; any other
+        /// clip is loaded through ResourceManager and played by AudioPlayer. A negative volume
+        /// leaves the source's volume as it is. With all pooled sources busy, nothing plays.
+        /// </summary>
+        float PlayOnFreeSource(string name, Vector3 pos, float volume, System.Action<float> action)
+        {
+            GameObject obj;
+            AudioSource source = AudioSourcePool.Instance.GetFreeAudioSource(out obj);
+            if (source == null)
+                return 0;
+            obj.SetActive(true);
+            obj.transform.position = pos;
+            if (volume >= 0)
+                source.volume = volume;
+            AudioClip clip = _findAudioClip(name);
+            if (clip == null)
+            {
+                ResourceManager.Instance.AddTask(name, new AudioPlayer(source, name, action).OnAudioPlay);
+                return 0;
+            }
+            if (!UpdateCachePoolTime(name))
+                return 0;
+            source.clip = clip;
+            if (action != null)
+                action(clip.length);
+            source.Play();
+            return clip.length;
         }
 
         static AudioClip _findAudioClip(string clipName)

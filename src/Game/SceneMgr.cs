@@ -76,6 +76,8 @@ namespace Game
 
         public void Load(string mapName)
         {
+            m_SceneName = mapName;
+            m_SceneFile = string.Format("scene/scene_{0}.bundle", m_SceneName);
             Release();
             ResourceLoader loader = new ResourceLoader(LoadAsync);
             Main.Instance.StartCoroutine(loader.Invoke());
@@ -156,7 +158,7 @@ namespace Game
 
 		public void LoadHeightData(string heightmapname)
         {
-            terrain.LoadHeightData(m_SceneName);
+            terrain.LoadHeightData(heightmapname);
         }
 
         /// <summary>

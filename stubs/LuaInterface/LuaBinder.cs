@@ -8,6 +8,9 @@ public static class LuaBinder
         // Each part adds the line of its wrap here when that wrap comes into the build.
         BuglyAgentWrap.Register(L);
         Game_Tools_TimeToolWrap.Register(L);
+        Game_EffectPoolWrap.Register(L);
+        Game_RangeCubeWrap.Register(L);
+        Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
     }
 }
