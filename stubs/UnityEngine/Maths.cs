@@ -254,7 +254,7 @@ namespace UnityEngine
             var f = forward.normalized;
             if (f.sqrMagnitude < 1e-12f) return identity;
             var r = Vector3.Cross(up, f);
-            if (r.sqrMagnitude < 1e-12f) r = Vector3.Cross(Math.Abs(f.y) < 0.9f ? Vector3.up : Vector3.forward, f);
+            if (r.sqrMagnitude < 1e-12f) r = Vector3.Cross(Math.Abs(f.y) < 0.9f ? Vector3.up : f.y > 0 ? Vector3.back : Vector3.forward, f);
             r = r.normalized;
             var u = Vector3.Cross(f, r);
             return FromBasis(r, u, f);
