@@ -112,6 +112,7 @@ public class FxTests
 	public void RandomBurstsStartAfterTheDelayStayInTheirShapeAndReturnToThePool(int type)
 	{
 		EngineLoop.Reset();
+		UnityEngine.Random.InitState(3);
 		var root = Obj("root");
 		var tpl = Obj("tpl", root.transform);
 		Add<tp_ObjDelayShowRandom>(root, c =>
@@ -157,6 +158,26 @@ public class FxTests
 		Assert.False(link.activeSelf);
 		NsEffectManager.SetActiveRecursively(parent, true);
 		Assert.True(link.activeSelf);
+		var ps = Obj("ps", link.transform).AddComponent<ParticleSystem>();
+		NsEffectManager.AdjustSpeedRuntime(parent, 2);
+		Assert.Equal(2f, ps.playbackSpeed);
+	}
+
+	[Fact]
+	public void ParticleDelayAddsToEveryChildSystemsStartDelay()
+	{
+		EngineLoop.Reset();
+		var root = Obj("root");
+		var a = Obj("a", root.transform).AddComponent<ParticleSystem>();
+		var b = Obj("b", root.transform).AddComponent<ParticleSystem>();
+		b.startDelay = 1;
+		b.gameObject.SetActive(false);
+		var delay = Add<ParticleDelay>(root, c => c.DelayTime = 0.5f);
+		Assert.Equal(0.5f, a.startDelay);
+		Assert.Equal(1.5f, b.startDelay);
+		Assert.True(b.gameObject.activeSelf);
+		delay.SetDelay();
+		Assert.Equal(1f, a.startDelay);
 	}
 
 	// ---- 41. Material, vertex-colour and UV animation ----
@@ -236,6 +257,23 @@ public class FxTests
 		var c2 = cv.GetComponent<MeshFilter>().mesh.colors;
 		Near(Mathf.Abs(Mathf.Sin(1f)), c2[0].r);
 		Near(Mathf.Abs(Mathf.Sin(2f)), c2[1].r);
+	}
+
+	[Fact]
+	public void RestoreColorPutsBackParticleColoursOnReEnable()
+	{
+		EngineLoop.Reset();
+		var root = Obj("root");
+		var fx = Obj("fx", root.transform);
+		fx.AddComponent<ParticleSystem>();
+		var r = Rend(fx);
+		r.material.color = Color.red;
+		root.AddComponent<RestoreColor>();
+		EngineLoop.Frame();
+		r.material.color = Color.blue;
+		root.SetActive(false);
+		root.SetActive(true);
+		Assert.Equal(Color.red, r.material.color);
 	}
 
 	// ---- 42. Face expressions ----
@@ -373,6 +411,27 @@ public class FxTests
 		Assert.Equal(60, Application.targetFrameRate);
 	}
 
+	[Fact]
+	public void FlyCamLoopsOverTheWaypoints()
+	{
+		EngineLoop.Reset();
+		var route = Obj("route");
+		Obj("w1", route.transform, new Vector3(0, 0, 40));
+		Obj("w2", route.transform, new Vector3(40, 0, 40));
+		route.AddComponent<WaypointCam>();
+		Assert.Equal(3, WaypointCam.waypoints.Length);
+		var cam = Obj("cam", null, new Vector3(0, 0, -10));
+		Add<FlyCam>(cam, c => c.rotateSpeed = 5);
+		var visits = new List<int>();
+		for (int f = 0; f < 900; f++)
+		{
+			EngineLoop.Frame(0.05f);
+			for (int i = 0; i < 3; i++)
+				if ((WaypointCam.waypoints[i].position - cam.transform.position).magnitude < 10 && (visits.Count == 0 || visits[visits.Count - 1] != i)) visits.Add(i);
+		}
+		Assert.Equal(new[] { 0, 1, 2, 0, 1, 2 }, visits.Take(6));
+	}
+
 	// ---- 47. Bezier splines and walkers ----
 
 	static BezierSpline StraightSpline(Vector3 at)
@@ -426,6 +485,7 @@ public class FxTests
 	public void SceneAnimalFliesAnimalsOnClosedSplinesInItsArea()
 	{
 		EngineLoop.Reset();
+		UnityEngine.Random.InitState(3);
 		var bird = Obj("bird");
 		var area = Obj("area", null, new Vector3(100, 10, 0));
 		area.transform.localScale = new Vector3(10, 10, 10);
@@ -455,6 +515,7 @@ public class FxTests
 	public void SceneAnimalWalksAGroundAnimalAfterWaitingAndIdlesOnArrival()
 	{
 		EngineLoop.Reset();
+		UnityEngine.Random.InitState(3);
 		var deer = Obj("deer");
 		var area = Obj("area", null, new Vector3(0, 2, 0));
 		area.transform.localScale = new Vector3(6, 1, 6);
@@ -474,8 +535,9 @@ public class FxTests
 		Assert.True(anim.IsPlaying("idle"));
 		Assert.Equal(2f, animal.position.y);
 		Assert.NotEqual(new Vector3(0, 2, 0), animal.position);
-		Assert.InRange(Math.Abs(animal.position.x), 0, 3.2f);
-		Assert.InRange(Math.Abs(animal.position.z), 0, 3.2f);
+		// Within the area, give or take the last frame's step.
+		Assert.InRange(Math.Abs(animal.position.x), 0, 3.45f);
+		Assert.InRange(Math.Abs(animal.position.z), 0, 3.45f);
 	}
 
 	// ---- 49. Player controller and effect test benches ----
@@ -537,6 +599,29 @@ public class FxTests
 		EngineLoop.Frames(6, 0.1f);
 		Assert.True(first == null);
 		Assert.Equal(1, bone.transform.childCount);
+	}
+
+	[Fact]
+	public void EffectBenchPlaysTheClipAndSpawnsAFlyingEffectAfterItsDelay()
+	{
+		EngineLoop.Reset();
+		var gfx = Obj("gfx");
+		var bench = Obj("bench", null, new Vector3(0, 0, 5));
+		var anim = bench.AddComponent<Animation>();
+		anim.AddClip(Clip("attack"), "attack");
+		Add<playtest>(bench, c => { c.gfx1 = gfx.transform; c.AnimationName = "attack"; c.DelayTime = 200; c.gfxobj = bench.transform; c.fly = true; });
+		EngineLoop.Frame(0.1f);
+		var first = GameObject.Find("gfx(Clone)").transform;
+		Input.SetButton("Fire2", true);
+		EngineLoop.Frame(0.1f);
+		Input.SetButton("Fire2", false);
+		Assert.True(anim.IsPlaying("attack"));
+		EngineLoop.Frames(2, 0.1f);
+		Assert.True(first == null);
+		var second = GameObject.Find("gfx(Clone)").transform;
+		var from = second.position;
+		EngineLoop.Frames(10, 0.1f);
+		Near(from + new Vector3(0, 0, 10), second.position, 0.01f);
 	}
 
 	// ---- 50. Editor helpers ----

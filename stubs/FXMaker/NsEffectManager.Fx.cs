@@ -3,9 +3,11 @@ using UnityEngine;
 
 public partial class NsEffectManager
 {
-	/// <summary>Tells every effect script under root the new speed rate while running.</summary>
+	/// <summary>Gives every particle system under root the new playback speed and tells every effect script.</summary>
 	public static void AdjustSpeedRuntime(GameObject root, float fSpeedRate)
 	{
+		foreach (ParticleSystem ps in root.GetComponentsInChildren<ParticleSystem>(true))
+			ps.playbackSpeed = fSpeedRate;
 		foreach (NcEffectBehaviour com in root.GetComponentsInChildren<NcEffectBehaviour>(true))
 			com.OnUpdateEffectSpeed(fSpeedRate, true);
 	}
