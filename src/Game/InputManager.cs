@@ -384,6 +384,10 @@ namespace Game
         /// <param name="str"></param>
         public void ProcessJoyStickMsg(string str)
         {
+            if (str.StartsWith("LStick:"))
+                m_JoyLStickDir = GetPoint(str);
+            else if (str.StartsWith("RStick:"))
+                m_JoyRStickDir = GetPoint(str);
         }
 
         /// <summary>
@@ -430,6 +434,7 @@ namespace Game
         {
 
             Vector2 newDir = dir.normalized;
+            LuaScriptMgr.Instance.GetLuaFunction("playerrole_move").Call(new Vector3(newDir.x, 0, newDir.y));
         }
 
         #endregion  摇杆操作
