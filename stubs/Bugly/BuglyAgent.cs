@@ -38,7 +38,19 @@ public class BuglyAgent
     public static void ConfigAutoQuitApplication(bool autoQuit) { AutoQuitApplicationAfterReport = autoQuit; }
     public static void ConfigAutoReportLogLevel(LogSeverity level) { autoReportLevel = level; }
     public static void ConfigDefault(string channel, string version, string user, long delay) { userId = user; }
-    public static void RegisterLogCallback(LogCallbackDelegate handler) { logCallback += handler; }
+    /// <summary>The handler hears the engine's log messages, as the agent passes them on.</summary>
+    public static void RegisterLogCallback(LogCallbackDelegate handler)
+    {
+        logCallback += handler;
+        Application.logMessageReceived -= Forward;
+        Application.logMessageReceived += Forward;
+    }
+
+    static void Forward(string condition, string stackTrace, LogType type)
+    {
+        if (logCallback != null) logCallback(condition, stackTrace, type);
+    }
+
     public static void UnregisterLogCallback(LogCallbackDelegate handler) { logCallback -= handler; }
     public static void SetLogCallbackExtrasHandler(Func<Dictionary<string, string>> handler) { extrasHandler = handler; }
     public static void ReportException(Exception e, string message) { }
