@@ -17,6 +17,10 @@ namespace Game.lua
         /// </summary>
         public void Start()
         {
+            // A scene's TestLua may start Lua too: main runs and the events are subscribed once.
+            if (_started)
+                return;
+            _started = true;
             LuaTable main = LuaScriptMgr.Instance.DoFile("main")[0] as LuaTable;
             (main["init"] as LuaFunction).Call();
 
@@ -37,6 +41,7 @@ namespace Game.lua
             client.MsgHandler += OnMessage;
         }
 
+        private bool _started;
         private LuaFunction _update;
         private LuaFunction _lateUpdate;
         private LuaFunction _secondUpdate;
