@@ -167,7 +167,8 @@ namespace Game
                 AssetBundle bundle = www.assetBundle;
                 if (null != bundle)
                 {
-                    obj = bundle.mainAsset;
+                    // A bundle that names no main asset is handed over itself.
+                    obj = null != bundle.mainAsset ? bundle.mainAsset : bundle;
                     if (tasks.Exists(t => 0 != (t.LoadType & (int)ResourceLoadType.UnLoad)))
                         bundle.Unload(false);
                 }
