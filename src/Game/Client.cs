@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Game.lua;
 using Game.Platform;
@@ -13,6 +15,9 @@ namespace Game
     public class Client
     {
         public static readonly Client Instance = new Client();
+
+        /// <summary>The data folder's setting that points patch update v1 at its source.</summary>
+        public const string UpdateUrlFileName = "update_url.txt";
 
         public event Action Updater;
         public event Action LateUpdater;
@@ -32,8 +37,38 @@ namespace Game
         {
             ResourceManager.Instance.Init();
             LuaMgr.Instance.Init();
-            LuaMgr.Instance.Start();
             _lastSecond = Time.realtimeSinceStartup;
+            Util.StartCo(StartUp());
+        }
+
+        /// <summary>
+        /// The patch updates run before the game's Lua starts: v1 where the data folder's
+        /// update_url.txt names its source, then v2 as Resources/update.lua configures it.
+        /// </summary>
+        IEnumerator StartUp()
+        {
+            string srcUrlFile = ResourceManager.GetPath(UpdateUrlFileName);
+            if (File.Exists(srcUrlFile))
+            {
+                UpdateManager.SrcURL = File.ReadAllText(srcUrlFile).Trim();
+                yield return UpdateManager.Instance.UpdateResource();
+            }
+
+            bool updating = false;
+            UpdateManager2.EvtCheckUpdate = result =>
+            {
+                Debug.Log("[Client] update check: " + result);
+                updating = result == "update";
+            };
+            UpdateManager2.EvtUpdateError = code => updating = false;
+            UpdateManager2.Instance.Init();
+            UpdateManager2.Instance.CheckUpdate();
+            if (updating)
+                UpdateManager2.Instance.DoUpdate();
+            while (updating)
+                yield return null;
+
+            LuaMgr.Instance.Start();
         }
 
         /// <summary>Runs action on the main thread at the next Update; any thread may call it.</summary>

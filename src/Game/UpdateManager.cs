@@ -85,7 +85,7 @@ namespace Game
                 if (www.error != null)
                 {
                     _loadOver = false;
-                    yield return null;
+                    yield break;
                 }
 
                 string content = www.text.Trim();
@@ -302,7 +302,7 @@ namespace Game
                 if (www.error != null)
                 {
                     _loadOver = false;
-                    yield return null;
+                    yield break;
                 }
 
                 string line = www.text.Trim();
@@ -766,8 +766,8 @@ namespace Game
                     string allText = File.ReadAllText(path);
                     if (!string.IsNullOrEmpty(allText))
                     {
-                        _curAppVersion = allText;
-                        return allText.Trim();
+                        _curAppVersion = allText.Trim();
+                        return _curAppVersion;
                     }
                     else
                         return string.Empty;
@@ -793,12 +793,22 @@ namespace Game
         public IEnumerator UpdateResource()
         {
             _updateState = 1;
-
-            _updateState = 1;
-            yield return new WaitForSeconds(1.5f);
+            _downloaddone = false;
+            yield return LoadHasUpdateSet();
+            LoadOldMd5Table();
+            CheckOldMd5File();
+            if (!CheckResourceVersion())
+            {
+                DownloadMd5File();
+                DeleteUselessFiles();
+                GetDownloadFileList();
+                if (!_downloaddone)
+                    BeginDownloadResource();
+                while (!_downloaddone)
+                    yield return null;
+            }
             _downloaddone = true;
             _updateState = 3;
-            yield break;
         }
 
         // 更新资源
@@ -876,18 +886,19 @@ namespace Game
                 Debug.Log("wc_DownloadFileCompleted... error = " + e.Error.Message + ", error=" + e.Error + ",index = " + _curIndex);
 
                 ++_urlIndex;
-                if (_urlIndex > _urlIndex2)
+                if (_urlIndex <= _urlIndex2)
                 {
-                    _urlIndex = _urlIndex2;
-                    _curIndex++;
+                    StartDownload();
+                    return;
                 }
-
-                StartDownload();
-                return;
+                // Out of tries: the next file starts afresh, and the md5 check below retries this one.
+                _urlIndex = 0;
             }
-            string md5 = _newMd5Table[_downloadList[_curIndex]].md5;
-            _downloadedSize += _newMd5Table[_downloadList[_curIndex]].size;
-            resourcesHasUpdate.Add(_downloadList[_curIndex]);
+            else
+            {
+                _downloadedSize += _newMd5Table[_downloadList[_curIndex]].size;
+                resourcesHasUpdate.Add(_downloadList[_curIndex]);
+            }
 
             if (_curIndex == _downloadList.Count - 1)                       // 已经最后一个文件
             {

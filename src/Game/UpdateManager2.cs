@@ -143,9 +143,9 @@ namespace Game
             {
                 string url = string.Format(_updatePackageUrl, LocalResourceVersion);
 
-                _client.DownloadFileAsync(new Uri(url), _localDownloadPackage);
                 _client.DownloadFileCompleted += ClientOnDownloadFileCompleted;
                 _client.DownloadProgressChanged += ClientOnDownloadProgressChanged;
+                _client.DownloadFileAsync(new Uri(url), _localDownloadPackage);
             }
             else
             {

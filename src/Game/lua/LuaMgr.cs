@@ -17,10 +17,6 @@ namespace Game.lua
         /// </summary>
         public void Start()
         {
-            // A scene's TestLua may start Lua too: main runs and the events are subscribed once.
-            if (_started)
-                return;
-            _started = true;
             LuaTable main = LuaScriptMgr.Instance.DoFile("main")[0] as LuaTable;
             (main["init"] as LuaFunction).Call();
 
@@ -34,6 +30,10 @@ namespace Game.lua
 
             // Handlers are attached only after every function is fetched. A missing script
             // function is stored as null and fails on its first call, not here.
+            // A scene's TestLua may start Lua again: the events are subscribed once.
+            if (_started)
+                return;
+            _started = true;
             Client client = Client.Instance;
             client.Updater += Update;
             client.LateUpdater += LateUpdate;

@@ -171,7 +171,7 @@ namespace Game.Platform.Android
 
         public override NetworkMode GetNetWorkMode()
         {
-            return (Game.NetworkMode)ajo.Call<int>("getNetworkMode");
+            return (Game.Platform.NetworkMode)ajo.Call<int>("getNetworkMode");
         }
 
         public override string GetVersion()
@@ -315,9 +315,9 @@ namespace Game.Platform.Android
                 if (curVersion != null && apkVersion != null)
                 {
                     // The installed package version is the first argument. It counts as newer only
-                    // when the result is Larger.
+                    // when the result is Greater.
                     var ret = UpdateManager.Instance.CompareVersion(apkVersion, curVersion);
-                    if (ret == CompareResult.Larger)
+                    if (ret == CompareResult.Greater)
                     {
                         ClearDataPath();
                         needDelete = true;
