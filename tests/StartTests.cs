@@ -76,7 +76,9 @@ public class StartTests
         for (int i = 0; i < files.Length; i += 3)
         {
             md5s.Append(files[i] + "," + files[i + 1] + "," + files[i + 2].Length + "\n");
-            File.WriteAllText(Path.Combine(src, "android", files[i]), files[i + 2]);
+            string file = Path.Combine(src, "android", files[i]);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, files[i + 2]);
         }
         File.WriteAllText(Path.Combine(src, "android_resource_md5.txt"), md5s.ToString());
         File.WriteAllText(Path.Combine(root, "Data", "update_url.txt"), new Uri(src + "/").AbsoluteUri);
