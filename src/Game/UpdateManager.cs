@@ -814,7 +814,6 @@ namespace Game
         // 更新资源
         public void BeginDownloadResource()
         {
-            client.DownloadFileCompleted += wc_DownloadFileCompleted;
             _curIndex = 0;
             _updateState = 2;
             _urlIndex = 0;
@@ -1084,6 +1083,7 @@ namespace Game
 
         UpdateManager()
         {
+            client.DownloadFileCompleted += wc_DownloadFileCompleted;
         }
     }
 }
