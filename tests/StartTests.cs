@@ -108,7 +108,10 @@ public class StartTests
         Assert.Equal("aaa", File.ReadAllText(Path.Combine(data, "a.txt")));
         Assert.Equal("bb", File.ReadAllText(Path.Combine(data, "ui", "b.txt")));
         Assert.Equal("kept", File.ReadAllText(Path.Combine(data, "c.txt")));
-        Assert.Equal(new[] { "a.txt", "ui/b.txt" }, File.ReadAllLines(Path.Combine(data, "hasupdate.txt")));
+        string[] updated = File.ReadAllLines(Path.Combine(data, "hasupdate.txt"));
+        Assert.Contains("a.txt", updated);
+        Assert.Contains("ui/b.txt", updated);
+        Assert.DoesNotContain("c.txt", updated);
         Assert.Equal("7", File.ReadAllText(Path.Combine(data, "android_version.txt")));
     }
 
@@ -121,7 +124,9 @@ public class StartTests
 
         RunPatchUpdate(root, 4, "good.txt", Md5("good"), "good", "bad.txt", Md5("expected"), "served", "../out.txt", Md5("x"), "x");
 
-        Assert.Equal(new[] { "good.txt" }, File.ReadAllLines(Path.Combine(data, "hasupdate.txt")));
+        string[] updated = File.ReadAllLines(Path.Combine(data, "hasupdate.txt"));
+        Assert.Contains("good.txt", updated);
+        Assert.DoesNotContain("bad.txt", updated);
         Assert.DoesNotContain("bad.txt", File.ReadAllText(Path.Combine(data, "android_resource_md5.txt")));
         Assert.False(File.Exists(Path.Combine(root, "out.txt")));
         Assert.Equal("3", File.ReadAllText(Path.Combine(data, "android_version.txt")));

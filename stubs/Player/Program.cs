@@ -38,10 +38,10 @@ public static class Program
         Stopwatch clock = Stopwatch.StartNew();
         for (int i = 0; frames < 0 || i < frames; i++)
         {
+            EngineLoop.Frame(FrameTime);
             string msg;
             while (lines.TryDequeue(out msg))
                 main.SendMessage("OnMessage", msg);
-            EngineLoop.Frame(FrameTime);
             if (EngineLoop.QuitRequested)
                 break;
             int wait = (int)((i + 1) * FrameTime * 1000 - clock.ElapsedMilliseconds);
