@@ -95,8 +95,10 @@ public class StartTests
         return Path.Combine(root, "Data");
     }
 
+    /// <summary>One process runs the v1 update once in real life; the retry table it keeps lives on,
+    /// so the good run comes first and the mismatch run second.</summary>
     [Fact]
-    public void PatchUpdateDownloadsChangedFilesAndSkipsUnchanged()
+    public void PatchUpdateDownloadsChangedFilesThenRetriesAndDropsAMismatch()
     {
         string root = GameFolder();
         string data = Path.Combine(root, "Data");
@@ -108,18 +110,11 @@ public class StartTests
         Assert.Equal("aaa", File.ReadAllText(Path.Combine(data, "a.txt")));
         Assert.Equal("bb", File.ReadAllText(Path.Combine(data, "ui", "b.txt")));
         Assert.Equal("kept", File.ReadAllText(Path.Combine(data, "c.txt")));
-        string[] updated = File.ReadAllLines(Path.Combine(data, "hasupdate.txt"));
-        Assert.Contains("a.txt", updated);
-        Assert.Contains("ui/b.txt", updated);
-        Assert.DoesNotContain("c.txt", updated);
+        Assert.Equal(new[] { "a.txt", "ui/b.txt" }, File.ReadAllLines(Path.Combine(data, "hasupdate.txt")));
         Assert.Equal("7", File.ReadAllText(Path.Combine(data, "android_version.txt")));
-    }
 
-    [Fact]
-    public void PatchUpdateRetriesAMismatchedFileThenDropsItAndKeepsTheVersion()
-    {
-        string root = GameFolder();
-        string data = Path.Combine(root, "Data");
+        root = GameFolder();
+        data = Path.Combine(root, "Data");
         File.WriteAllText(Path.Combine(data, "android_version.txt"), "3");
 
         RunPatchUpdate(root, 4, "good.txt", Md5("good"), "good", "bad.txt", Md5("expected"), "served", "../out.txt", Md5("x"), "x");
