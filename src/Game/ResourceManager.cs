@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using LuaInterface;
 using UnityEngine;
 using UObject = UnityEngine.Object;
 using Game.lua;
@@ -186,6 +188,21 @@ namespace Game
                 if (null != task.Actions)
                     task.Actions(obj);
             }
+        }
+
+        /// <summary>
+        /// Hands the chat photo files (big and small, as OpenAlbum names them, under the write
+        /// path) to func as byte buffers; a missing file is passed as nil.
+        /// </summary>
+        public void LoadPhotoOctets(string fileNameBig, string fileNameSmall, LuaFunction func)
+        {
+            func.Call(ReadPhoto(fileNameBig), ReadPhoto(fileNameSmall));
+        }
+
+        static LuaStringBuffer ReadPhoto(string fileName)
+        {
+            string path = Game.Platform.Interface.Instance.GetWritePath(fileName);
+            return File.Exists(path) ? new LuaStringBuffer(File.ReadAllBytes(path)) : null;
         }
 
         public void CleanupMemoryInterval()

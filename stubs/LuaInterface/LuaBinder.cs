@@ -12,5 +12,7 @@ public static class LuaBinder
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
+        Game_ResourceManagerWrap.Register(L);
+        Game_Platform_InterfaceWrap.Register(L);
     }
 }
