@@ -11,6 +11,8 @@ public class StartTests
     /// <summary>A temp game folder (Data/ beside Game_Data/) whose Lua main logs each hook to log.txt.</summary>
     internal static string GameFolder()
     {
+        EngineLoop.Reset();
+        Application.platform = RuntimePlatform.WindowsPlayer;
         string root = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(root, "Data", "scripts"));
         Directory.CreateDirectory(Path.Combine(root, "Game_Data"));
@@ -37,7 +39,6 @@ public class StartTests
     [Fact]
     public void PlayerStartsClientAndLuaMainAndPassesInput()
     {
-        EngineLoop.Reset();
         string root = GameFolder();
         TextReader stdin = Console.In;
         Console.SetIn(new StringReader("hello\n"));
@@ -83,7 +84,6 @@ public class StartTests
         File.WriteAllText(Path.Combine(src, "android_resource_md5.txt"), md5s.ToString());
         File.WriteAllText(Path.Combine(root, "Data", "update_url.txt"), new Uri(src + "/").AbsoluteUri);
 
-        EngineLoop.Reset();
         Application.dataPath = Path.Combine(root, "Game_Data");
         new GameObject("Main").AddComponent<Main>();
         for (int i = 0; i < 500 && Log(root).Length == 0; i++)
