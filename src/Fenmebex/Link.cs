@@ -163,6 +163,7 @@ namespace Fenmebex
                                 }
                                 catch (Exception)
                                 {
+                                    if (_state == State.Closed) return; // closed on purpose (Close or a new Connect): nothing to report
                                     _state = State.Error;
                                     _builder.session.OnDisconnect(2);
                                     Close();
