@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Turns mouse input into NGUI's messages (OnHover, OnPress, OnSelect, OnDrag, OnClick, OnDoubleClick, OnScroll)
-/// sent to the widget under the pointer; the hit test is the topmost enabled widget rectangle.
+/// sent to the object under the pointer: the topmost enabled widget rectangle whose object has an enabled collider.
 /// </summary>
 public class UICamera : MonoBehaviour
 {
@@ -46,13 +46,15 @@ public class UICamera : MonoBehaviour
         else go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
     }
 
-    /// <summary>The topmost (highest depth, then latest enabled) active widget whose screen rectangle holds the point.</summary>
+    /// <summary>The topmost (highest depth, then latest enabled) active widget with a collider whose screen rectangle holds the point.</summary>
     public static GameObject Raycast(Vector2 screenPos)
     {
         UIWidget best = null;
         foreach (UIWidget w in UIWidget.list)
         {
             if (w == null || !w.enabled || !w.gameObject.activeInHierarchy) continue;
+            Collider col = w.GetComponent<Collider>();
+            if (col == null || !col.enabled) continue;
             Vector3[] c = w.worldCorners;
             Vector3 a = ToScreen(c[0]), b = ToScreen(c[2]);
             if (screenPos.x < Mathf.Min(a.x, b.x) || screenPos.x > Mathf.Max(a.x, b.x)) continue;
