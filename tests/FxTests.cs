@@ -432,6 +432,35 @@ public class FxTests
 		Assert.Equal(new[] { 0, 1, 2, 0, 1, 2 }, visits.Take(6));
 	}
 
+	// ---- 46. Full-screen camera effects ----
+
+	static Material Field(object o, string name)
+	{
+		return (Material)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+	}
+
+	[Fact]
+	public void BlinkAndDarkSetTheirMaterialParametersFromTheirFieldsWhenTheCameraRenders()
+	{
+		EngineLoop.Reset();
+		var cam = MainCamera(Vector3.zero);
+		var blink = cam.gameObject.AddComponent<BlinkBlur>();
+		blink.Time = 0.75f;
+		var dark = cam.gameObject.AddComponent<TransitionsDark>();
+		dark.Mode = 1; dark.TimeIndex = 0.25f; dark.Mask = 1; dark.DarkRate = 0.5f;
+		EngineLoop.Frame();
+		Material vignette = Field(blink, "m_VignetteMaterial"), blur = Field(blink, "blurMaterial"), darkMat = Field(dark, "m_VignetteMaterial");
+		Near(3f, vignette.GetFloat("_Intensity"));
+		Assert.Equal(new Vector4(2, -2, 0, 0), blur.GetVector("_Parameter"));
+		Assert.Equal(3, darkMat.GetInt("_Mask"));
+		Assert.Equal(0.75f, darkMat.GetFloat("_Intensity"));
+		Assert.Equal(0.5f, darkMat.GetFloat("_MovieDarkRatio"));
+		dark.IsEnable = false;
+		Assert.True(dark.enabled);
+		EngineLoop.Frame();
+		Assert.False(dark.enabled);
+	}
+
 	// ---- 47. Bezier splines and walkers ----
 
 	static BezierSpline StraightSpline(Vector3 at)
