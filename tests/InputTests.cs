@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Game;
 using LuaInterface;
@@ -131,16 +133,26 @@ public class InputTests
     }
 
     [Fact]
-    public void LeftStickMessageMovesThePlayer()
+    public void LeftStickMessageReachesTheMovePath()
     {
-        InputManager im = Started();
-        LuaScriptMgr mgr = StickVM();
-        im.ProcessJoyStickMsg("LStick:0.5,0.25");
-        im.Update();
-        im.ProcessJoyStickMsg("LStick:0,0");
-        im.Update();
-        object[] r = mgr.DoString("return moves, last.x, last.y, last.z");
-        Assert.Equal("1 0.894 0.000 -0.447", string.Format("{0} {1:F3} {2:F3} {3:F3}", r));
+        string root = StartTests.GameFolder();
+        string main = Path.Combine(root, "Data", "scripts", "main.lua");
+        File.WriteAllText(main, File.ReadAllText(main).Replace("local m = {}\n",
+            "local m = {}\nfunction playerrole_move(v) log(string.format('move %.3f %.3f %.3f', v.x, v.y, v.z)) end\n"));
+        TextReader stdin = Console.In;
+        Console.SetIn(new StringReader("LStick:0.5,0.25\n"));
+        try
+        {
+            Program.Main(new[] { "20", root });
+        }
+        finally
+        {
+            Console.SetIn(stdin);
+            InputManager.Instance.ProcessJoyStickMsg("LStick:0,0");
+        }
+        string[] log = File.ReadAllLines(Path.Combine(root, "log.txt"));
+        Assert.Contains("msg LStick:0.5,0.25", log);
+        Assert.Contains("move 0.894 0.000 -0.447", log);
     }
 
     // A stick message without two numbers after its prefix reads as a centred stick; the right stick moves nothing.

@@ -37,6 +37,7 @@ namespace Game
         {
             ResourceManager.Instance.Init();
             LuaMgr.Instance.Init();
+            InputManager.Instance.Init();
             _lastSecond = Time.realtimeSinceStartup;
             Util.StartCo(StartUp());
         }
@@ -95,6 +96,7 @@ namespace Game
             }
 
             ResourceManager.Instance.Update();
+            InputManager.Instance.Update();
 
             if (null != Updater)
                 Updater();
@@ -115,6 +117,7 @@ namespace Game
 
         public void OnMessage(string msg)
         {
+            InputManager.Instance.ProcessJoyStickMsg(msg);
             if (null != MsgHandler)
                 MsgHandler(msg);
         }
