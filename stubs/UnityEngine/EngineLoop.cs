@@ -53,6 +53,16 @@ namespace UnityEngine
             return null;
         }
 
+        // A prefab registered by code (Resources, AssetBundle): an asset outside the scene, never active, that Instantiate copies.
+        internal static void MakeAsset(Object o)
+        {
+            var go = o as GameObject ?? (o as Component)?.gameObject;
+            if (go == null || go.m_asset) return;
+            go = go.transform.root.gameObject;
+            go.m_asset = true;
+            go.RefreshActive();
+        }
+
         internal static void MarkDestroy(Object obj, float t)
         {
             if (obj.m_destroyMarked && t <= 0) return;
@@ -173,6 +183,7 @@ namespace UnityEngine
             s_invokes.RemoveAll(i => i.dead);
             var list = Behaviours();
             Broadcast(list, "LateUpdate");
+            Render();
             Broadcast(list, "OnGUI");
             RunCoroutines("end");
             for (int k = 0; k < s_destroy.Count; k++)
@@ -187,6 +198,35 @@ namespace UnityEngine
             s_components.RemoveAll(c => c.m_destroyed);
             s_objects.RemoveAll(g => g.m_destroyed);
             s_coroutines.RemoveAll(c => c.m_done);
+        }
+
+        // Each enabled camera "renders" in depth order: its object's scripts get OnPreCull, OnPreRender,
+        // OnRenderImage(source, destination) and OnPostRender; nothing is drawn.
+        static void Render()
+        {
+            var cams = Camera.allCameras;
+            Array.Sort(cams, (a, b) => a.depth.CompareTo(b.depth));
+            foreach (var cam in cams)
+            {
+                if (cam.m_destroyed || !cam.isActiveAndEnabled) continue;
+                Camera.current = cam;
+                var scripts = cam.GetComponents<MonoBehaviour>();
+                foreach (var msg in new[] { "OnPreCull", "OnPreRender" })
+                    foreach (var mb in scripts) if (mb.isActiveAndEnabled) Messages.Call(mb, msg);
+                RenderTexture src = null;
+                foreach (var mb in scripts)
+                {
+                    if (!mb.isActiveAndEnabled) continue;
+                    var m = Messages.Find(mb.GetType(), "OnRenderImage", 2);
+                    if (m == null) continue;
+                    src = src ?? new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    var dst = cam.targetTexture ?? new RenderTexture(cam.pixelWidth, cam.pixelHeight, 24);
+                    Messages.Invoke(mb, m, new object[] { src, dst });
+                    src = dst;
+                }
+                foreach (var mb in scripts) if (mb.isActiveAndEnabled) Messages.Call(mb, "OnPostRender");
+            }
+            Camera.current = null;
         }
 
         public static void Frames(int n, float dt = 1f / 30f)
@@ -225,15 +265,13 @@ namespace UnityEngine
             PlayerPrefs.DeleteAll();
             Resources.ResetState();
             SceneManagement.SceneManager.ResetState();
-            ResetExtra();
         }
-        static partial void ResetExtra();
 
         // Scene change: every root object not marked DontDestroyOnLoad goes.
         internal static void UnloadScene()
         {
             foreach (var go in s_objects.ToArray())
-                if (!go.m_destroyed && go.transform.m_parent == null && !go.m_dontDestroy) DestroyNow(go);
+                if (!go.m_destroyed && go.transform.m_parent == null && !go.m_dontDestroy && !go.m_asset) DestroyNow(go);
         }
     }
 }

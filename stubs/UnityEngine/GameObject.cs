@@ -11,6 +11,7 @@ namespace UnityEngine
         internal bool m_activeInHierarchy;
         internal bool m_dontDestroy;
         internal bool m_building;
+        internal bool m_asset;
         Transform m_transform;
 
         public GameObject() : this("New Game Object") { }
@@ -55,7 +56,7 @@ namespace UnityEngine
         {
             if (m_building || m_destroyed) return;
             var p = m_transform.m_parent;
-            bool now = m_activeSelf && (p == null || p.gameObject.m_activeInHierarchy);
+            bool now = m_activeSelf && (p == null ? !m_asset : p.gameObject.m_activeInHierarchy);
             if (p != null && p.gameObject.m_building) return;
             if (now != m_activeInHierarchy)
             {
@@ -209,8 +210,10 @@ namespace UnityEngine
         public static GameObject CreatePrimitive(PrimitiveType type)
         {
             var go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
-            go.AddComponent<MeshRenderer>();
+            var size = type == PrimitiveType.Plane ? new Vector3(10, 0, 10) : type == PrimitiveType.Quad ? new Vector3(1, 1, 0)
+                : type == PrimitiveType.Capsule || type == PrimitiveType.Cylinder ? new Vector3(1, 2, 1) : Vector3.one;
+            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString(), bounds = new Bounds(Vector3.zero, size) };
+            go.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Default-Material" };
             switch (type)
             {
                 case PrimitiveType.Sphere: go.AddComponent<SphereCollider>(); break;

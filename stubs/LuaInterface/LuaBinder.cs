@@ -1,0 +1,18 @@
+// Stand-in for the ulua runtime's generated LuaBinder: registers every *Wrap of the build in a Lua VM.
+using System;
+
+public static class LuaBinder
+{
+    public static void Bind(IntPtr L)
+    {
+        // Each part adds the line of its wrap here when that wrap comes into the build.
+        BuglyAgentWrap.Register(L);
+        Game_Tools_TimeToolWrap.Register(L);
+        Game_EffectPoolWrap.Register(L);
+        Game_RangeCubeWrap.Register(L);
+        Game_CharacterColorWrap.Register(L);
+        TypesWrap.Register(L);
+        Game_ResourceManagerWrap.Register(L);
+        Game_Platform_InterfaceWrap.Register(L);
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class LuaTests
+{
+    /// <summary>A fresh VM with all wraps bound, whose module names resolve under a temp Data folder
+    /// holding the given scripts (module name -> source).</summary>
+    static LuaScriptMgr NewVM(params string[] modules)
+    {
+        EngineLoop.Reset();
+        string root = Path.Combine(Path.GetTempPath(), "luatests-" + Guid.NewGuid().ToString("N"));
+        for (int i = 0; i < modules.Length; i += 2)
+        {
+            string file = Path.Combine(root, "Data", "scripts", modules[i].Replace('.', '/') + ".lua");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, modules[i + 1]);
+        }
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        LuaScriptMgr mgr = new LuaScriptMgr();
+        mgr.Start();
+        return mgr;
+    }
+
+    [Fact]
+    public void SameObjectIsSameHandleAndDestroyedReadsNil()
+    {
+        LuaScriptMgr mgr = NewVM();
+        GameObject a = new GameObject("a"), b = new GameObject("b");
+        LuaFunction same = (LuaFunction)mgr.DoString("return function(x, y) collectgarbage() return rawequal(x, y), x == nil end")[0];
+
+        Assert.Equal(new object[] { true, false }, same.Call(a, a));
+        Assert.Equal(new object[] { false, false }, same.Call(a, b));
+        LuaFunction keep = (LuaFunction)mgr.DoString("local kept return function(x) kept = kept or x return kept end")[0];
+        Assert.Same(a, keep.Call(a)[0]);
+        UnityEngine.Object.DestroyImmediate(a);
+        Assert.Equal(new object[] { true, true }, same.Call(a, a));
+        Assert.True((UnityEngine.Object)keep.Call(b)[0] == null);
+    }
+
+    class Animal { public string Name = "animal"; public string Speak() { return Name + " speaks"; } }
+    class Dog : Animal { }
+    class Puppy : Dog { }
+
+    static int Speak(IntPtr L)
+    {
+        LuaScriptMgr.CheckArgsCount(L, 1);
+        LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetNetObjectSelf(L, 1, "Animal")).Speak());
+        return 1;
+    }
+
+    static int GetName(IntPtr L) { LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name); return 1; }
+    static int SetName(IntPtr L) { ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name = LuaScriptMgr.GetString(L, 3); return 0; }
+    static int Bark(IntPtr L) { LuaScriptMgr.Push(L, "woof"); return 1; }
+
+    [Fact]
+    public void MembersAreFoundOnTheBaseTypesMetatable()
+    {
+        LuaScriptMgr mgr = NewVM();
+        IntPtr L = mgr.lua.L;
+        // derived first: the link to its base is made when the base comes
+        LuaScriptMgr.RegisterLib(L, "T.Dog", typeof(Dog), new[] { new LuaMethod("Bark", Bark) }, new LuaField[0], typeof(Animal));
+        LuaScriptMgr.RegisterLib(L, "T.Animal", typeof(Animal), new[] { new LuaMethod("Speak", Speak) },
+            new[] { new LuaField("Name", GetName, SetName) }, typeof(object));
+        LuaFunction f = (LuaFunction)mgr.DoString("return function(d) d.Name = 'rex' return d:Speak(), d:Bark(), T.Dog.Bark ~= nil, T.Animal.Bark end")[0];
+
+        Puppy p = new Puppy();
+        Assert.Equal(new object[] { "rex speaks", "woof", true, null }, f.Call(p));
+        Assert.Equal("rex", p.Name);
+    }
+
+    [Theory]
+    [InlineData("return pcall(Game.Tools.TimeTool.ServerNow, 1)", "'1' arguments")]
+    [InlineData("return pcall(Game.Tools.TimeTool.New, 1)", "invalid arguments to method: Game.Tools.TimeTool.New")]
+    [InlineData("return pcall(Game.Tools.TimeTool.SetServerTime, {})", "bad argument #1 (number expected, got table)")]
+    [InlineData("return pcall(UnityEngine.Types.GetType, nil, nil)", "ArgumentNullException")]
+    public void ErrorsReachTheScriptsPcall(string code, string message)
+    {
+        LuaScriptMgr mgr = NewVM();
+        object[] r = mgr.DoString(code);
+        Assert.Equal(false, r[0]);
+        Assert.Contains(message, (string)r[1]);
+        // the VM goes on, and an error no script catches comes to C#
+        Assert.Equal(3.0, mgr.DoString("return 1 + 2")[0]);
+        LuaException e = Assert.Throws<LuaException>(() => mgr.DoString("Game.Tools.TimeTool.ServerNow(1)"));
+        Assert.Contains("'1' arguments", e.Message);
+    }
+}
