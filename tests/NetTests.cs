@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Fenmebex;
+using LuaInterface;
 using Xunit;
 
 public class NetTests : IDisposable
@@ -108,6 +109,60 @@ public class NetTests : IDisposable
         Assert.Equal(1234, SeenPing.Last.sendclienttime);
         Assert.Equal(1234, SeenPing.Last.recvclienttime);
         Assert.True(SeenPing.Last.sendservertime >= 1234);
+    }
+
+    /// <summary>A Lua VM with the wraps bound; LuaNetWorkReceive collects {type, payload} in `got`; connected to the stand-in.</summary>
+    LuaScriptMgr ConnectFromLua()
+    {
+        var lua = new LuaScriptMgr();
+        lua.Start();
+        lua.DoString(@"got = {}
+            function LuaNetWorkReceive(t, buf) got[#got + 1] = { t, buf } end
+            Fenmebex.Session.Instance:Connect('127.0.0.1', " + _server.Port + @", 4096, 4096, 4096, 4096,
+                LuaLinkCallback.New(function() connected = true end, nil, nil))");
+        Game.lua.LuaNetWork.Init();
+        Assert.True(PumpLua(lua, "connected"));
+        return lua;
+    }
+
+    /// <summary>Pumps the network from Lua (LuaNetWork.Update) until the Lua condition is true.</summary>
+    static bool PumpLua(LuaScriptMgr lua, string condition)
+    {
+        return Pump(() => true.Equals(lua.DoString("Game.lua.LuaNetWork.Update() return " + condition + " == true")[0]));
+    }
+
+    [Fact]
+    public void LuaProtocolsComeBackToLuaNetWorkReceive()
+    {
+        var lua = ConnectFromLua();
+        lua.DoString("Game.lua.LuaNetWork.Send(7, 'a\\0b', false) Game.lua.LuaNetWork.Send(300, 'xyz', false)");
+        Assert.True(PumpLua(lua, "#got == 2"));
+        Assert.Equal(true, lua.DoString("return got[1][1] == 7 and got[1][2] == 'a\\0b' and got[2][1] == 300 and got[2][2] == 'xyz'")[0]);
+    }
+
+    [Fact]
+    public void KeyExchangeThenTrafficIsEncryptedBothWays()
+    {
+        var lua = ConnectFromLua();
+        lua.DoString("Game.lua.LuaNetWork.Send(1, 'hero', false)");
+        Assert.True(PumpLua(lua, "#got == 1"));
+        lua.DoString(@"nonce = Game.lua.LuaNetWork.GenKeyExchangeNonceAndSetInOutSecurity('hero', 'token', got[1][2])
+            Game.lua.LuaNetWork.Send(1, nonce, false)
+            Game.lua.LuaNetWork.Send(9, string.rep('secret', 100), false)");
+        Assert.True(PumpLua(lua, "#got == 3"));
+        Assert.Equal(true, lua.DoString("return #got[1][2] == 16 and got[2][2] == nonce and got[3][2] == string.rep('secret', 100)")[0]);
+    }
+
+    [Fact]
+    public void LuaMarshalsNumbersBigEndianThroughTheStreamAndLuaMarshal()
+    {
+        var lua = new LuaScriptMgr();
+        lua.Start();
+        object[] r = lua.DoString(@"local os = Fenmebex.OctetsStream.New()
+            os:MarshalSize(300) os:Marshal('hé') os:Marshal(1.5)
+            local rd = Fenmebex.OctetsStream.New(os.Data)
+            return rd:UnmarshalSize(), rd:UnmarshalString(), rd:UnmarshalDouble(), Game.lua.LuaMarshal.UnmarshalFloat(0x3F, 0x80, 0, 0)");
+        Assert.Equal(new object[] { 300.0, "hé", 1.5, 1.0 }, r);
     }
 
     [Theory]

@@ -14,5 +14,13 @@ public static class LuaBinder
         TypesWrap.Register(L);
         Game_ResourceManagerWrap.Register(L);
         Game_Platform_InterfaceWrap.Register(L);
+        Fenmebex_SessionWrap.Register(L);
+        Fenmebex_OctetsWrap.Register(L);
+        Fenmebex_OctetsStreamWrap.Register(L);
+        Fenmebex_LoggerWrap.Register(L);
+        LuaLinkCallbackWrap.Register(L);
+        Game_lua_LuaNetWorkWrap.Register(L);
+        Game_lua_LuaProtocolWrap.Register(L);
+        Game_lua_LuaMarshalWrap.Register(L);
     }
 }
