@@ -63,7 +63,7 @@ namespace GameServer
                     new Thread(new Connection(s, _token).Run) { IsBackground = true }.Start();
                 }
             }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException) { }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException) { }
         }
 
         /// <summary>GameServer host port [token]: serves until killed.</summary>
