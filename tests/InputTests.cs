@@ -172,4 +172,93 @@ public class InputTests
         Assert.Equal(msg[0] == 'R' ? 1.0 : 0.0, mgr.DoString("return moves")[0]);
         im.ProcessJoyStickMsg("LStick:0,0");
     }
+
+    /// <summary>A UI camera whose world units are screen pixels about the screen's centre, a main camera looking
+    /// along +z, and the stick's sprites (a 200-wide background) centred at screen (240, 160), handed to Lua.</summary>
+    static Transform JoyStickScene(LuaScriptMgr mgr)
+    {
+        Camera ui = new GameObject("UICamera").AddComponent<Camera>();
+        ui.orthographic = true;
+        ui.orthographicSize = Screen.height / 2;
+        UICamera.currentCamera = ui;
+        UICamera.currentTouch = new UICamera.MouseOrTouch();
+        new GameObject("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+        Transform mask = new GameObject("mask").transform, joy = new GameObject("joy").transform;
+        UISprite bg = new GameObject("bg").AddComponent<UISprite>();
+        bg.width = 200;
+        mask.position = bg.transform.position = joy.position = new Vector3(-400, -200, 0);
+        ((LuaFunction)mgr.DoString("return function(j, b, m) " +
+            "DlgJoyStick_Get_UISprite_Joy = function() return j end DlgJoyStick_Get_UISprite_BG = function() return b end " +
+            "DlgJoyStick_Get_UISprite_Mask = function() return m end end")[0]).Call(joy, bg.transform, mask);
+        mgr.DoString("ev = {} local function r(x) return math.floor(x * 100 + 0.5) / 100 end " +
+            "function playerrole_move(v) ev[#ev + 1] = string.format('move %g %g %g', r(v.x), r(v.y), r(v.z)) end " +
+            "function playerrole_stop() ev[#ev + 1] = 'stop' end");
+        return joy;
+    }
+
+    static void Near(Vector3 expected, Vector3 actual)
+    {
+        Assert.True(Vector3.Distance(expected, actual) < 0.01f, actual.ToString());
+    }
+
+    static string Events(LuaScriptMgr mgr)
+    {
+        return (string)mgr.DoString("local s = table.concat(ev, ';') ev = {} return s")[0];
+    }
+
+    [Fact]
+    public void JoyStickDragMovesTheKnobAndThePlayer()
+    {
+        EngineLoop.Reset();
+        LuaScriptMgr mgr = new LuaScriptMgr();
+        mgr.Start();
+        Transform joy = JoyStickScene(mgr);
+        JoyStickManager.singleton.UseStick(JoyStickManager.JoyStickType.Fixed);
+        try
+        {
+            UICamera.currentTouch.pos = new Vector2(290, 160);
+            mgr.DoString("Game.JoyStickManager.singleton:OnPressed(true)");
+            EngineLoop.Frame(0.25f);
+            JoyStickManager.singleton.Update();
+            Near(new Vector3(-350, -200, 0), joy.position);
+            Assert.True(JoyStickManager.singleton.IsRightButtonPressed());
+            Assert.Equal("move 1 0 0;move 1 0 0", Events(mgr));
+
+            UICamera.currentTouch.pos = new Vector2(240, 230);
+            mgr.DoString("Game.JoyStickManager.singleton:OnDraged({x = -50, y = 70})");
+            EngineLoop.Frame(0.25f);
+            JoyStickManager.singleton.Update();
+            Near(new Vector3(-400, -130, 0), joy.position);
+            Assert.Equal("move 0 0 1;move 0 0 1", Events(mgr));
+
+            mgr.DoString("Game.JoyStickManager.singleton:OnPressed(false)");
+            JoyStickManager.singleton.Update();
+            Near(new Vector3(-400, -200, 0), joy.position);
+            Assert.Equal("stop", Events(mgr));
+        }
+        finally
+        {
+            JoyStickManager.singleton.UseStick(JoyStickManager.JoyStickType.Delta);
+        }
+    }
+
+    // The knob follows the touch within the background's half width, stops at the rim beyond it, and
+    // a touch within 0.05 of the centre leaves the stick off.
+    [Theory]
+    [InlineData(40, -40, -470.71f, -270.71f, "move -0.71 0 -0.71;move -0.71 0 -0.71")]
+    [InlineData(240.04f, 160, -400, -200, "")]
+    public void KnobStaysWithinItsRadius(float x, float y, float knobX, float knobY, string moves)
+    {
+        EngineLoop.Reset();
+        LuaScriptMgr mgr = new LuaScriptMgr();
+        Transform joy = JoyStickScene(mgr);
+        JoyStickControl stick = JoyStickManager.CreateJoyStick(JoyStickManager.JoyStickType.Fixed);
+        stick.Reset();
+        UICamera.currentTouch.pos = new Vector2(x, y);
+        stick.OnPressed(true);
+        EngineLoop.Frame(0.25f);
+        stick.Update();
+        Near(new Vector3(knobX, knobY, 0), joy.position);
+        Assert.Equal(moves, Events(mgr));
+    }
 }

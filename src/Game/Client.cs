@@ -97,6 +97,7 @@ namespace Game
 
             ResourceManager.Instance.Update();
             InputManager.Instance.Update();
+            JoyStickManager.singleton.Update();
 
             if (null != Updater)
                 Updater();

@@ -11,6 +11,7 @@ public static class LuaBinder
         Game_EffectPoolWrap.Register(L);
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
+        Game_JoyStickManagerWrap.Register(L);
         TypesWrap.Register(L);
         Game_ResourceManagerWrap.Register(L);
         Game_Platform_InterfaceWrap.Register(L);
