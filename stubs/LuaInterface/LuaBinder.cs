@@ -12,5 +12,14 @@ public static class LuaBinder
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
+        UIEventListenerHelperWrap.Register(L);
+        UIFadeInWrap.Register(L);
+        UIFadeOutWrap.Register(L);
+        UIGridWrapContentWrap.Register(L);
+        UIGroupWrap.Register(L);
+        UIHelperWrap.Register(L);
+        UIListItemWrap.Register(L);
+        UIListWrap.Register(L);
+        UIWrapContentListWrap.Register(L);
     }
 }

@@ -1,0 +1,472 @@
+using System.Collections.Generic;
+using LuaInterface;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The project's NGUI components (lists, wrap contents, tween player, rich text) on the NGUI stand-in.</summary>
+public class UiTests
+{
+    class Fade : UITweener
+    {
+        public float last = -1f;
+        protected override void OnUpdate(float factor, bool isFinished) { last = factor; }
+    }
+
+    static GameObject Go(string name, GameObject parent = null, bool active = true)
+    {
+        var go = new GameObject(name);
+        if (parent != null) go.transform.parent = parent.transform;
+        go.SetActive(active);
+        return go;
+    }
+
+    static void Click(Vector3 at)
+    {
+        Input.mousePosition = at;
+        Input.SetMouseButton(0, true);
+        EngineLoop.Frame();
+        Input.SetMouseButton(0, false);
+        EngineLoop.Frame();
+    }
+
+    /// <summary>A vertical scroll view whose panel shows `height` below the content's origin; `list` is its inactive content.</summary>
+    static GameObject ScrollContent(float height, out UIScrollView scroll)
+    {
+        var panel = Go("panel");
+        panel.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, -height / 2, 400f, height);
+        scroll = panel.AddComponent<UIScrollView>();
+        scroll.movement = UIScrollView.Movement.Vertical;
+        var list = Go("list", panel, false);
+        var grid = list.AddComponent<UIGrid>();
+        grid.hideInactive = true;
+        grid.maxPerLine = 1;
+        grid.cellHeight = 100f;
+        list.AddComponent<UIList>();
+        list.GetComponent<UIWrapContent>().enabled = false; // UIList's required base; the tested wrap comes on top
+        return list;
+    }
+
+    static UIListItem Item(string name, GameObject parent, int toggleGroup)
+    {
+        var go = Go(name, parent);
+        var w = go.AddComponent<UISprite>();
+        w.height = 40;
+        go.AddComponent<BoxCollider>();
+        if (toggleGroup >= 0) go.AddComponent<UIToggle>().group = toggleGroup;
+        Go("UILabel_Name", go).AddComponent<UILabel>();
+        return go.AddComponent<UIListItem>();
+    }
+
+    static void Reset()
+    {
+        EngineLoop.Reset();
+        UICamera.currentCamera = null;
+        UICamera.currentTouch = null;
+    }
+
+    [Fact]
+    public void ListAddsLaysOutClicksSelectsAndDeletes()
+    {
+        Reset();
+        Go("camera").AddComponent<UICamera>();
+        var go = Go("list", null, false);
+        go.AddComponent<UIGrid>().cellHeight = 50f;
+        go.GetComponent<UIGrid>().maxPerLine = 1;
+        var list = go.AddComponent<UIList>();
+        list.m_prefabListItem = Item("item", go, 1);
+        go.SetActive(true);
+        var log = new List<string>();
+        list.RegisterListOnSelectEventHandler(i => log.Add("select" + i.Index));
+        list.RegisterListOnUnSelectEventHandler(i => log.Add("unselect" + i.Index));
+        list.RegisterListOnClickEventHandler(i => log.Add("click" + i.Index));
+        for (int i = 0; i < 3; i++) list.AddListItem().SetText("UILabel_Name", "n" + i);
+        EngineLoop.Frame();
+
+        Assert.False(list.IsMultiCheckBox);
+        Assert.Equal(new Vector3(0f, -100f, 0f), list.GetItemByIndex(2).transform.localPosition);
+        Assert.Equal("n2", list.GetItemByIndex(2).GetLabel("UILabel_Name").text);
+        Click(new Vector3(0f, -100f, 0f));
+        Click(new Vector3(0f, 0f, 0f));
+        Assert.Equal(new[] { "select2", "click2", "unselect2", "select0", "click0" }, log);
+        Assert.Equal(0, list.GetSelectedIndex());
+
+        list.DelListItem(list.GetItemByIndex(0));
+        EngineLoop.Frame();
+        Assert.Equal(-1, list.GetSelectedIndex());
+        Assert.Equal(new[] { "n1", "n2" }, Enumerable.Range(0, list.Count).Select(i => list.GetItemByIndex(i).GetLabel("UILabel_Name").text));
+        Assert.Equal(new Vector3(0f, -50f, 0f), list.GetItemByIndex(1).transform.localPosition);
+    }
+
+    [Theory]
+    [InlineData(0)]  // toggle group 0: multi-select
+    [InlineData(-1)] // no toggle: single select kept by the list itself
+    public void ListSelectionReadsBack(int toggleGroup)
+    {
+        Reset();
+        var go = Go("list", null, false);
+        var list = go.AddComponent<UIList>();
+        list.m_prefabListItem = Item("item", go, toggleGroup);
+        go.SetActive(true);
+        int selects = 0;
+        list.RegisterListOnSelectEventHandler(i => selects++);
+        UIHelper.ResetItemNumberOfUIList(list, 3);
+        EngineLoop.Frame();
+
+        list.SetSelectedIndex(0);
+        list.SetSelectedIndex(2);
+        if (toggleGroup == 0)
+        {
+            Assert.Equal(new[] { 0, 2 }, list.GetSelectedItems().Select(i => i.Index));
+            list.SetUnSelectedIndex(0);
+            Assert.Equal(new[] { 2 }, list.GetSelectedItems().Select(i => i.Index));
+            UIHelper.ResetItemNumberOfUIList(list, 2);
+            Assert.Empty(list.GetSelectedItems());
+        }
+        else
+        {
+            Assert.Equal(2, list.GetSelectedIndex());
+            Assert.Equal(1, selects);
+        }
+    }
+
+    [Fact]
+    public void ToggleGroupKeepsOneChecked()
+    {
+        Reset();
+        var toggles = Enumerable.Range(0, 3).Select(i => Go("t" + i).AddComponent<UIToggle>()).ToArray();
+        toggles[2].group = 0;
+        toggles[0].group = toggles[1].group = 4;
+        toggles[0].value = true; // before Start: stored, no event
+        var changes = new List<string>();
+        foreach (var t in toggles) EventDelegate.Add(t.onChange, () => changes.Add(UIToggle.current.name + UIToggle.current.value));
+        EngineLoop.Frame();
+        Assert.Empty(changes);
+
+        toggles[2].value = true;
+        UICamera.Notify(toggles[1].gameObject, "OnClick", null);
+        UICamera.Notify(toggles[1].gameObject, "OnClick", null); // a click cannot uncheck the group's checked toggle
+        Assert.Equal(new[] { "t2True", "t0False", "t1True" }, changes);
+        Assert.Equal(new[] { false, true, true }, toggles.Select(t => t.value));
+    }
+
+    [Fact]
+    public void GridWrapContentReportsRealIndexesWhileScrolling()
+    {
+        Reset();
+        var list = ScrollContent(200f, out var scroll);
+        list.GetComponent<UIGrid>().maxPerLine = 2;
+        list.GetComponent<UIGrid>().cellWidth = 100f;
+        list.GetComponent<UIList>().m_prefabListItem = Item("item", list, -1);
+        var wrap = list.AddComponent<UIGridWrapContent>();
+        wrap.minIndex = -9; // 10 rows of 2: real indexes 0..19
+        list.SetActive(true);
+        var shown = new Dictionary<int, int>(); // real index -> child slot
+        wrap.onInitializeItem = (item, slot, real) => shown[real] = slot;
+        for (int i = 0; i < 8; i++) list.GetComponent<UIList>().AddListItem();
+        EngineLoop.Frame();
+        Assert.Equal(Enumerable.Range(0, 8), shown.Keys.OrderBy(k => k));
+
+        shown.Clear();
+        for (int i = 0; i < 5; i++) scroll.MoveRelative(new Vector3(0f, 50f, 0f));
+        Assert.Equal(new[] { 8, 9, 10, 11 }, shown.Keys.OrderBy(k => k));
+        foreach (var kv in shown)
+        {
+            Assert.Equal(kv.Value, wrap.RealIndex2Index(kv.Key));
+            Assert.Equal(kv.Key, wrap.Index2RealIndex(kv.Value));
+        }
+    }
+
+    [Theory]
+    [InlineData(typeof(UIGridWrapContent))]
+    [InlineData(typeof(UIWrapContentList))]
+    public void WrapIndexesStopAtTheDataEnds(System.Type type)
+    {
+        Reset();
+        var list = ScrollContent(200f, out var scroll);
+        for (int i = 0; i < 4; i++) Item("item" + i, list, -1);
+        var reals = new List<int>();
+        if (type == typeof(UIGridWrapContent))
+        {
+            var grid = list.AddComponent<UIGridWrapContent>();
+            grid.minIndex = -5; // rows 0..5
+            grid.onInitializeItem = (item, slot, real) => reals.Add(real);
+        }
+        else
+        {
+            var wcl = list.AddComponent<UIWrapContentList>();
+            wcl.dataCount = 6;
+            Assert.Equal(6, wcl.dataCount);
+            wcl.SetRefreshFunc((item, slot, id) => reals.Add(id - 1));
+        }
+        list.SetActive(true);
+        EngineLoop.Frame();
+
+        for (int i = 0; i < 20; i++) scroll.MoveRelative(new Vector3(0f, 50f, 0f));
+        Assert.Equal(5, reals.Max());
+        Assert.True(scroll.restrictWithinPanel);
+        for (int i = 0; i < 20; i++) scroll.MoveRelative(new Vector3(0f, -50f, 0f));
+        Assert.Equal(0, reals.Min());
+    }
+
+    [Fact]
+    public void WrapContentListKeepsCheckedIdsWhileScrolling()
+    {
+        Reset();
+        var list = ScrollContent(300f, out var scroll);
+        var items = Enumerable.Range(0, 5).Select(i => Item("item" + i, list, 0)).ToArray();
+        var wcl = list.AddComponent<UIWrapContentList>();
+        wcl.isSelectable = true;
+        wcl.IsMultiCheckBox = true;
+        wcl.SetDataCount(20);
+        var ids = new Dictionary<UIListItem, int>();
+        wcl.SetRefreshFunc((item, slot, id) => ids[item] = id);
+        var changed = new List<int>();
+        wcl.SetCheckBoxChangeFunc(item => changed.Add(item.Id));
+        list.SetActive(true);
+        EngineLoop.Frame();
+
+        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, ids.Values.OrderBy(v => v));
+        var second = ids.First(kv => kv.Value == 2).Key;
+        second.Checked = true;
+        Assert.Equal(new[] { 2 }, wcl.GetSelectIndexArray());
+        for (int i = 0; i < 6; i++) scroll.MoveRelative(new Vector3(0f, 50f, 0f));
+        Assert.Contains(7, ids.Values);
+        Assert.DoesNotContain(items, item => item.Id == 2);
+        Assert.Equal(new[] { 2 }, wcl.GetSelectIndexArray());
+        for (int i = 0; i < 6; i++) scroll.MoveRelative(new Vector3(0f, -50f, 0f));
+        Assert.True(items.Single(item => item.Id == 2).Checked);
+        Assert.Equal(2, changed[0]);
+
+        wcl.CenterOnIndex(3f); // springs the content 300 down the list
+        EngineLoop.Frames(60);
+        Assert.Equal(3f, wcl.GetCenterOnIndex(), 3);
+        Assert.Contains(items, item => item.Id == 5 && item.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ListViewInitializesItemsOnAPanel()
+    {
+        Reset();
+        var panel = Go("panel");
+        panel.AddComponent<UIPanel>().baseClipRegion = new Vector4(200f, 0f, 400f, 100f);
+        panel.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Horizontal;
+        var go = Go("list", panel, false);
+        go.AddComponent<UIGrid>().cellWidth = 100f;
+        var list = go.AddComponent<UIList>();
+        list.m_prefabListItem = Item("item", go, -1);
+        var view = go.AddComponent<UIListView>();
+        go.SetActive(true);
+        var reals = new Dictionary<int, int>();
+        view.onInitializeItem = (item, slot, real) => reals[slot] = real;
+        EngineLoop.Frame();
+        Assert.Equal(6, view.maxCount); // 400 wide * 1.5 / 100
+        view.ResetNumberOfItem(3);
+        EngineLoop.Frame();
+        view.ResetAllItem();
+        Assert.Equal(new[] { 0, 1, 2 }, reals.OrderBy(kv => kv.Key).Select(kv => kv.Value));
+        Assert.Equal(3, view.GetItemNum());
+    }
+
+    [Theory]
+    [InlineData(typeof(UIFadeIn), 1f)]
+    [InlineData(typeof(UIFadeOut), 0f)]
+    [InlineData(typeof(UIPlayTweens), 1f)] // played by a click
+    public void PlayTweensPlaysTargetsAndRunsOnFinished(System.Type type, float end)
+    {
+        Reset();
+        var target = Go("window");
+        var tween = target.AddComponent<Fade>();
+        tween.duration = 0.2f;
+        tween.enabled = false;
+        if (end == 0f) tween.tweenFactor = 1f;
+        var player = (UIPlayTweens)Go("button").AddComponent(type);
+        player.m_UIPlayTweenDatas.Add(new UIPlayTweenData { tweenTarget = target });
+        player.disableWhenFinished = end == 1f ? AnimationOrTween.DisableCondition.DisableAfterForward : AnimationOrTween.DisableCondition.DoNotDisable;
+        int finished = 0;
+        EventDelegate.Add(player.onFinished, () => { Assert.Same(player, UIPlayTweens.current); finished++; });
+        EngineLoop.Frame();
+        if (type == typeof(UIPlayTweens)) UICamera.Notify(player.gameObject, "OnClick", null);
+        EngineLoop.Frames(10);
+
+        Assert.Equal(1, finished);
+        Assert.Equal(end, tween.last);
+        Assert.Equal(end == 0f, target.activeSelf);
+    }
+
+    // ---- Lua handlers ----
+
+    static LuaScriptMgr Lua()
+    {
+        var mgr = new LuaScriptMgr();
+        mgr.Start();
+        mgr.DoString("log = {}");
+        return mgr;
+    }
+
+    static string Log(LuaScriptMgr mgr) { return (string)mgr.DoString("local s = table.concat(log, ' ') log = {} return s")[0]; }
+
+    static LuaFunction Fn(LuaScriptMgr mgr, string tag)
+    {
+        return (LuaFunction)mgr.DoString("return function(o, v) log[#log + 1] = '" + tag + "' .. (v == nil and '' or type(v) == 'table' and v.x or tostring(v)) end")[0];
+    }
+
+    [Fact]
+    public void EventListenerHelperAttachesReplacesAndRemovesLuaHandlers()
+    {
+        Reset();
+        var mgr = Lua();
+        var button = Go("button").AddComponent<UISprite>();
+        var toggle = Go("toggle").AddComponent<UIToggle>();
+        var slider = Go("slider").AddComponent<UISlider>();
+        EngineLoop.Frame();
+
+        var a = UIEventListenerHelper.AddClick(button, Fn(mgr, "a"));
+        UIEventListenerHelper.AddClick(button, Fn(mgr, "b"));
+        UIEventListenerHelper.AddPress(button, Fn(mgr, "p"));
+        UIEventListenerHelper.SetDrag(button, Fn(mgr, "d"));
+        UICamera.Notify(button.gameObject, "OnPress", true);
+        UICamera.Notify(button.gameObject, "OnDrag", new Vector2(3f, 4f));
+        UICamera.Notify(button.gameObject, "OnClick", null);
+        Assert.Equal("ptrue d3 a b", Log(mgr));
+        UIEventListenerHelper.DelClick(button, a);
+        UICamera.Notify(button.gameObject, "OnClick", null);
+        UIEventListenerHelper.SetClick(button, Fn(mgr, "c"));
+        UICamera.Notify(button.gameObject, "OnClick", null);
+        UIEventListenerHelper.ClearPress(button);
+        UICamera.Notify(button.gameObject, "OnPress", false);
+        Assert.Equal("b c", Log(mgr));
+
+        UIEventListenerHelper.AddToggle(toggle, Fn(mgr, "t"));
+        toggle.value = true;
+        UIEventListenerHelper.SetToggle(toggle, Fn(mgr, "T"));
+        toggle.value = false;
+        UIEventListenerHelper.AddSliderValueChange(slider, Fn(mgr, "s"));
+        UIEventListenerHelper.SetSliderValueChange(slider, Fn(mgr, "S"));
+        slider.value = 0.5f;
+        Assert.Equal("ttrue Tfalse S", Log(mgr));
+    }
+
+    [Fact]
+    public void ScriptDrivesAListThroughTheWraps()
+    {
+        Reset();
+        var mgr = Lua();
+        var go = Go("list", null, false);
+        var list = go.AddComponent<UIList>();
+        list.m_prefabListItem = Item("item", go, -1);
+        go.SetActive(true);
+        var run = (LuaFunction)mgr.DoString(@"return function(list)
+  list:RegisterListOnSelectEventHandler(function(item) log[#log + 1] = 'select' .. item.Index end)
+  UIHelper.ResetItemNumberOfUIList(list, 3)
+  UIEventListenerHelper.AddClick(list:GetItemByIndex(2), function(o) log[#log + 1] = 'click' end)
+  list:DelListItem(list:GetItemByIndex(0))
+  list:SetSelectedIndex(1)
+  return list.Count, list:GetSelectedIndex()
+end")[0];
+        var result = run.Call(list);
+        UICamera.Notify(list.GetItemByIndex(1).gameObject, "OnClick", null);
+        Assert.Equal(new object[] { 2.0, 1.0 }, result);
+        Assert.Equal("select1 click", Log(mgr));
+    }
+
+    // ---- rich text ----
+
+    static UIAtlas Atlas(string name, params string[] sprites)
+    {
+        var atlas = Go(name).AddComponent<UIAtlas>();
+        atlas.texture = new Texture2D(256, 256);
+        foreach (var s in sprites) atlas.spriteList.Add(new UISpriteData { name = s, width = 32, height = 32 });
+        return atlas;
+    }
+
+    static UIRichTextList RichText(out List<UrlData> clicks)
+    {
+        var go = Go("chat");
+        var rich = go.AddComponent<UIRichTextList>();
+        rich.mFont = Go("font").AddComponent<UIFont>();
+        rich.mAtlas = Atlas("atlas", "HPLink", "face", "head");
+        rich.mVoiceAtlas = Atlas("voice", "voice_bg", "voice_icon", "voice_icon1", "voice_icon2", "voice_icon3", "voice_download");
+        rich.m_dynAtlasList = new[] { Atlas("emote", "e1", "e2") };
+        rich.m_nMaxWidth = 400;
+        rich.m_nMaxHeight = 300;
+        var got = clicks = new List<UrlData>();
+        rich.RegisterUrlClickEventHandler((l, e, url) => { got.Add(url); return true; });
+        EngineLoop.Frame();
+        return rich;
+    }
+
+    static int Verts<T>(UIRichTextList rich) where T : UIWidget
+    {
+        var v = new BetterList<Vector3>();
+        rich.GetComponentInChildren<T>().OnFill(v, new BetterList<Vector2>(), new BetterList<Color32>());
+        return v.size;
+    }
+
+    /// <summary>Each laid-out line as "text|type|colour" of its elements.</summary>
+    static List<string> Lines(UIRichTextList rich)
+    {
+        const BindingFlags F = BindingFlags.Instance | BindingFlags.NonPublic;
+        var lines = (System.Collections.IList)typeof(UIRichTextList).GetField("m_listChildren", F).GetValue(rich);
+        return lines.Cast<object>().Select(line => string.Join(" ", ((IEnumerable<UIRichTextList.UI_TextElement>)line.GetType().GetField("m_lstElements", F).GetValue(line))
+            .Select(e => e.GetText() + "|" + e.GetParseType() + "|" + e.GetColor().ToString("X8")))).ToList();
+    }
+
+    [Fact]
+    public void RichTextListLaysOutMarkupAndReportsUrlClicks()
+    {
+        Reset();
+        var rich = RichText(out var clicks);
+        var camera = Go("camera").AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.orthographicSize = Screen.height / 2;
+        camera.transform.position = new Vector3(0f, 0f, -10f);
+        UICamera.currentCamera = camera;
+        rich.Add("hello<br><color=FFFF0000>red</color> text <image=face> <url=31234:99>item</url><voice=42,10>");
+        rich.Add("<animate=e|1|2,0.1|0.1|0,emote>" + new string('w', 60));
+        EngineLoop.Frame();
+
+        Assert.Equal(5, rich.GetLineNum()); // hello | red text face item | voice | emote and 37 w | 23 w
+        Assert.Equal("hellored text  item" + new string('w', 60), rich.GetComponentInChildren<UIRichLabel2>().text);
+        Assert.Equal(8, Verts<UIRichSprite2>(rich)); // the image and the url's HPLink background
+        Assert.Equal(8, Verts<UIRichVoiceSprite>(rich)); // bubble and speaker icon
+        Assert.Equal(4, Verts<UIRichSprite3>(rich));
+
+        rich.StartPlaying(42);
+        Assert.True(rich.IsVoicePlaying(42));
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = camera.WorldToScreenPoint(rich.transform.TransformPoint(new Vector3(130f, -30f, 0f))) };
+        rich.SendMessage("OnPress", true);
+        var url = Assert.Single(clicks);
+        Assert.Equal(3, url.type);
+        Assert.Equal(1234u, url.unPlayerId);
+        Assert.Equal(99ul, url.nOnlyId);
+        Assert.Equal("item", url.strUrlText);
+    }
+
+    [Theory]
+    [InlineData("a<br>b", "a|0|FFFFFFFF;b|0|FFFFFFFF")]
+    [InlineData("<color=FF00FF00>g</color>w", "g|2|FF00FF00 w|0|FFFFFFFF")]
+    [InlineData("<colort=FF0000FF>b</colort>w", "b|2|FF0000FF w|0|FFFFFFFF")]
+    [InlineData("<COLOR=FF00FF00>g", "g|2|FF00FF00")]
+    [InlineData("<image01=head>", "|1|FFFFFFFF")]
+    [InlineData("<url=71>v</url>x", "v|16|FFFFFFFF;x|0|FFFFFFFF")]
+    [InlineData("<edge=FF000000><line=1FF00FF00><align>t", "t|200|FFFFFFFF")]
+    [InlineData("a<b>c<", "a|0|FFFFFFFF >c|0|FFFFFFFF")] // a short tag is skipped with the character after its "<"
+    public void RichTextMarkupParsesEachTag(string markup, string expected)
+    {
+        Reset();
+        var rich = RichText(out _);
+        rich.Add(markup);
+        Assert.Equal(expected, string.Join(";", Lines(rich)));
+    }
+
+    [Fact]
+    public void RichTextHistoryIsCapped()
+    {
+        Reset();
+        var rich = RichText(out _);
+        rich.Add(string.Concat(Enumerable.Repeat("x<br>", 310)));
+        Assert.Equal(rich.GetMaxChildren(), rich.GetLineNum());
+    }
+}
