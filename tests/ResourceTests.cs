@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Threading;
+using Game;
+using Game.Platform;
+using UnityEngine;
+using Xunit;
+
+public class ResourceTests
+{
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 500 && !done(); i++)
+        {
+            EngineLoop.Frame();
+            Thread.Sleep(10);
+        }
+    }
+
+    [Fact]
+    public void TasksForOnePathShareOneLoadUntilTheCacheIsCleaned()
+    {
+        string root = StartTests.GameFolder();
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        Interface.Create().Init();
+        Directory.CreateDirectory(Path.Combine(root, "Data", "texture"));
+        File.WriteAllBytes(Path.Combine(root, "Data", "texture", "t_a.bundle"), new byte[] { 1, 2, 3 });
+
+        UnityEngine.Object first = null, second = null, third = null;
+        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => first = o, 128);
+        uint id = ResourceManager.Instance.AddTask("texture/t_a.bundle", o => second = o, 128);
+        Assert.True(ResourceManager.Instance.IsLoading(id));
+        RunUntil(() => { ResourceManager.Instance.Update(); return second != null; });
+        Assert.IsType<AssetBundle>(first);
+        Assert.Same(first, second);
+        Assert.False(ResourceManager.Instance.IsLoading(id));
+
+        ResourceManager.Instance.CleanupMemoryNow();
+        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => third = o, 128);
+        RunUntil(() => { ResourceManager.Instance.Update(); return third != null; });
+        Assert.NotSame(first, third);
+    }
+
+    [Theory]
+    [InlineData(RuntimePlatform.WindowsPlayer, "/game/Game_Data/../Data/ui/a.bundle")]
+    [InlineData(RuntimePlatform.WindowsEditor, "/game/Game_Data/../../GameWindows4.2.0/Data/ui/a.bundle")]
+    public void PathsResolveThroughThePlatformInterface(RuntimePlatform platform, string path)
+    {
+        EngineLoop.Reset();
+        Application.platform = platform;
+        Application.dataPath = "/game/Game_Data";
+        Interface.Create().Init();
+        Assert.Equal(path, ResourceManager.GetPath("\\ui\\a.bundle"));
+        Assert.Equal("file://" + path, ResourceManager.GetBundlePath("ui/a.bundle"));
+        Assert.Equal("ui/a.bundle", Interface.Instance.GetRelatedPath(path));
+        Application.platform = RuntimePlatform.WindowsPlayer;
+    }
+
+    static void Zip(string file, params string[] entries)
+    {
+        using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            for (int i = 0; i < entries.Length; i += 2)
+                using (StreamWriter w = new StreamWriter(zip.CreateEntry(entries[i]).Open()))
+                    w.Write(entries[i + 1]);
+    }
+
+    [Fact]
+    public void PatchUpdateV2AppliesAChainOfPackagesAtStart()
+    {
+        string root = StartTests.GameFolder();
+        string local = (string)typeof(UpdateManager2).GetField("_localDataRoot", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(UpdateManager2.Instance);
+        Directory.CreateDirectory(local);
+        foreach (string f in new[] { "localversion.lua", "version.lua", "package.zip", "one.txt", "two.txt" })
+            File.Delete(Path.Combine(local, f));
+
+        string server = Path.Combine(root, "server");
+        Directory.CreateDirectory(server);
+        File.WriteAllText(Path.Combine(server, "version.lua"), "return {resource_version = 3, binary_version = 1}");
+        Zip(Path.Combine(server, "pkg_1.zip"), "version.lua", "return {resource_version = 2}", "one.txt", "1");
+        Zip(Path.Combine(server, "pkg_2.zip"), "version.lua", "return {resource_version = 3}", "two.txt", "2");
+        Directory.CreateDirectory(Path.Combine(root, "Game_Data", "Resources"));
+        string url = new Uri(server + "/").AbsoluteUri;
+        File.WriteAllText(Path.Combine(root, "Game_Data", "Resources", "update.lua"),
+            "return {version_url = '" + url + "version.lua', update_package_url = '" + url + "pkg_{0}.zip', resource_version = 1, binary_version = 1}");
+
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        new GameObject("Main").AddComponent<Main>();
+        RunUntil(() => File.Exists(Path.Combine(root, "log.txt")));
+
+        Assert.Equal("1", File.ReadAllText(Path.Combine(local, "one.txt")));
+        Assert.Equal("2", File.ReadAllText(Path.Combine(local, "two.txt")));
+        Assert.Contains("resource_version = 3", File.ReadAllText(Path.Combine(local, "localversion.lua")));
+        Assert.False(File.Exists(Path.Combine(local, "package.zip")));
+        Assert.Equal(3, UpdateManager2.Instance.LocalResourceVersion);
+    }
+}
