@@ -8,7 +8,7 @@ public class LuaTests
 {
     /// <summary>A fresh VM with all wraps bound, whose module names resolve under a temp Data folder
     /// holding the given scripts (module name -> source).</summary>
-    static LuaScriptMgr NewVM(params string[] modules)
+    internal static LuaScriptMgr NewVM(params string[] modules)
     {
         EngineLoop.Reset();
         string root = Path.Combine(Path.GetTempPath(), "luatests-" + Guid.NewGuid().ToString("N"));

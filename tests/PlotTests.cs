@@ -24,9 +24,13 @@ public class PlotTests
 
     static void Near(float expected, float actual) { Assert.Equal(expected, actual, 3); }
 
-    static void RunUntil(Func<bool> done, float dt = 0.1f)
+    static void RunUntil(Func<bool> done, float dt = 0.1f, bool waitForLoads = false)
     {
-        for (int i = 0; i < 1000 && !done(); i++) EngineLoop.Frame(dt);
+        for (int i = 0; i < 1000 && !done(); i++)
+        {
+            EngineLoop.Frame(dt);
+            if (waitForLoads) System.Threading.Thread.Sleep(10);
+        }
         Assert.True(done());
     }
 
@@ -73,6 +77,85 @@ public class PlotTests
         cutscene.Play();
         RunUntil(() => cutscene.PlayState == PlotCutscene.PlayStateType.Stop);
         Assert.Equal(1f, Time.timeScale);
+    }
+
+    const string Story = @"
+local c = { StartTime = 0, Duration = 1, PlayRate = 0.5, CutsceneFadeInOutTime = 0.25 }
+function c.LoadFunction(self) table.insert(calls, 'load') end
+function c.StartFunction(self) table.insert(calls, 'start') end
+function c.LoopFunction(self, dt) if calls[#calls] ~= 'loop' then table.insert(calls, 'loop') firstdt = firstdt or dt end end
+function c.EndFunction(self) table.insert(calls, 'end') end
+function c.DestroyFunction(self) table.insert(calls, 'destroy') end
+function c.SampleFunction(self, t) end
+return c";
+
+    [Fact]
+    public void LuaCutscenePlaysPausesAndJumpsThroughTheTool()
+    {
+        var lua = LuaTests.NewVM("plot.plotscript.story", Story, "plot.tool.tool", File.ReadAllText(Path.Combine(Repo.Root, "GameWindows4.2.0/Data/scripts/plot/tool/tool.lua")));
+        lua.DoString("calls = {} Game.Director.Instance:CutscenePlay('story', nil, nil)");
+        var director = Game.Director.Instance;
+        var cutscene = director.GetCutscene("story");
+        Assert.Equal(PlotCutscene.PlayStateType.Play, director.GetCurrentState("story"));
+        RunUntil(() => cutscene.CurrentState == (int)PlotElement.PlotElementState.Looping); // after the fade-in wait
+        Near(0.05f, (float)(double)lua.DoString("return firstdt")[0]); // 0.1 s frame at PlayRate 0.5
+
+        director.CutscenePause("story");
+        float paused = director.GetCurrentTime("story");
+        EngineLoop.Frames(3);
+        Assert.Equal(PlotCutscene.PlayStateType.Pause, director.GetCurrentState("story"));
+        Assert.Equal(paused, director.GetCurrentTime("story"));
+        Assert.Equal(cutscene.CurrentTime, paused);
+
+        director.CutscenePlay("story");
+        cutscene.JumpFunction(0.8f, PlotCutscene.PlayStateType.Play);
+        RunUntil(() => cutscene.PlayState == PlotCutscene.PlayStateType.Pause);
+        Assert.True(cutscene.CurrentTime >= 0.8f);
+        director.CutscenePlay("story");
+        RunUntil(() => cutscene == null);
+        Assert.Equal(PlotCutscene.PlayStateType.Stop, director.GetCurrentState("story"));
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal("load,start,loop,load,start,loop,end,destroy", lua.DoString("return table.concat(calls, ',')")[0]);
+    }
+
+    [Fact]
+    public void PlotMusicStreamsAndA3DSoundLoadsThroughResourcesFromTheStart()
+    {
+        string root = StartTests.GameFolder();
+        string data = Path.Combine(root, "Data");
+        Directory.CreateDirectory(Path.Combine(data, "scripts/plot/plotscript"));
+        Directory.CreateDirectory(Path.Combine(data, "scripts/plot/tool"));
+        Directory.CreateDirectory(Path.Combine(data, "sound"));
+        File.WriteAllText(Path.Combine(data, "scripts/plot/plotscript/story.lua"), Story);
+        File.Copy(Path.Combine(Repo.Root, "GameWindows4.2.0/Data/scripts/plot/tool/tool.lua"), Path.Combine(data, "scripts/plot/tool/tool.lua"));
+        File.WriteAllBytes(Path.Combine(data, "sound/bgm01.ogg"), new byte[64]);
+        File.WriteAllBytes(Path.Combine(data, "sound/hit.bundle"), new byte[64]);
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        new GameObject("Main").AddComponent<Main>();
+        RunUntil(() => File.Exists(Path.Combine(root, "log.txt")), 0.1f, true);
+
+        LuaScriptMgr.Instance.DoString("calls = {} Game.Director.Instance:CutscenePlay('story', nil, nil)");
+        var director = Game.Director.Instance;
+        var music = director.PlayBackMusic("sound/bgm01.ogg", true, 0);
+        var hit = director.Play3DSound("sound/hit.bundle", new Vector3(1, 2, 3), false, 0);
+        RunUntil(() => music.isPlaying, 0.1f, true);
+        Assert.Equal("bgm01", music.audioSource.clip.name);
+        Assert.True(music.audioSource.loop);
+        Assert.Same(director.GetCutscene("story").transform, music.transform.parent);
+        RunUntil(() => hit.transform.position == new Vector3(1, 2, 3)); // placed once a camera listens
+    }
+
+    [Fact]
+    public void DirectorFindsObjectsByPathEvenInactive()
+    {
+        EngineLoop.Reset();
+        var root = new GameObject("Root");
+        var door = new GameObject("Door");
+        door.transform.parent = root.transform;
+        door.SetActive(false);
+        Assert.Same(door, Game.Director.Instance.FindGameObject("Root/Door"));
+        Assert.Same(root, Game.Director.Instance.FindGameObject("Root"));
+        Assert.Null(Game.Director.Instance.FindGameObject("Root/Window"));
     }
 
     [Fact]
@@ -150,7 +233,7 @@ public class PlotTests
     }
 
     [Fact]
-    public void PlotAssetsIndexesModelsAndAudio()
+    public void PlotAssetsIndexesModelsAndAudioAndLoadsAModel()
     {
         EngineLoop.Reset();
         string root = Path.Combine(Path.GetTempPath(), "plottests-" + Guid.NewGuid().ToString("N"));
@@ -180,6 +263,14 @@ public class PlotTests
             Assert.Equal(PlotAssets.AssetInfo.AssetType.Audio, audio["A2"].assetType);
             Assert.Equal("sound/bgm01", audio["A2"].Path);
             Assert.Single(assets.Check());
+
+            Directory.CreateDirectory(Path.Combine(root, "Game", "Data", "character"));
+            File.WriteAllBytes(Path.Combine(root, "Game", "Data", "character", "c_hero_01.bundle"), new byte[] { 1 });
+            Game.Platform.Interface.Create().Init();
+            UnityEngine.Object loaded = null;
+            PlotGameObjectHelper.CreateGameObject("A1", o => loaded = o);
+            RunUntil(() => { Game.ResourceManager.Instance.Update(); return loaded != null; }, 0.1f, true);
+            Assert.Equal("c_hero_01.bundle", loaded.name);
         }
         finally
         {

@@ -12,6 +12,8 @@ public static class LuaBinder
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
+        Game_DirectorWrap.Register(L);
+        PlotDirector_LuaCutsceneWrap.Register(L);
         Game_ResourceManagerWrap.Register(L);
         Game_Platform_InterfaceWrap.Register(L);
         Fenmebex_SessionWrap.Register(L);
