@@ -94,7 +94,7 @@ public class NetTests : IDisposable
     [Fact]
     public void PingIsAnsweredWithSPing()
     {
-        var cb = Connect(_server.Port);
+        var cb = Connect(_server.Port); // the session's callback then hears the second link too
         Assert.True(Pump(() => cb.Events.Count == 1));
         var coder = new Coder();
         client.Coderclient.RegisterAll(coder);
