@@ -8,6 +8,8 @@ end
 
 function main.Update()
   frames = frames + 1
+  -- Network callbacks and received protocols are delivered here, on the main thread.
+  Game.lua.LuaNetWork.Update()
 end
 
 function main.LateUpdate()
