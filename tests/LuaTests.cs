@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Game.lua;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -19,9 +20,56 @@ public class LuaTests
             File.WriteAllText(file, modules[i + 1]);
         }
         Application.dataPath = Path.Combine(root, "Game_Data");
+        Game.Platform.Interface.Create();
         LuaScriptMgr mgr = new LuaScriptMgr();
         mgr.Start();
         return mgr;
+    }
+
+    [Fact]
+    public void ScriptDrivesWrapsThroughTheBinder()
+    {
+        LuaScriptMgr mgr = NewVM(
+            "t.bind", @"
+local M = {}
+function M.run(go, comp)
+  Game.Tools.TimeTool.SetServerTime(1000)
+  M.now = Game.Tools.TimeTool.ServerNow()
+  M.file = comp.ScriptFile
+  comp.ScriptFile = 'written'
+  Util.StartCo(Util._Delay(function() M.delayed = true end, 0.5))
+  Util.DeferOneFrame(function() M.deferred = true end)
+  local other = Util.AddComponent(go, 'Game.lua.LuaMonoBehaviour')
+  M.otherFile = tostring(other.ScriptFile)
+end
+return M",
+            "t.comp", @"
+local C = {}
+function C.Awake(go) C.go = go end
+function C.Update() C.updates = (C.updates or 0) + 1 end
+return C");
+        GameObject go = new GameObject("host");
+        Util.Init(go);
+        go.SetActive(false);
+        LuaMonoBehaviour comp = go.AddComponent<LuaMonoBehaviour>();
+        comp.ScriptFile = "t.comp";
+        go.SetActive(true);
+
+        LuaTable m = (LuaTable)mgr.DoString("return require 't.bind'")[0];
+        ((LuaFunction)m["run"]).Call(go, comp);
+        LuaTable c = (LuaTable)mgr.DoString("return require 't.comp'")[0];
+
+        Assert.InRange((double)m["now"], 1000, 1001);
+        Assert.Equal("t.comp", m["file"]);
+        Assert.Equal("written", comp.ScriptFile);
+        Assert.Equal("nil", m["otherFile"]);
+        Assert.Same(go, c["go"]);
+        EngineLoop.Frames(2);
+        Assert.Equal(true, m["deferred"]);
+        Assert.Null(m["delayed"]);
+        EngineLoop.Frames(20);
+        Assert.Equal(true, m["delayed"]);
+        Assert.True((double)c["updates"] >= 20);
     }
 
     [Fact]

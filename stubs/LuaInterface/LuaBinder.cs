@@ -12,6 +12,8 @@ public static class LuaBinder
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
+        UtilWrap.Register(L);
+        Game_lua_LuaMonoBehaviourWrap.Register(L);
         Game_ResourceManagerWrap.Register(L);
         Game_Platform_InterfaceWrap.Register(L);
     }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using UnityEngine;
 
 namespace LuaInterface
 {
@@ -22,15 +21,9 @@ namespace LuaInterface
         /// <summary>Runs a module ("a.b" is scripts/a/b.lua, resolved through Util.LuaPath) and returns its results.</summary>
         public object[] DoFile(string fileName)
         {
-            string path = LuaPath(fileName);
+            string path = Util.LuaPath(fileName);
             if (path == null || !File.Exists(path)) throw new LuaException("cannot open lua file " + fileName + " (" + path + ")");
             return Run(File.ReadAllBytes(path), "@" + fileName.Replace('.', '/') + ".lua");
-        }
-
-        // Interim until Util joins the build (with Game.ResourceManager): the Win player's Data folder.
-        internal static string LuaPath(string name)
-        {
-            return Application.dataPath + "/../Data/scripts/" + name.Replace('.', '/') + ".lua";
         }
 
         public object[] DoString(string chunk)

@@ -354,7 +354,7 @@ return H
         static int Loader(IntPtr L)
         {
             string name = LuaDLL.lua_tostring(L, 1);
-            string path = LuaState.LuaPath(name);
+            string path = Util.LuaPath(name);
             if (path == null || !System.IO.File.Exists(path))
             {
                 LuaDLL.lua_pushstring(L, "\n\tno file '" + path + "'");
