@@ -71,11 +71,18 @@ namespace LuaInterface
         /// <summary>The raw bytes of the string (or number) at idx; null for other values.</summary>
         public static byte[] lua_tobytes(IntPtr L, int idx)
         {
+            // a number is read from a copy: lua_tolstring would turn the argument itself into a string
+            bool copy = lua_type(L, idx) == LuaTypes.LUA_TNUMBER;
+            if (copy) lua_pushvalue(L, idx);
             IntPtr len;
-            IntPtr p = lua_tolstring(L, idx, out len);
-            if (p == IntPtr.Zero) return null;
-            byte[] b = new byte[(int)len];
-            Marshal.Copy(p, b, 0, b.Length);
+            IntPtr p = lua_tolstring(L, copy ? -1 : idx, out len);
+            byte[] b = null;
+            if (p != IntPtr.Zero)
+            {
+                b = new byte[(int)len];
+                Marshal.Copy(p, b, 0, b.Length);
+            }
+            if (copy) lua_pop(L, 1);
             return b;
         }
 

@@ -66,10 +66,16 @@ namespace LuaInterface
         protected readonly IntPtr L;
         protected readonly int reference;
         readonly int threadRef;
+        readonly IntPtr mainL;
+        // references whose C# side was collected; released on the main thread by the next reference made
+        static readonly System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<IntPtr, int>> released = new System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<IntPtr, int>>();
 
         protected LuaBase(IntPtr L, int idx)
         {
+            KeyValuePair<IntPtr, int> r;
+            while (released.TryDequeue(out r)) LuaDLL.luaL_unref(r.Key, LuaDLL.LUA_REGISTRYINDEX, r.Value);
             this.L = L;
+            mainL = ObjectTranslator.FromState(L).L;
             LuaDLL.lua_pushvalue(L, idx);
             reference = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             // a coroutine's state must outlive the references read on it
@@ -82,9 +88,10 @@ namespace LuaInterface
             LuaDLL.lua_rawgeti(L, LuaDLL.LUA_REGISTRYINDEX, reference);
         }
 
-        public void Dispose()
+        ~LuaBase()
         {
-            LuaDLL.luaL_unref(L, LuaDLL.LUA_REGISTRYINDEX, reference);
+            released.Enqueue(new KeyValuePair<IntPtr, int>(mainL, reference));
+            if (threadRef != 0) released.Enqueue(new KeyValuePair<IntPtr, int>(mainL, threadRef));
         }
     }
 
