@@ -1,6 +1,10 @@
+using System;
+using System.IO;
+using System.Threading;
 using Game;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>Game services (issue 8): scenes and terrain, audio, effect pool, visual helpers.</summary>
@@ -15,9 +19,165 @@ public class ServicesTests
         return mgr;
     }
 
+    /// <summary>A temp game folder: Data/ with the shipped scene files, a Lua main (init body, Update body)
+    /// and the given files (relative path, bytes).</summary>
+    static string GameFolder(string init, string update, params object[] files)
+    {
+        string root = Path.Combine(Path.GetTempPath(), "services-" + Guid.NewGuid().ToString("N"));
+        string data = Path.Combine(root, "Data");
+        Directory.CreateDirectory(Path.Combine(data, "scripts"));
+        Directory.CreateDirectory(Path.Combine(root, "Game_Data"));
+        File.WriteAllText(Path.Combine(data, "scripts", "main.lua"), "local m = {}\n" +
+            "function m.init() " + init + " end\nfunction m.Update() " + update + " end\n" +
+            "function m.LateUpdate() end\nfunction m.SecondUpdate(now) end\nfunction m.on_message(msg) end\n" +
+            "function m.log_info(s) end\nfunction LuaNetWorkReceive(t, b) end\nreturn m\n");
+        foreach (string f in Directory.GetFiles(Path.Combine(Repo.Root, "GameWindows4.2.0", "Data", "scene")))
+            files = [.. files, "scene/" + Path.GetFileName(f), File.ReadAllBytes(f)];
+        for (int i = 0; i < files.Length; i += 2)
+        {
+            string file = Path.Combine(data, (string)files[i]);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllBytes(file, (byte[])files[i + 1]);
+        }
+        return root;
+    }
+
+    /// <summary>The start as the player does it: Main on a GameObject, over the game folder.</summary>
+    static void StartMain(string root)
+    {
+        EngineLoop.Reset();
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        new GameObject("Main").AddComponent<Main>();
+    }
+
+    /// <summary>Runs frames until cond holds (loads finish on other threads).</summary>
+    static void Until(Func<bool> cond)
+    {
+        for (int i = 0; i < 500 && !cond(); i++)
+        {
+            EngineLoop.Frame();
+            Thread.Sleep(1);
+        }
+        Assert.True(cond());
+    }
+
+    /// <summary>A mono 8-bit WAV file of the given length at 1000 bytes a second.</summary>
+    static byte[] Wav(float seconds)
+    {
+        byte[] b = new byte[44 + (int)(seconds * 1000)];
+        "RIFF"u8.CopyTo(b); "WAVE"u8.CopyTo(b.AsSpan(8));
+        BitConverter.GetBytes((short)1).CopyTo(b, 22);
+        BitConverter.GetBytes(1000).CopyTo(b, 24);
+        BitConverter.GetBytes(1000).CopyTo(b, 28);
+        return b;
+    }
+
     static LuaFunction Fn(LuaScriptMgr mgr, string body)
     {
         return (LuaFunction)mgr.DoString("return function(...) " + body + " end")[0];
+    }
+
+    [Fact]
+    public void ChangeMapFromLuaAtTheStartLoadsTheSceneCallsBackOnceAndGivesHeights()
+    {
+        StartMain(GameFolder(@"loads = 0
+            local s = Game.SceneMgr.Instance
+            s:RegisteOnSceneLoadFinish(function() loads = loads + 1 s:LoadHeightData(s.SceneName) end)
+            s:ChangeMap('maincity_01')", "Game.SceneMgr.Instance:Update()"));
+        Until(() => SceneManager.GetActiveScene().name == "maincity_01" && SceneMgr.Instance.AsyncRate == null);
+        EngineLoop.Frames(5);
+        Assert.Equal(1.0, LuaScriptMgr.Instance.DoString("return loads")[0]);
+        Assert.Equal(4f, SceneMgr.Instance.GetHeight(new Vector3(20, 0, 20)));
+        Assert.True(SceneMgr.Instance.GetHeight(new Vector3(-5, 0, 20)) < 0);
+    }
+
+    [Theory]
+    [InlineData(false, 10, 20, 3)]         // on a grid point both methods agree
+    [InlineData(true, 10, 20, 3)]
+    [InlineData(false, 15, 20, 4)]         // halfway between two points: nearest rounds up
+    [InlineData(true, 15, 20, 3.5f)]
+    [InlineData(false, 5, 5, 2)]
+    [InlineData(true, 5, 5, 1.25f)]        // blended from the four points around
+    [InlineData(false, 40, 35, 8)]         // the far edge belongs to the last cell
+    [InlineData(true, 40, 35, 7.5f)]
+    [InlineData(true, 40, 40, 8)]
+    [InlineData(true, 40.01f, 0, -99999)]  // outside the bounds: no height
+    [InlineData(false, -1, 5, -99999)]
+    public void TerrainSamplesTheGridOfTheShippedHeightFile(bool bilinear, float x, float z, float height)
+    {
+        EngineLoop.Reset();
+        Application.dataPath = Repo.DataPath;
+        Game.Platform.Interface.Create();
+        MTerrain terrain = new MTerrain(bilinear);
+        Assert.True(terrain.LoadHeightData("maincity_01"));
+        Assert.Equal(height, terrain.GetHeight(x, z), 4);
+    }
+
+    [Fact]
+    public void TerrainBoundsAndSampleMethodFromLua()
+    {
+        LuaScriptMgr mgr = NewVM();
+        Game.Platform.Interface.Create();
+        object[] r = mgr.DoString(@"local t = Game.MTerrain.New(false)
+            local ok = t:LoadHeightData('maincity_01')
+            local near = t:GetHeight({x = 15, y = 0, z = 20})
+            t.SamplemMethod = 1
+            return ok, t.FStartX, t.FEndZ, near, t:GetHeight(15, 20), t:GetHeight(41, 20), t:LoadHeightData('none')");
+        Assert.Equal(new object[] { true, 0.0, 40.0, 4.0, 3.5, -99999.0, false }, r);
+    }
+
+    static int Playing()
+    {
+        int n = 0;
+        foreach (AudioSource s in UnityEngine.Object.FindObjectsOfType<AudioSource>())
+            if (s.name == "EffectSound" && s.isPlaying) n++;
+        return n;
+    }
+
+    /// <summary>Music and 2D sounds, the replay throttle and the clip cache's eviction, all in one test:
+    /// the pooled sources live as long as the process and EngineLoop.Reset destroys them.</summary>
+    [Fact]
+    public void MusicAndSoundsPlayOnAudioSourcesRepeatsAreDroppedAndTheCacheEvictsTheLeastRecent()
+    {
+        object[] files = { "music/bg.bundle", Wav(2) };
+        foreach (string n in new[] { "a", "b", "c", "d", "e", "f" })
+            files = [.. files, "sound/" + n + ".bundle", Wav(0.1f)];
+        StartMain(GameFolder("", "", files));
+        new GameObject("camera", typeof(Camera)).tag = "MainCamera";
+        AudioManager audio = AudioManager.Instance;
+
+        audio.PlayBgMusic("music/bg.bundle", 0.6f);
+        AudioSource music = null;
+        Until(() => (music = Camera.main.GetComponent<AudioSource>()) != null && music.isPlaying);
+        Assert.Equal(0.6f, music.volume);
+        Assert.True(music.loop);
+        Assert.Equal(2f, music.clip.length);
+
+        float length = -1;
+        Assert.Equal(0f, audio.Play2dSound("sound/a.bundle", l => length = l));
+        Until(() => length >= 0);
+        Assert.Equal(0.1f, length, 4);
+        Assert.Equal(1, Playing());
+        Assert.Equal(0f, audio.Play2dSound("sound/a.bundle"));     // again within 0.2 s: dropped
+        Assert.Equal(1, Playing());
+
+        // cached clips: a, then b..e loaded one after another; a played again is the most recent,
+        // so loading f (the sixth) evicts b
+        foreach (string n in new[] { "b", "c", "d", "e" })
+        {
+            EngineLoop.Frames(7);
+            length = -1;
+            audio.Play2dSound("sound/" + n + ".bundle", l => length = l);
+            Until(() => length >= 0);
+        }
+        EngineLoop.Frames(7);
+        Assert.Equal(0.1f, audio.Play2dSound("sound/a.bundle"), 4);
+        length = -1;
+        audio.Play2dSound("sound/f.bundle", l => length = l);
+        Until(() => length >= 0);
+        EngineLoop.Frames(7);
+        Assert.Equal(0.1f, audio.Play2dSound("sound/c.bundle"), 4);
+        Assert.Equal(0f, audio.Play2dSound("sound/b.bundle"));
     }
 
     [Fact]
