@@ -155,6 +155,7 @@ public class ServicesTests
 
         float length = -1;
         Assert.Equal(0f, audio.Play2dSound("sound/a.bundle", l => length = l));
+        audio.Play2dSound("sound/a.bundle");    // again while loading: both share the load, the second is dropped
         Until(() => length >= 0);
         Assert.Equal(0.1f, length, 4);
         Assert.Equal(1, Playing());

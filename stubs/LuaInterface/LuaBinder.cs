@@ -8,9 +8,22 @@ public static class LuaBinder
         // Each part adds the line of its wrap here when that wrap comes into the build.
         BuglyAgentWrap.Register(L);
         Game_Tools_TimeToolWrap.Register(L);
+        Game_SceneMgrWrap.Register(L);
+        Game_MTerrainWrap.Register(L);
+        Game_AudioManagerWrap.Register(L);
         Game_EffectPoolWrap.Register(L);
         Game_RangeCubeWrap.Register(L);
         Game_CharacterColorWrap.Register(L);
         TypesWrap.Register(L);
+        Game_ResourceManagerWrap.Register(L);
+        Game_Platform_InterfaceWrap.Register(L);
+        Fenmebex_SessionWrap.Register(L);
+        Fenmebex_OctetsWrap.Register(L);
+        Fenmebex_OctetsStreamWrap.Register(L);
+        Fenmebex_LoggerWrap.Register(L);
+        LuaLinkCallbackWrap.Register(L);
+        Game_lua_LuaNetWorkWrap.Register(L);
+        Game_lua_LuaProtocolWrap.Register(L);
+        Game_lua_LuaMarshalWrap.Register(L);
     }
 }
