@@ -3,14 +3,15 @@ namespace UnityEngine
 {
     public partial class AssetBundle
     {
-        /// <summary>The first asset registered in the bundle; null when it holds none.</summary>
+        /// <summary>The first asset registered in the bundle; when it holds none, the sound it was read
+        /// from (ExtServices.cs), else null.</summary>
         public Object mainAsset
         {
             get
             {
                 foreach (Object asset in m_assets.Values)
                     return asset;
-                return null;
+                return SoundAsset();
             }
         }
     }
