@@ -183,7 +183,7 @@ namespace Game
             /// <summary>
             /// Callback for a loaded clip. If the source is gone, the loaded object is destroyed.
             /// If the name is already cached, the cached clip is used and the new object is
-            /// destroyed. Otherwise the new clip is cached and played. onLoaded receives the clip
+            /// destroyed, unless it is that clip (two requests sharing one load). Otherwise the new clip is cached and played. onLoaded receives the clip
             /// length in seconds before Play.
             /// </summary>
             public void OnAudioPlay(UnityEngine.Object o)
@@ -208,7 +208,8 @@ namespace Game
                             onLoaded(clip.length);
                         source.Play();
                     }
-                    UnityEngine.Object.DestroyImmediate(o, true);
+                    if (o != simpleAP.targetClip)
+                        UnityEngine.Object.DestroyImmediate(o, true);
                 }
                 else
                 {
