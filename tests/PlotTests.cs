@@ -119,7 +119,7 @@ return c";
     }
 
     [Fact]
-    public void PlotMusicStreamsAndA3DSoundLoadsThroughResourcesFromTheStart()
+    public void PlotMusicStreamsAnd3DSoundsPlayFromTheStart()
     {
         string root = StartTests.GameFolder();
         string data = Path.Combine(root, "Data");
@@ -130,6 +130,8 @@ return c";
         File.Copy(Path.Combine(Repo.Root, "GameWindows4.2.0/Data/scripts/plot/tool/tool.lua"), Path.Combine(data, "scripts/plot/tool/tool.lua"));
         File.WriteAllBytes(Path.Combine(data, "sound/bgm01.ogg"), new byte[64]);
         File.WriteAllBytes(Path.Combine(data, "sound/hit.bundle"), new byte[64]);
+        Directory.CreateDirectory(Path.Combine(root, "Game_Data/sound"));
+        File.WriteAllBytes(Path.Combine(root, "Game_Data/sound/step.ogg"), new byte[64]);
         Application.dataPath = Path.Combine(root, "Game_Data");
         new GameObject("Main").AddComponent<Main>();
         RunUntil(() => File.Exists(Path.Combine(root, "log.txt")), 0.1f, true);
@@ -143,6 +145,10 @@ return c";
         Assert.True(music.audioSource.loop);
         Assert.Same(director.GetCutscene("story").transform, music.transform.parent);
         RunUntil(() => hit.transform.position == new Vector3(1, 2, 3)); // placed once a camera listens
+        // the stand-in's bundles hold no clip, so the Delay load above gives none; Immediate loads the file
+        var step = PlotAudioManager.AudioPlay(director.GetCutscene("story"), "sound/step", true, PlotAudioSource.LoadMode.Immediate, new Vector3(4, 5, 6), false);
+        Assert.True(step.isPlaying);
+        Assert.Equal("step", step.audioSource.clip.name);
     }
 
     [Fact]
