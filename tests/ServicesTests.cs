@@ -179,6 +179,11 @@ public class ServicesTests
         EngineLoop.Frames(7);
         Assert.Equal(0.1f, audio.Play2dSound("sound/c.bundle"), 4);
         Assert.Equal(0f, audio.Play2dSound("sound/b.bundle"));
+
+        audio.Play3dSound("sound/d.bundle", new Vector3(1, 2, 3), 0.3f);
+        AudioSource d = Array.Find(UnityEngine.Object.FindObjectsOfType<AudioSource>(), s => s.isPlaying && s.clip.name == "d");
+        Assert.Equal(new Vector3(1, 2, 3), d.transform.position);
+        Assert.Equal(0.3f, d.volume);
     }
 
     [Fact]

@@ -183,8 +183,8 @@ namespace Game
             /// <summary>
             /// Callback for a loaded clip. If the source is gone, the loaded object is destroyed.
             /// If the name is already cached, the cached clip is used and the new object is
-            /// destroyed, unless it is that clip (two requests sharing one load). Otherwise the new clip is cached and played. onLoaded receives the clip
-            /// length in seconds before Play.
+            /// destroyed, unless it is that clip (two requests sharing one load). Otherwise the new
+            /// clip is cached and played. onLoaded receives the clip length in seconds before Play.
             /// </summary>
             public void OnAudioPlay(UnityEngine.Object o)
             {
@@ -240,13 +240,13 @@ namespace Game
         }
 
         /// <summary>
-        /// Plays at the listener on a free pooled source. Returns the clip length when the clip is
-        /// cached, else 0 (action still gets the length once the clip is loaded).
+        /// Plays at the listener, at full volume, on a free pooled source. Returns the clip length
+        /// when the clip is cached, else 0 (action still gets the length once the clip is loaded).
         /// </summary>
         public float Play2dSound(string audioName, System.Action<float> action = null)
         {
             Transform at = m_Listener != null ? m_Listener.transform : (Camera.main != null ? Camera.main.transform : null);
-            return PlayOnFreeSource(audioName, at != null ? at.position : Vector3.zero, -1, action);
+            return PlayOnFreeSource(audioName, at != null ? at.position : Vector3.zero, 1, action);
         }
 
         public void Play3dSound(string path, Vector3 pos, float volume)
@@ -261,8 +261,8 @@ namespace Game
 
         /// <summary>
         /// A cached clip plays at once unless the same name played within IntervalTime; any other
-        /// clip is loaded through ResourceManager and played by AudioPlayer. A negative volume
-        /// leaves the source's volume as it is. With all pooled sources busy, nothing plays.
+        /// clip is loaded through ResourceManager and played by AudioPlayer. With all pooled
+        /// sources busy, nothing plays.
         /// </summary>
         float PlayOnFreeSource(string name, Vector3 pos, float volume, System.Action<float> action)
         {
@@ -272,8 +272,7 @@ namespace Game
                 return 0;
             obj.SetActive(true);
             obj.transform.position = pos;
-            if (volume >= 0)
-                source.volume = volume;
+            source.volume = volume;
             AudioClip clip = _findAudioClip(name);
             if (clip == null)
             {
