@@ -17,6 +17,8 @@ public static class LuaBinder
         TypesWrap.Register(L);
         UtilWrap.Register(L);
         Game_lua_LuaMonoBehaviourWrap.Register(L);
+        Game_DirectorWrap.Register(L);
+        PlotDirector_LuaCutsceneWrap.Register(L);
         Game_ResourceManagerWrap.Register(L);
         Game_Platform_InterfaceWrap.Register(L);
         Fenmebex_SessionWrap.Register(L);
