@@ -96,6 +96,7 @@ namespace Game
             }
 
             ResourceManager.Instance.Update();
+            SceneMgr.Instance.Update();
             InputManager.Instance.Update();
 
             if (null != Updater)
