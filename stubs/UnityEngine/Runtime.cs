@@ -178,7 +178,7 @@ namespace UnityEngine
         internal static void ResetState()
         {
             s_quit = false; logMessageReceived = null; logMessageReceivedThreaded = null; s_registered = null;
-            targetFrameRate = -1; isPlaying = true;
+            targetFrameRate = -1; isPlaying = true; platform = RuntimePlatform.WindowsPlayer;
         }
     }
 
