@@ -167,6 +167,30 @@ return c";
     }
 
     [Fact]
+    public void ActionDriverStartsAndUpdatesItsComponentsOnTheEvent()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null);
+        var pool = new GameObject("ObjectPool");
+        pool.transform.parent = cutscene.transform;
+        var box = new GameObject("Box");
+        box.transform.parent = pool.transform;
+        var move = Node<PlotEventObjectPath>("Move", cutscene, 0, 2);
+        move.ObjectName = "Box";
+        var path = new PlotDirector.Components.ComponentPath(move) { pathMode = PlotDirector.Components.ComponentPath.PathModeType.Linear, rotationVary = false, scaleVary = false };
+        path.pathList.Add(new PlotPathNode(0, 0, Vector3.zero, move));
+        path.pathList.Add(new PlotPathNode(1, 2, new Vector3(4, 0, 0), move));
+        var turn = new PlotDirector.Components.ComponentTransform(move) { positionVary = false, scaleVary = false, rotation = new Vector3(0, 90, 0) };
+        var driver = new GameObject("Action").AddComponent<PlotDirector.Components.PlotActionMono>();
+        driver.plotEvent = move;
+        driver.actions.Add(path);
+        driver.actions.Add(turn);
+        EngineLoop.Frames(5, 0.1f);
+        Near(driver.time * 2, box.transform.position.x);
+        Near(90, box.transform.eulerAngles.y);
+    }
+
+    [Fact]
     public void ContainerBeginsLoopsAndEndsElementsByTime()
     {
         EngineLoop.Reset();
