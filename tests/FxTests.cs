@@ -391,6 +391,25 @@ public class FxTests
 		Near(new Vector3(0, 2, -10), follow.transform.position);
 	}
 
+	[Fact]
+	public void TraceToGroundKeepsTheObjectOnTheTerrainWhereThereIsHeight()
+	{
+		EngineLoop.Reset();
+		Application.dataPath = Repo.DataPath;
+		Game.Platform.Interface.Create();
+		Game.SceneMgr.Instance.LoadHeightData("maincity_01");
+		var on = Obj("on", null, new Vector3(15, 9, 20));
+		on.AddComponent<TraceToGround>();
+		var off = Obj("off", null, new Vector3(-5, 9, 20));
+		off.AddComponent<TraceToGround>();
+		EngineLoop.Frame();
+		Assert.Equal(new Vector3(15, 4, 20), on.transform.position);
+		Assert.Equal(new Vector3(-5, 9, 20), off.transform.position);
+		on.transform.position = new Vector3(10, 0, 20);
+		EngineLoop.Frame();
+		Assert.Equal(3f, on.transform.position.y);
+	}
+
 	// ---- 45. Cameras ----
 
 	[Fact]
