@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using UnityEngine;
 
 namespace LuaInterface
 {
@@ -22,15 +21,9 @@ namespace LuaInterface
         /// <summary>Runs a module ("a.b" is scripts/a/b.lua, resolved through Util.LuaPath) and returns its results.</summary>
         public object[] DoFile(string fileName)
         {
-            string path = LuaPath(fileName);
+            string path = Util.LuaPath(fileName);
             if (path == null || !File.Exists(path)) throw new LuaException("cannot open lua file " + fileName + " (" + path + ")");
             return Run(File.ReadAllBytes(path), "@" + fileName.Replace('.', '/') + ".lua");
-        }
-
-        // Interim until Util joins the build (with Game.ResourceManager): the Win player's Data folder.
-        internal static string LuaPath(string name)
-        {
-            return Application.dataPath + "/../Data/scripts/" + name.Replace('.', '/') + ".lua";
         }
 
         public object[] DoString(string chunk)
@@ -73,10 +66,16 @@ namespace LuaInterface
         protected readonly IntPtr L;
         protected readonly int reference;
         readonly int threadRef;
+        readonly IntPtr mainL;
+        // references whose C# side was collected; released on the main thread by the next reference made
+        static readonly System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<IntPtr, int>> released = new System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<IntPtr, int>>();
 
         protected LuaBase(IntPtr L, int idx)
         {
+            KeyValuePair<IntPtr, int> r;
+            while (released.TryDequeue(out r)) LuaDLL.luaL_unref(r.Key, LuaDLL.LUA_REGISTRYINDEX, r.Value);
             this.L = L;
+            mainL = ObjectTranslator.FromState(L).L;
             LuaDLL.lua_pushvalue(L, idx);
             reference = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             // a coroutine's state must outlive the references read on it
@@ -89,9 +88,10 @@ namespace LuaInterface
             LuaDLL.lua_rawgeti(L, LuaDLL.LUA_REGISTRYINDEX, reference);
         }
 
-        public void Dispose()
+        ~LuaBase()
         {
-            LuaDLL.luaL_unref(L, LuaDLL.LUA_REGISTRYINDEX, reference);
+            released.Enqueue(new KeyValuePair<IntPtr, int>(mainL, reference));
+            if (threadRef != 0) released.Enqueue(new KeyValuePair<IntPtr, int>(mainL, threadRef));
         }
     }
 
