@@ -448,17 +448,12 @@ public sealed class UIEventListenerHelper
     }
 
     /// <summary>
-    /// A new anonymous delegate is built here, so it never equals any delegate added earlier by
-    /// AddToggle or SetToggle.
+    /// Takes the EventDelegate that AddToggle or SetToggle returned, as the other Del methods take
+    /// the delegate their Add returned.
     /// </summary>
-    public static void DelToggle(UIToggle toggle, LuaFunction func)
+    public static void DelToggle(UIToggle toggle, EventDelegate dele)
     {
-        // Removal compares against the list's entries, and this fresh delegate matches none of
-        // them.
-        EventDelegate.Remove(toggle.onChange, delegate()
-            {
-                func.Call(toggle, toggle.value);
-            });
+        EventDelegate.Remove(toggle.onChange, dele);
     }
 
 

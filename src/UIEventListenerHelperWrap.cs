@@ -716,9 +716,9 @@ public class UIEventListenerHelperWrap
     {
         LuaScriptMgr.CheckArgsCount(L, 2);
         UIToggle arg0 = (UIToggle)LuaScriptMgr.GetUnityObject(L, 1, typeof(UIToggle));
-        // DelToggle takes the Lua function itself, not the EventDelegate returned by AddToggle or
-        // SetToggle, and pushes nothing back.
-        LuaFunction arg1 = LuaScriptMgr.GetLuaFunction(L, 2);
+        // DelToggle takes the EventDelegate returned by AddToggle or SetToggle, and pushes nothing
+        // back.
+        EventDelegate arg1 = (EventDelegate)LuaScriptMgr.GetNetObject(L, 2, typeof(EventDelegate));
         UIEventListenerHelper.DelToggle(arg0, arg1);
         return 0;
     }

@@ -340,8 +340,10 @@ public class UiTests
 
         UIEventListenerHelper.AddToggle(toggle, Fn(mgr, "t"));
         toggle.value = true;
-        UIEventListenerHelper.SetToggle(toggle, Fn(mgr, "T"));
+        var set = UIEventListenerHelper.SetToggle(toggle, Fn(mgr, "T"));
         toggle.value = false;
+        UIEventListenerHelper.DelToggle(toggle, set);
+        toggle.value = true;
         UIEventListenerHelper.AddSliderValueChange(slider, Fn(mgr, "s"));
         UIEventListenerHelper.SetSliderValueChange(slider, Fn(mgr, "S"));
         slider.value = 0.5f;

@@ -89,6 +89,11 @@ public class EventDelegate
         return del;
     }
 
+    public static bool Remove(List<EventDelegate> list, EventDelegate ev)
+    {
+        return list != null && list.Remove(ev);
+    }
+
     public static bool Remove(List<EventDelegate> list, Callback callback)
     {
         if (list == null) return false;
