@@ -22,7 +22,6 @@ namespace LuaInterface
         public static int lua_upvalueindex(int i) { return LUA_GLOBALSINDEX - i; }
 
         [DllImport(LIB)] public static extern IntPtr luaL_newstate();
-        [DllImport(LIB)] public static extern void lua_close(IntPtr L);
         [DllImport(LIB)] public static extern void luaL_openlibs(IntPtr L);
         [DllImport(LIB)] public static extern int lua_gettop(IntPtr L);
         [DllImport(LIB)] public static extern void lua_settop(IntPtr L, int idx);

@@ -14,8 +14,6 @@ namespace UnityEngine
         public float inTangent { get; set; }
         public float outTangent { get; set; }
         public int tangentMode { get; set; }
-        public float inWeight { get; set; }
-        public float outWeight { get; set; }
         public Keyframe(float time, float value) : this(time, value, 0, 0) { }
         public Keyframe(float time, float value, float inTangent, float outTangent) : this()
         {
@@ -84,7 +82,6 @@ namespace UnityEngine
             float t = te == ts ? 0 : (ve - vs) / (te - ts);
             return new AnimationCurve(new Keyframe(ts, vs, 0, t), new Keyframe(te, ve, t, 0));
         }
-        public static AnimationCurve EaseInOut(float ts, float vs, float te, float ve) { return new AnimationCurve(new Keyframe(ts, vs, 0, 0), new Keyframe(te, ve, 0, 0)); }
         public static AnimationCurve Constant(float ts, float te, float v) { return new AnimationCurve(new Keyframe(ts, v, 0, 0), new Keyframe(te, v, 0, 0)); }
     }
 
@@ -126,36 +123,20 @@ namespace UnityEngine
     public partial class AnimationEvent
     {
         public float time { get; set; }
-        public string functionName { get; set; }
-        public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
     }
 
     public partial class AnimationClip : Object
     {
         internal readonly List<AnimationEvent> m_events = new List<AnimationEvent>();
         public float length { get; set; } = 1;
-        public float frameRate { get; set; } = 30;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; }
         public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
         public Bounds localBounds { get; set; }
         public AnimationEvent[] events { get { return m_events.ToArray(); } set { m_events.Clear(); m_events.AddRange(value); } }
-        public void AddEvent(AnimationEvent e) { m_events.Add(e); }
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
-        {
-            if (curve != null && curve.length > 0) length = Math.Max(length, curve[curve.length - 1].time);
-        }
-        public void ClearCurves() { }
-        public void SampleAnimation(GameObject go, float time) { }
     }
 
-    public enum AnimationBlendMode { Blend, Additive }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers, PlayNow }
-    public enum AnimationCullingType { AlwaysAnimate, BasedOnRenderers }
 
     public partial class AnimationState
     {
@@ -168,10 +149,8 @@ namespace UnityEngine
         public float weight { get; set; } = 1;
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float length { get { return clip == null ? 0 : clip.length; } }
         public float normalizedTime { get { return length > 0 ? time / length : 0; } set { time = value * length; } }
-        public float normalizedSpeed { get { return length > 0 ? speed / length : 0; } set { speed = value * length; } }
     }
 
     // Legacy Animation: clips by name; playing states advance their time each frame and stop at the end unless looping.
@@ -182,12 +161,9 @@ namespace UnityEngine
         public AnimationClip clip { get { return m_clip; } set { m_clip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
         public bool isPlaying { get { foreach (var s in m_states) if (s.m_playing) return true; return false; } }
         public AnimationState this[string name] { get { foreach (var s in m_states) if (s.name == name) return s; return null; } }
         public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
-        public int GetClipCount() { return m_states.Count; }
         public void AddClip(AnimationClip clip, string newName)
         {
             RemoveClip(newName);
@@ -213,8 +189,6 @@ namespace UnityEngine
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
         public void Blend(string animation, float targetWeight = 1, float fadeLength = 0.3f) { var s = this[animation]; if (s != null) { s.m_playing = true; s.weight = targetWeight; } }
-        public AnimationState PlayQueued(string animation, QueueMode queue = QueueMode.CompleteOthers, PlayMode mode = PlayMode.StopSameLayer) { Play(animation, mode); return this[animation]; }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength = 0.3f, QueueMode queue = QueueMode.CompleteOthers, PlayMode mode = PlayMode.StopSameLayer) { return PlayQueued(animation, queue, mode); }
         public void Stop() { foreach (var s in m_states) { s.m_playing = false; s.time = 0; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.m_playing = false; s.time = 0; } }
         public void Rewind() { foreach (var s in m_states) s.time = 0; }
@@ -239,18 +213,11 @@ namespace UnityEngine
     }
 
     public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely, BasedOnRenderers = 1 }
-    public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
 
     public partial class RuntimeAnimatorController : Object
     {
         public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
-    }
-    public partial class AnimatorOverrideController : RuntimeAnimatorController
-    {
-        readonly Dictionary<string, AnimationClip> m_over = new Dictionary<string, AnimationClip>();
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimationClip this[string name] { get { return m_over.TryGetValue(name, out var c) ? c : null; } set { m_over[name] = value; } }
     }
     public partial class Avatar : Object { public bool isValid { get { return true; } } public bool isHuman { get; set; } }
 
@@ -258,18 +225,13 @@ namespace UnityEngine
     {
         internal int m_name, m_path, m_tag; internal float m_norm, m_len, m_speed; internal bool m_loop;
         public int fullPathHash { get { return m_path; } }
-        public int shortNameHash { get { return m_name; } }
         public int nameHash { get { return m_path; } }
-        public int tagHash { get { return m_tag; } }
         public float normalizedTime { get { return m_norm; } }
         public float length { get { return m_len; } }
         public float speed { get { return m_speed; } }
-        public float speedMultiplier { get { return 1; } }
         public bool loop { get { return m_loop; } }
         public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_name || h == m_path; }
-        public bool IsTag(string tag) { return Animator.StringToHash(tag) == m_tag; }
     }
-    public partial struct AnimatorClipInfo { public AnimationClip clip { get; set; } public float weight { get; set; } }
     public partial class AnimatorControllerParameter { public string name { get; set; } public AnimatorControllerParameterType type { get; set; } public int nameHash { get { return Animator.StringToHash(name); } } }
 
     // Animator: holds parameters and, per layer, the current state (set by Play/CrossFade) whose time advances each frame.
@@ -283,23 +245,13 @@ namespace UnityEngine
         public float speed { get; set; } = 1;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public Avatar avatar { get; set; }
-        public bool applyRootMotion { get; set; }
         public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public bool fireEvents { get; set; } = true;
-        public bool logWarnings { get; set; } = true;
-        public bool isInitialized { get { return runtimeAnimatorController != null; } }
-        public bool hasBoundPlayables { get { return false; } }
         public float playbackTime { get; set; } = -1;
-        public float recorderStartTime { get; set; }
-        public float recorderStopTime { get; set; }
         public bool isHuman { get { return avatar != null && avatar.isHuman; } }
-        public int layerCount { get { return m_layers.Count; } }
         public AnimatorControllerParameter[] parameters
         {
             get { var l = new List<AnimatorControllerParameter>(); foreach (var kv in m_paramNames) l.Add(new AnimatorControllerParameter { name = kv.Value, type = m_params[kv.Key] is bool ? AnimatorControllerParameterType.Bool : m_params[kv.Key] is int ? AnimatorControllerParameterType.Int : AnimatorControllerParameterType.Float }); return l.ToArray(); }
         }
-        public int parameterCount { get { return m_params.Count; } }
 
         public static int StringToHash(string name)
         {
@@ -331,14 +283,9 @@ namespace UnityEngine
         public void SetTrigger(int id) { m_params[id] = true; }
         public void ResetTrigger(string name) { SetP(name, false); }
         public void ResetTrigger(int id) { m_params[id] = false; }
-        /// <summary>Whether a trigger is set (the stand-in has no state machine to consume it).</summary>
-        public bool IsTriggerSet(string name) { return GetBool(name); }
 
         Layer L(int layer) { while (m_layers.Count <= Math.Max(0, layer)) m_layers.Add(new Layer()); return m_layers[Math.Max(0, layer)]; }
         public string GetLayerName(int layer) { return layer == 0 ? "Base Layer" : "Layer " + layer; }
-        public int GetLayerIndex(string name) { return name == "Base Layer" ? 0 : -1; }
-        public float GetLayerWeight(int layer) { return L(layer).weight; }
-        public void SetLayerWeight(int layer, float w) { L(layer).weight = w; }
 
         float LengthOf(string state)
         {
@@ -365,37 +312,20 @@ namespace UnityEngine
             Play(m_stateNames.TryGetValue(stateNameHash, out var n) ? n : "#" + stateNameHash, layer, normalizedTime);
             L(layer).hash = stateNameHash;
         }
-        public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = float.NegativeInfinity) { Play(stateName, layer, 0); if (!float.IsNegativeInfinity(fixedTime)) L(layer).time = fixedTime; }
         public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
         public void CrossFade(int stateNameHash, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateNameHash, layer, normalizedTime); }
-        public void CrossFadeInFixedTime(string stateName, float transitionDuration, int layer = -1, float fixedTime = 0) { PlayInFixedTime(stateName, layer, fixedTime); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             var l = L(layerIndex); float len = LengthOf(l.state);
             return new AnimatorStateInfo { m_name = StringToHash(l.state ?? ""), m_path = StringToHash(l.state == null ? "" : GetLayerName(layerIndex) + "." + l.state), m_norm = len > 0 ? l.time / len : 0, m_len = len, m_speed = speed, m_loop = LoopOf(l.state) };
         }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
-        {
-            var l = L(layerIndex);
-            if (runtimeAnimatorController != null) foreach (var c in runtimeAnimatorController.animationClips) if (c != null && c.name == l.state) return new[] { new AnimatorClipInfo { clip = c, weight = 1 } };
-            return new AnimatorClipInfo[0];
-        }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public bool HasState(int layerIndex, int stateID) { return m_stateNames.ContainsKey(stateID); }
         /// <summary>The current state's name on a layer (null before any Play/CrossFade).</summary>
         public string GetCurrentStateName(int layer) { return L(layer).state; }
         public void Update(float deltaTime) { Tick(deltaTime); }
         public void Rebind() { foreach (var l in m_layers) { l.time = 0; } }
         public void StartPlayback() { }
-        public void StopPlayback() { }
-        public void StartRecording(int frameCount) { }
         public void StopRecording() { }
-        public Transform GetBoneTransform(HumanBodyBones bone) { return null; }
-        public void MatchTarget(Vector3 p, Quaternion r, AvatarTarget t, MatchTargetWeightMask m, float start, float end) { }
         internal override void Tick(float dt) { foreach (var l in m_layers) if (l.state != null) l.time += dt * speed; }
     }
-    public enum HumanBodyBones { Hips = 0, Head = 10, LeftHand = 17, RightHand = 18, LastBone = 55 }
-    public enum AvatarTarget { Root, Body, LeftFoot, RightFoot, LeftHand, RightHand }
     public partial struct MatchTargetWeightMask { public MatchTargetWeightMask(Vector3 positionXYZWeight, float rotationWeight) { } }
 }

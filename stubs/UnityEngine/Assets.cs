@@ -92,7 +92,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { asset = Load(path, type) }; r.Complete(); return r; }
         public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
-        public static void UnloadAsset(Object asset) { }
         internal static void ResetState() { s_registered.Clear(); s_root = null; }
     }
 
@@ -103,12 +102,7 @@ namespace UnityEngine
     {
         internal byte[] m_bytes;
         internal readonly Dictionary<string, Object> m_assets = new Dictionary<string, Object>();
-        public bool isStreamedSceneAssetBundle { get; set; }
         public byte[] bytes { get { return m_bytes; } }
-        public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle { m_bytes = binary }; }
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
-        public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? new AssetBundle { m_bytes = File.ReadAllBytes(path), name = Path.GetFileName(path) } : null; }
-        public static AssetBundle CreateFromFile(string path) { return LoadFromFile(path); }
         public void Register(string name, Object asset) { m_assets[name] = asset; EngineLoop.MakeAsset(asset); }
         public bool Contains(string name) { return m_assets.ContainsKey(name); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
@@ -116,49 +110,23 @@ namespace UnityEngine
         public Object LoadAsset(string name, Type type) { return m_assets.TryGetValue(name, out var o) && type.IsInstanceOfType(o) ? o : null; }
         public Object Load(string name) { return LoadAsset(name); }
         public Object Load(string name, Type type) { return LoadAsset(name, type); }
-        public Object[] LoadAllAssets() { return new List<Object>(m_assets.Values).ToArray(); }
-        public string[] GetAllAssetNames() { return new List<string>(m_assets.Keys).ToArray(); }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { var r = new AssetBundleRequest { asset = LoadAsset(name, type) }; r.Complete(); return r; }
         public void Unload(bool unloadAllLoadedObjects) { m_destroyed = true; }
     }
-    public partial class AssetBundleRequest : AsyncOperation { public Object asset { get; internal set; } }
 
     public partial class WWWForm
     {
-        readonly List<KeyValuePair<string, byte[]>> m_fields = new List<KeyValuePair<string, byte[]>>();
-        readonly List<string> m_fileNames = new List<string>();
+        readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
-        bool m_binary;
-        public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, byte[]>(fieldName, Encoding.UTF8.GetBytes(value ?? ""))); m_fileNames.Add(null); }
+        public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
-        {
-            m_fields.Add(new KeyValuePair<string, byte[]>(fieldName, contents)); m_fileNames.Add(fileName ?? "file.dat"); m_binary = true;
-        }
-        internal string ContentType { get { return m_binary ? "multipart/form-data; boundary=" + Boundary : "application/x-www-form-urlencoded"; } }
-        const string Boundary = "unity-form-boundary-7d3";
+        internal string ContentType { get { return "application/x-www-form-urlencoded"; } }
         public byte[] data
         {
             get
             {
-                var ms = new MemoryStream();
-                for (int i = 0; i < m_fields.Count; i++)
-                {
-                    var f = m_fields[i];
-                    if (m_binary)
-                    {
-                        var head = "--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"" +
-                                   (m_fileNames[i] != null ? "; filename=\"" + m_fileNames[i] + "\"\r\nContent-Type: application/octet-stream" : "") + "\r\n\r\n";
-                        var hb = Encoding.UTF8.GetBytes(head); ms.Write(hb, 0, hb.Length); ms.Write(f.Value, 0, f.Value.Length); ms.Write(new byte[] { 13, 10 }, 0, 2);
-                    }
-                    else
-                    {
-                        var s = (i > 0 ? "&" : "") + Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(Encoding.UTF8.GetString(f.Value));
-                        var b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length);
-                    }
-                }
-                if (m_binary) { var e = Encoding.UTF8.GetBytes("--" + Boundary + "--\r\n"); ms.Write(e, 0, e.Length); }
-                return ms.ToArray();
+                var sb = new StringBuilder();
+                foreach (var f in m_fields) sb.Append(sb.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
+                return Encoding.UTF8.GetBytes(sb.ToString());
             }
         }
     }
@@ -176,7 +144,6 @@ namespace UnityEngine
         AssetBundle m_bundle;
         public string url { get; }
         public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
-        public ThreadPriority threadPriority { get; set; }
 
         public WWW(string url) : this(url, (byte[])null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, new Dictionary<string, string>(form.headers) { ["Content-Type"] = form.ContentType }) { }
@@ -245,8 +212,6 @@ namespace UnityEngine
         public bool isDone { get { return m_done; } }
         public override bool keepWaiting { get { return !m_done; } }
         public float progress { get { lock (m_lock) return m_progress; } }
-        public float uploadProgress { get { return m_done ? 1 : 0; } }
-        public int bytesDownloaded { get { lock (m_lock) return m_bytes == null ? 0 : m_bytes.Length; } }
         public string error { get { if (!m_done) return null; lock (m_lock) return m_error; } }
         public byte[] bytes { get { if (!m_done) return new byte[0]; lock (m_lock) return m_bytes; } }
         public string text { get { return m_done ? Decode(bytes) : ""; } }
@@ -265,8 +230,6 @@ namespace UnityEngine
         public void Dispose() { }
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
         public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s).Replace("%20", "+"); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s.Replace('+', ' ')); }
 
         internal static string Decode(byte[] b)
         {
@@ -287,16 +250,7 @@ namespace UnityEngine.SceneManagement
     {
         internal string m_name; internal int m_index;
         public string name { get { return m_name; } }
-        public int buildIndex { get { return m_index; } }
         public string path { get { return m_name == null ? null : "Assets/" + m_name + ".unity"; } }
-        public bool isLoaded { get { return m_name != null; } }
-        public bool IsValid() { return m_name != null; }
-        public GameObject[] GetRootGameObjects()
-        {
-            var l = new List<GameObject>();
-            foreach (var go in EngineLoop.LiveObjects()) if (go.transform.parent == null && !go.m_asset) l.Add(go);
-            return l.ToArray();
-        }
     }
 
     // Scene loading: the scene's content is not rebuilt; loading unloads the current scene's objects (except
@@ -305,17 +259,10 @@ namespace UnityEngine.SceneManagement
     {
         static Scene s_active = new Scene { m_name = "Main", m_index = 0 };
         static readonly List<KeyValuePair<AsyncOperation, Scene>> s_pending = new List<KeyValuePair<AsyncOperation, Scene>>();
-        static readonly List<KeyValuePair<string, LoadSceneMode>> s_history = new List<KeyValuePair<string, LoadSceneMode>>();
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
         public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
-        /// <summary>Every scene load requested so far (name, mode).</summary>
-        public static List<KeyValuePair<string, LoadSceneMode>> LoadHistory { get { return s_history; } }
-        public static int sceneCount { get { return 1; } }
-        public static int sceneCountInBuildSettings { get; set; } = 1;
         public static Scene GetActiveScene() { return s_active; }
-        public static bool SetActiveScene(Scene s) { s_active = s; return true; }
-        public static Scene GetSceneByName(string name) { return name == s_active.name ? s_active : new Scene(); }
         public static void LoadScene(string name) { LoadScene(name, LoadSceneMode.Single); }
         public static void LoadScene(int index) { LoadScene("Scene" + index, LoadSceneMode.Single); }
         public static void LoadScene(string name, LoadSceneMode mode) { var op = LoadSceneAsync(name, mode); op.m_progress = 0.9f; }
@@ -324,11 +271,9 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode)
         {
             var op = new AsyncOperation();
-            s_history.Add(new KeyValuePair<string, LoadSceneMode>(name, mode));
             s_pending.Add(new KeyValuePair<AsyncOperation, Scene>(op, new Scene { m_name = name, m_index = mode == LoadSceneMode.Single ? 0 : 1 }));
             return op;
         }
-        public static AsyncOperation UnloadSceneAsync(string name) { var op = new AsyncOperation(); op.Complete(); return op; }
 
         // Called by the loop each frame: a pending load reaches 0.9, then (if allowed) activates.
         internal static void Step()
@@ -355,8 +300,8 @@ namespace UnityEngine.SceneManagement
         }
         internal static void ResetState()
         {
-            s_pending.Clear(); s_history.Clear(); s_active = new Scene { m_name = "Main", m_index = 0 };
             sceneLoaded = null; sceneUnloaded = null; activeSceneChanged = null;
+            s_pending.Clear(); s_active = new Scene { m_name = "Main", m_index = 0 };
         }
     }
 }

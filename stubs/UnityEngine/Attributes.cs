@@ -5,10 +5,7 @@ namespace UnityEngine
 {
     public sealed partial class SerializeField : Attribute { }
     public sealed partial class HideInInspector : Attribute { }
-    public sealed partial class NonReorderableAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public sealed partial class ExecuteInEditMode : Attribute { }
-    public sealed partial class DisallowMultipleComponent : Attribute { }
-    public sealed partial class SelectionBaseAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed partial class RequireComponent : Attribute
     {
@@ -59,11 +56,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public partial class MultilineAttribute : PropertyAttribute { public readonly int lines; public MultilineAttribute() { lines = 3; } public MultilineAttribute(int lines) { this.lines = lines; } }
     public partial class ColorUsageAttribute : PropertyAttribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
-    public partial class DelayedAttribute : PropertyAttribute { }
     public sealed partial class RuntimeInitializeOnLoadMethodAttribute : Attribute { public RuntimeInitializeOnLoadMethodAttribute() { } }
-    public sealed partial class ImageEffectOpaque : Attribute { }
-    public sealed partial class ImageEffectAllowedInSceneView : Attribute { }
-    public sealed partial class CreateAssetMenuAttribute : Attribute { public string fileName { get; set; } public string menuName { get; set; } public int order { get; set; } }
 }
 
 namespace UnityEngine.Serialization

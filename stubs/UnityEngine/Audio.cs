@@ -4,7 +4,6 @@ using System;
 namespace UnityEngine
 {
     public enum AudioRolloffMode { Logarithmic, Linear, Custom }
-    public enum AudioDataLoadState { Unloaded, Loading, Loaded, Failed }
 
     public partial class AudioClip : Object
     {
@@ -31,17 +30,12 @@ namespace UnityEngine
             }
         }
         public bool isReadyToPlay { get { return m_ready; } }
-        public AudioDataLoadState loadState { get { return m_ready ? AudioDataLoadState.Loaded : AudioDataLoadState.Unloaded; } }
-        public bool preloadAudioData { get; set; } = true;
-        public bool LoadAudioData() { m_ready = true; return true; }
-        public bool UnloadAudioData() { return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, channels = channels, frequency = frequency, m_length = frequency > 0 ? lengthSamples / (float)frequency : 0, m_samples = new float[lengthSamples * channels] };
         }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) { return Create(name, lengthSamples, channels, frequency, stream); }
         public bool SetData(float[] data, int offsetSamples) { if (m_samples != null) Array.Copy(data, 0, m_samples, offsetSamples * channels, Math.Min(data.Length, m_samples.Length - offsetSamples * channels)); return true; }
-        public bool GetData(float[] data, int offsetSamples) { if (m_samples != null) Array.Copy(m_samples, offsetSamples * channels, data, 0, Math.Min(data.Length, m_samples.Length - offsetSamples * channels)); return true; }
     }
 
     public partial class AudioSource : Behaviour
@@ -53,24 +47,15 @@ namespace UnityEngine
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float minDistance { get; set; } = 1;
         public float maxDistance { get; set; } = 500;
         public AudioRolloffMode rolloffMode { get; set; }
         public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
         public float spread { get; set; }
-        public float dopplerLevel { get; set; } = 1;
         public int priority { get; set; } = 128;
-        public bool bypassEffects { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
         /// <summary>The last clip given to PlayOneShot, for hosts and tests.</summary>
         public AudioClip lastOneShot { get; private set; }
-        AnimationCurve m_curve;
-        public void SetCustomCurve(AudioSourceCurveType type, AnimationCurve curve) { m_curve = curve; }
-        public AnimationCurve GetCustomCurve(AudioSourceCurveType type) { return m_curve; }
 
         float Elapsed { get { return m_paused ? m_pausedAt : (Time.unscaledTime - m_startTime) * Math.Abs(pitch); } }
         public bool isPlaying
@@ -88,15 +73,12 @@ namespace UnityEngine
             get { if (!m_playing || m_clip == null) return 0; float len = m_clip.length, e = Elapsed; return len > 0 ? (loop ? e % len : Math.Min(e, len)) : e; }
             set { m_startTime = Time.unscaledTime - value; if (m_paused) m_pausedAt = value; }
         }
-        public int timeSamples { get { return m_clip == null ? 0 : (int)(time * m_clip.frequency); } set { if (m_clip != null) time = value / (float)m_clip.frequency; } }
         public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime; }
         public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { Play(); m_startTime += delay; }
         public void PlayOneShot(AudioClip c) { lastOneShot = c; }
         public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
-        public void UnPause() { if (m_paused) { m_paused = false; m_startTime = Time.unscaledTime - m_pausedAt; } }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { PlayClipAtPoint(clip, position, 1); }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
         {
@@ -114,7 +96,6 @@ namespace UnityEngine
         internal override void Deactivate() { Stop(); }
         internal override void OnDisabledInternal() { Stop(); }
     }
-    public enum AudioSourceCurveType { CustomRolloff, SpatialBlend, ReverbZoneMix, Spread }
 
     public partial class AudioListener : Behaviour
     {

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    [Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
-    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
 
     public partial class Camera : Behaviour
     {
@@ -22,23 +19,12 @@ namespace UnityEngine
         public int pixelHeight { get { return (int)pixelRect.height; } }
         float m_aspect = -1;
         public float aspect { get { return m_aspect > 0 ? m_aspect : (pixelHeight > 0 ? pixelRect.width / pixelRect.height : 1); } set { m_aspect = value; } }
-        public void ResetAspect() { m_aspect = -1; }
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0);
         public RenderTexture targetTexture { get; set; }
         public float[] layerCullDistances { get { return (float[])m_cull.Clone(); } set { m_cull = value == null ? new float[32] : (float[])value.Clone(); } }
-        public bool layerCullSpherical { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
         public bool hdr { get; set; }
-        public bool allowHDR { get { return hdr; } set { hdr = value; } }
-        public bool allowMSAA { get; set; } = true;
-        public DepthTextureMode depthTextureMode { get; set; }
-        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-        public Matrix4x4 worldToCameraMatrix { get { return Matrix4x4.Scale(new Vector3(1, 1, -1)) * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse; } }
-        public Matrix4x4 cameraToWorldMatrix { get { return worldToCameraMatrix.inverse; } }
         public Matrix4x4 projectionMatrix
         {
             get
@@ -60,7 +46,6 @@ namespace UnityEngine
         }
         public static Camera current { get; internal set; }
         public static Camera[] allCameras { get { return Array.ConvertAll(Object.FindObjectsOfType(typeof(Camera)), o => (Camera)o); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         Vector2 HalfExtent(float dist)
         {
@@ -84,55 +69,18 @@ namespace UnityEngine
         public Vector3 ScreenToViewportPoint(Vector3 s) { var r = pixelRect; return new Vector3(r.width == 0 ? 0 : (s.x - r.x) / r.width, r.height == 0 ? 0 : (s.y - r.y) / r.height, s.z); }
         public Vector3 WorldToScreenPoint(Vector3 p) { return ViewportToScreenPoint(WorldToViewportPoint(p)); }
         public Vector3 ScreenToWorldPoint(Vector3 s) { return ViewportToWorldPoint(ScreenToViewportPoint(s)); }
-        public Ray ViewportPointToRay(Vector3 v)
-        {
-            if (orthographic) return new Ray(ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane)), transform.forward);
-            var o = transform.position;
-            return new Ray(o, ViewportToWorldPoint(new Vector3(v.x, v.y, 1)) - o);
-        }
-        public Ray ScreenPointToRay(Vector3 s) { return ViewportPointToRay(ScreenToViewportPoint(s)); }
         public void Render() { current = this; }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
-        public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void ResetReplacementShader() { }
-        public void CopyFrom(Camera other)
-        {
-            fieldOfView = other.fieldOfView; orthographic = other.orthographic; orthographicSize = other.orthographicSize;
-            nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane; rect = other.rect; depth = other.depth;
-            cullingMask = other.cullingMask; clearFlags = other.clearFlags; backgroundColor = other.backgroundColor;
-            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
-        }
     }
 
     public enum LightType { Spot, Directional, Point, Area }
-    public enum LightShadows { None, Hard, Soft }
-    public enum LightRenderMode { Auto, ForcePixel, ForceVertex }
 
     public partial class Light : Behaviour
     {
         public LightType type { get; set; } = LightType.Point;
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1;
-        public float bounceIntensity { get; set; } = 1;
         public float range { get; set; } = 10;
-        public float spotAngle { get; set; } = 30;
-        public LightShadows shadows { get; set; }
-        public float shadowStrength { get; set; } = 1;
-        public float shadowBias { get; set; } = 0.05f;
         public int cullingMask { get; set; } = -1;
-        public LightRenderMode renderMode { get; set; }
-        public Texture cookie { get; set; }
     }
 
-    public partial class Projector : Behaviour
-    {
-        public Material material { get; set; }
-        public float nearClipPlane { get; set; } = 0.1f;
-        public float farClipPlane { get; set; } = 100;
-        public float fieldOfView { get; set; } = 30;
-        public float aspectRatio { get; set; } = 1;
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 2;
-        public int ignoreLayers { get; set; }
-    }
 }

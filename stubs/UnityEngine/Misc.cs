@@ -8,7 +8,6 @@ namespace UnityEngine
     public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
     public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
     public enum TextClipping { Overflow, Clip }
-    public enum ImagePosition { ImageLeft, ImageAbove, ImageOnly, TextOnly }
 
     public partial class RectOffset
     {
@@ -44,30 +43,14 @@ namespace UnityEngine
         public bool richText { get; set; } = true;
         public Font font { get; set; }
         public TextClipping clipping { get; set; }
-        public ImagePosition imagePosition { get; set; }
-        public float fixedWidth { get; set; }
-        public float fixedHeight { get; set; }
-        public bool stretchWidth { get; set; } = true;
-        public bool stretchHeight { get; set; }
-        public Vector2 contentOffset { get; set; }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
         public GUIStyleState hover { get; set; } = new GUIStyleState();
         public GUIStyleState active { get; set; } = new GUIStyleState();
-        public GUIStyleState focused { get; set; } = new GUIStyleState();
-        public GUIStyleState onNormal { get; set; } = new GUIStyleState();
         public RectOffset padding { get; set; } = new RectOffset();
-        public RectOffset margin { get; set; } = new RectOffset();
         public RectOffset border { get; set; } = new RectOffset();
         public RectOffset overflow { get; set; } = new RectOffset();
         public float lineHeight { get { return (fontSize > 0 ? fontSize : 13) * 1.2f; } }
         // A rough text size: half the font size per character, one line per text line.
-        public Vector2 CalcSize(GUIContent content)
-        {
-            var lines = (content?.text ?? "").Split('\n');
-            int w = 0; foreach (var l in lines) w = Math.Max(w, l.Length);
-            return new Vector2(w * (fontSize > 0 ? fontSize : 13) * 0.5f + padding.horizontal, lines.Length * lineHeight + padding.vertical);
-        }
-        public float CalcHeight(GUIContent content, float width) { return CalcSize(content).y; }
     }
 
     public partial class GUIContent
@@ -90,8 +73,6 @@ namespace UnityEngine
         public GUIStyle label { get; set; } = "label";
         public GUIStyle button { get; set; } = "button";
         public GUIStyle box { get; set; } = "box";
-        public GUIStyle textField { get; set; } = "textfield";
-        public GUIStyle textArea { get; set; } = "textarea";
         public GUIStyle toggle { get; set; } = "toggle";
         public GUIStyle window { get; set; } = "window";
     }
@@ -103,7 +84,6 @@ namespace UnityEngine
     {
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
-        public static Color contentColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static bool changed { get; set; }
         public static int depth { get; set; }
@@ -125,26 +105,19 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style) { lastText = text; return false; }
         public static bool Button(Rect position, GUIContent content) { lastText = content?.text; return false; }
         public static bool Button(Rect position, Texture image) { lastTexture = image; return false; }
-        public static bool RepeatButton(Rect position, string text) { lastText = text; return false; }
         public static bool Toggle(Rect position, bool value, string text) { return value; }
         public static string TextField(Rect position, string text) { return text; }
         public static string TextField(Rect position, string text, int maxLength) { return text; }
         public static string TextArea(Rect position, string text) { return text; }
         public static float HorizontalSlider(Rect position, float value, float left, float right) { return value; }
-        public static float VerticalSlider(Rect position, float value, float top, float bottom) { return value; }
         public static int Toolbar(Rect position, int selected, string[] texts) { return selected; }
         public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount) { return selected; }
         public static void DrawTexture(Rect position, Texture image) { lastTexture = image; }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { lastTexture = image; }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { lastTexture = image; }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect) { lastTexture = image; }
-        public static void DrawTextureWithTexCoords(Rect position, Texture image, Rect texCoords) { lastTexture = image; }
-        public static void BeginGroup(Rect position) { }
-        public static void EndGroup() { }
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) { return scrollPosition; }
         public static void EndScrollView() { }
-        public static void FocusControl(string name) { }
-        public static void SetNextControlName(string name) { }
         public delegate void WindowFunction(int id);
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { return clientRect; }
         public static void DragWindow() { }
@@ -155,21 +128,13 @@ namespace UnityEngine
     {
         public static GUILayoutOption Width(float w) { return new GUILayoutOption("w", w); }
         public static GUILayoutOption Height(float h) { return new GUILayoutOption("h", h); }
-        public static GUILayoutOption MinWidth(float w) { return new GUILayoutOption("minw", w); }
-        public static GUILayoutOption MaxWidth(float w) { return new GUILayoutOption("maxw", w); }
-        public static GUILayoutOption MinHeight(float h) { return new GUILayoutOption("minh", h); }
-        public static GUILayoutOption MaxHeight(float h) { return new GUILayoutOption("maxh", h); }
-        public static GUILayoutOption ExpandWidth(bool e) { return new GUILayoutOption("ew", e ? 1 : 0); }
-        public static GUILayoutOption ExpandHeight(bool e) { return new GUILayoutOption("eh", e ? 1 : 0); }
         public static void BeginVertical(params GUILayoutOption[] options) { }
         public static void BeginVertical(GUIStyle style, params GUILayoutOption[] options) { }
         public static void EndVertical() { }
         public static void BeginHorizontal(params GUILayoutOption[] options) { }
         public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) { }
-        public static void EndHorizontal() { }
         public static void BeginArea(Rect screenRect) { }
         public static void BeginArea(Rect screenRect, GUIStyle style) { }
-        public static void EndArea() { }
         public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
         public static void FlexibleSpace() { }
@@ -190,14 +155,6 @@ namespace UnityEngine
         public static int SelectionGrid(int selected, string[] texts, int xCount, params GUILayoutOption[] options) { return selected; }
     }
 
-    public partial class GUIUtility
-    {
-        public static int hotControl { get; set; }
-        public static int keyboardControl { get; set; }
-        public static Vector2 GUIToScreenPoint(Vector2 p) { return p; }
-        public static Vector2 ScreenToGUIPoint(Vector2 p) { return p; }
-        public static void ExitGUI() { }
-    }
 
     public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, DragUpdated = 9, DragPerform = 10, Ignore = 11, Used = 12, ContextClick = 16 }
     [Flags] public enum EventModifiers { None = 0, Shift = 1, Control = 2, Alt = 4, Command = 8, Numeric = 16, CapsLock = 32, FunctionKey = 64 }
@@ -209,15 +166,10 @@ namespace UnityEngine
         public Vector2 mousePosition { get; set; }
         public Vector2 delta { get; set; }
         public int button { get; set; }
-        public int clickCount { get; set; }
-        public KeyCode keyCode { get; set; }
         public char character { get; set; }
         public EventModifiers modifiers { get; set; }
         public bool shift { get { return (modifiers & EventModifiers.Shift) != 0; } }
         public bool control { get { return (modifiers & EventModifiers.Control) != 0; } }
-        public bool alt { get { return (modifiers & EventModifiers.Alt) != 0; } }
-        public bool isKey { get { return type == EventType.KeyDown || type == EventType.KeyUp; } }
-        public bool isMouse { get { return type >= EventType.MouseDown && type <= EventType.MouseDrag; } }
         public void Use() { type = EventType.Used; }
     }
 
@@ -232,7 +184,6 @@ namespace UnityEngine
         public int maxX { get; set; }
         public int minY { get; set; }
         public int maxY { get; set; }
-        public int bearing { get; set; }
     }
 
     // A font: characters are laid out at half the font size wide and the full size high; no glyph texture is built.
@@ -240,18 +191,13 @@ namespace UnityEngine
     {
         public delegate void FontTextureRebuildCallback();
         public FontTextureRebuildCallback textureRebuildCallback;
-        public static event Action<Font> textureRebuilt;
         public Font() { }
         public Font(string name) { this.name = name; }
         public Material material { get; set; } = new Material((Shader)null);
         public bool dynamic { get; set; } = true;
         public int fontSize { get; set; } = 16;
-        public int ascent { get { return fontSize; } }
         public int lineHeight { get { return (int)(fontSize * 1.15f); } }
-        public string[] fontNames { get; set; } = new string[0];
         public CharacterInfo[] characterInfo { get; set; } = new CharacterInfo[0];
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
-        public static string[] GetOSInstalledFontNames() { return new string[0]; }
         public bool HasCharacter(char c) { return dynamic || Array.Exists(characterInfo, ci => ci.index == c); }
         public void RequestCharactersInTexture(string characters) { RequestCharactersInTexture(characters, fontSize, FontStyle.Normal); }
         public void RequestCharactersInTexture(string characters, int size) { RequestCharactersInTexture(characters, size, FontStyle.Normal); }
@@ -266,7 +212,6 @@ namespace UnityEngine
             info.vert = new Rect(0, 0, w, -size);
             return dynamic || HasCharacter(ch);
         }
-        internal void RaiseRebuilt() { textureRebuildCallback?.Invoke(); textureRebuilt?.Invoke(this); }
     }
 
     public static partial class Gizmos
@@ -278,19 +223,13 @@ namespace UnityEngine
         public static void DrawRay(Ray r) { }
         public static void DrawSphere(Vector3 center, float radius) { }
         public static void DrawWireSphere(Vector3 center, float radius) { }
-        public static void DrawCube(Vector3 center, Vector3 size) { }
-        public static void DrawWireCube(Vector3 center, Vector3 size) { }
         public static void DrawIcon(Vector3 center, string name) { }
         public static void DrawIcon(Vector3 center, string name, bool allowScaling) { }
-        public static void DrawFrustum(Vector3 center, float fov, float maxRange, float minRange, float aspect) { }
         public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Vector3 scale) { }
-        public static void DrawGUITexture(Rect screenRect, Texture texture) { }
     }
 
-    public enum ParticleSystemSimulationSpace { Local, World, Custom }
     public enum ParticleSystemScalingMode { Hierarchy, Local, Shape }
     public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
-    public enum ParticleSystemRenderMode { Billboard, Stretch, HorizontalBillboard, VerticalBillboard, Mesh }
 
     // A particle system: holds its settings and play state; its time advances each frame while playing. No particles are simulated.
     public partial class ParticleSystem : Component
@@ -304,22 +243,11 @@ namespace UnityEngine
         public float startLifetime { get; set; } = 5;
         public float startSpeed { get; set; } = 5;
         public float startSize { get; set; } = 1;
-        public float startRotation { get; set; }
         public Color startColor { get; set; } = Color.white;
-        public float gravityModifier { get; set; }
         public float playbackSpeed { get; set; } = 1;
-        public float emissionRate { get; set; } = 10;
-        public bool enableEmission { get; set; } = true;
-        public int maxParticles { get; set; } = 1000;
-        public uint randomSeed { get; set; }
-        public ParticleSystemSimulationSpace simulationSpace { get; set; }
         public ParticleSystemScalingMode scalingMode { get; set; }
         public float time { get { return m_time; } set { m_time = value; } }
-        public int particleCount { get { return m_playing && !m_paused && m_time >= startDelay && emissionRate > 0 ? Math.Min(maxParticles, Math.Max(1, (int)(emissionRate * Math.Min(m_time - startDelay, startLifetime)))) : 0; } }
         public bool isPlaying { get { return m_playing && !m_paused; } }
-        public bool isPaused { get { return m_paused; } }
-        public bool isStopped { get { return !m_playing; } }
-        public bool isEmitting { get { return isPlaying && (loop || m_time < startDelay + duration); } }
         IEnumerable<ParticleSystem> Family(bool withChildren) { return withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this }; }
         public void Play() { Play(true); }
         public void Play(bool withChildren) { foreach (var p in Family(withChildren)) { if (!p.m_playing) p.m_time = 0; p.m_playing = true; p.m_paused = false; } }
@@ -330,7 +258,6 @@ namespace UnityEngine
         public void Pause(bool withChildren) { foreach (var p in Family(withChildren)) if (p.m_playing) p.m_paused = true; }
         public void Clear() { }
         public void Clear(bool withChildren) { }
-        public void Emit(int count) { }
         public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (var p in Family(withChildren)) if (p.m_playing && (p.loop || p.m_time < p.startDelay + p.duration + p.startLifetime)) return true; return false; }
         public void Simulate(float t) { Simulate(t, true, true); }
@@ -353,15 +280,6 @@ namespace UnityEngine
             if (!loop && m_time >= startDelay + duration + startLifetime) { m_playing = false; m_time = 0; }
         }
     }
-    public partial class ParticleSystemRenderer : Renderer
-    {
-        public ParticleSystemRenderMode renderMode { get; set; }
-        public Mesh mesh { get; set; }
-        public float sortingFudge { get; set; }
-        public float lengthScale { get; set; } = 2;
-        public float velocityScale { get; set; }
-        public float maxParticleSize { get; set; } = 0.5f;
-    }
 
     public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
     public enum FullScreenMovieScalingMode { None, AspectFit, AspectFill, Fill }
@@ -374,58 +292,14 @@ namespace UnityEngine
         public static bool PlayFullScreenMovie(string path, Color bgColor) { lastMovie = path; return true; }
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { lastMovie = path; return true; }
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { lastMovie = path; return true; }
-        public static void Vibrate() { }
-        public static void StartActivityIndicator() { }
-        public static void StopActivityIndicator() { }
     }
 
-    public static partial class SystemInfo
-    {
-        public static string deviceUniqueIdentifier { get; set; } = "0000000000000000";
-        public static string deviceModel { get; set; } = "PC";
-        public static string deviceName { get; set; } = "localhost";
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-        public static int systemMemorySize { get; set; } = 4096;
-        public static int graphicsMemorySize { get; set; } = 1024;
-        public static string graphicsDeviceName { get; set; } = "Stand-in";
-        public static int processorCount { get { return Environment.ProcessorCount; } }
-        public static bool supportsImageEffects { get { return true; } }
-        public static bool supportsRenderTextures { get { return true; } }
-        public static int maxTextureSize { get { return 4096; } }
-        public static bool SupportsRenderTextureFormat(RenderTextureFormat format) { return true; }
-    }
 
-    public static partial class QualitySettings
-    {
-        public static int vSyncCount { get; set; } = 1;
-        public static int antiAliasing { get; set; }
-        public static int pixelLightCount { get; set; } = 4;
-        public static float shadowDistance { get; set; } = 150;
-        public static int masterTextureLimit { get; set; }
-        public static int GetQualityLevel() { return s_level; }
-        public static void SetQualityLevel(int index) { s_level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_level = index; }
-        static int s_level = 3;
-    }
 
-    public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
-    public static partial class RenderSettings
-    {
-        public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f);
-        public static bool fog { get; set; }
-        public static Color fogColor { get; set; } = Color.gray;
-        public static float fogDensity { get; set; } = 0.01f;
-        public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
-        public static float fogStartDistance { get; set; }
-        public static float fogEndDistance { get; set; } = 300;
-        public static Material skybox { get; set; }
-        public static float ambientIntensity { get; set; } = 1;
-    }
 
     public static partial class AndroidJNI
     {
         public static int AttachCurrentThread() { return 0; }
-        public static int DetachCurrentThread() { return 0; }
     }
 
     // The Android bridge on a machine without Java: objects are made, calls do nothing and return the type's default.
@@ -440,9 +314,6 @@ namespace UnityEngine
         public T Get<T>(string fieldName) { return default(T); }
         public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) { return default(T); }
-        public void SetStatic<T>(string fieldName, T val) { }
-        public IntPtr GetRawObject() { return IntPtr.Zero; }
-        public IntPtr GetRawClass() { return IntPtr.Zero; }
         public void Dispose() { }
     }
     public partial class AndroidJavaClass : AndroidJavaObject
@@ -456,12 +327,6 @@ namespace UnityEngine
         public virtual AndroidJavaObject Invoke(string methodName, object[] args) { return null; }
     }
 
-    public static partial class Cursor
-    {
-        public static bool visible { get; set; } = true;
-        public static CursorLockMode lockState { get; set; }
-    }
-    public enum CursorLockMode { None, Locked, Confined }
 }
 
 namespace UnityEngine.Events
@@ -469,22 +334,12 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public partial class UnityEvent
-    {
-        event UnityAction m_calls;
-        public void AddListener(UnityAction call) { m_calls += call; }
-        public void RemoveListener(UnityAction call) { m_calls -= call; }
-        public void RemoveAllListeners() { m_calls = null; }
-        public void Invoke() { m_calls?.Invoke(); }
-    }
 }
 
 namespace UnityEditor
 {
-    public static partial class EditorApplication
-    {
-        public static bool isPlaying { get { return UnityEngine.Application.isPlaying; } }
-    }
+    // Only src's editor tools' using lines name this namespace; a type keeps it in the assembly.
+    public static partial class EditorApplication { }
 }
 
 namespace UnityEditor.Animations

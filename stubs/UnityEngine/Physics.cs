@@ -13,7 +13,6 @@ namespace UnityEngine
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.one); } }
         public Bounds bounds { get { return Physics.WorldBounds(transform, LocalBounds); } }
-        public Vector3 ClosestPointOnBounds(Vector3 p) { return bounds.ClosestPoint(p); }
         public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { return Physics.Hit(this, ray, maxDistance, out hit); }
         // Distance along the ray to this collider, in world units, or -1.
         internal virtual float Intersect(Ray ray)
@@ -71,7 +70,6 @@ namespace UnityEngine
         public bool convex { get; set; }
         internal override Bounds LocalBounds { get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, new Vector3(10, 0, 10)); } }
     }
-    public partial class TerrainCollider : Collider { }
 
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
@@ -81,10 +79,6 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2;
-        public float slopeLimit { get; set; } = 45;
-        public float stepOffset { get; set; } = 0.3f;
-        public float skinWidth { get; set; } = 0.08f;
-        public float minMoveDistance { get; set; }
         public bool detectCollisions { get; set; } = true;
         public Vector3 velocity { get; private set; }
         public bool isGrounded { get; private set; } = true;
@@ -105,8 +99,6 @@ namespace UnityEngine
 
     public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
     public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-    public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
 
     public partial class Rigidbody : Component
     {
@@ -114,33 +106,18 @@ namespace UnityEngine
         public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1;
         public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
         public bool detectCollisions { get; set; } = true;
-        public bool freezeRotation { get; set; }
         public RigidbodyConstraints constraints { get; set; }
         public RigidbodyInterpolation interpolation { get; set; }
-        public CollisionDetectionMode collisionDetectionMode { get; set; }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void MoveRotation(Quaternion r) { transform.rotation = r; }
-        public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
-        {
-            velocity += mode == ForceMode.VelocityChange ? f : mode == ForceMode.Impulse ? f / mass : mode == ForceMode.Acceleration ? f * Time.fixedDeltaTime : f * Time.fixedDeltaTime / mass;
-        }
-        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { angularVelocity += t * Time.fixedDeltaTime / mass; }
         public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
-        public bool IsSleeping() { return velocity == Vector3.zero; }
     }
 
     public partial class PhysicMaterial : Object
     {
-        public float bounciness { get; set; }
-        public float dynamicFriction { get; set; } = 0.6f;
-        public float staticFriction { get; set; } = 0.6f;
     }
 
     public partial struct RaycastHit
@@ -151,30 +128,8 @@ namespace UnityEngine
         public Collider collider { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
         public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
-        public Vector2 textureCoord { get; set; }
     }
 
-    public partial class Collision
-    {
-        public Collider collider { get; set; }
-        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
-        public Vector3 relativeVelocity { get; set; }
-        public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
-    }
-    public partial struct ContactPoint { public Vector3 point { get; set; } public Vector3 normal { get; set; } }
-    public partial class ControllerColliderHit
-    {
-        public CharacterController controller { get; set; }
-        public Collider collider { get; set; }
-        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public Vector3 moveDirection { get; set; }
-        public float moveLength { get; set; }
-    }
 
     public partial struct LayerMask
     {
@@ -182,27 +137,12 @@ namespace UnityEngine
         public int value { get { return m_Mask; } set { m_Mask = value; } }
         public static implicit operator int(LayerMask m) { return m.m_Mask; }
         public static implicit operator LayerMask(int i) { return new LayerMask { m_Mask = i }; }
-        static readonly string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
-        internal static readonly Dictionary<int, string> s_extra = new Dictionary<int, string>();
-        public static string LayerToName(int layer) { return s_extra.TryGetValue(layer, out var n) ? n : layer >= 0 && layer < s_names.Length ? s_names[layer] : ""; }
-        public static int NameToLayer(string name)
-        {
-            for (int i = 0; i < s_names.Length; i++) if (s_names[i] == name && name != "") return i;
-            foreach (var kv in s_extra) if (kv.Value == name) return kv.Key;
-            return -1;
-        }
-        /// <summary>Names a user layer (the project's layer settings).</summary>
-        public static void SetLayerName(int layer, string name) { s_extra[layer] = name; }
-        public static int GetMask(params string[] names) { int m = 0; foreach (var n in names) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
     }
 
     public static partial class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int IgnoreRaycastLayer = 4;
-        public const int AllLayers = -1;
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
-        static readonly HashSet<long> s_ignored = new HashSet<long>();
 
         internal static Bounds WorldBounds(Transform t, Bounds local)
         {
@@ -245,14 +185,5 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), maxDistance, layerMask); }
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers) { return Raycast(start, end - start, (end - start).magnitude, layerMask); }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hit, int layerMask = DefaultRaycastLayers) { return Raycast(start, end - start, out hit, (end - start).magnitude, layerMask); }
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
-        {
-            var l = new List<Collider>();
-            foreach (Collider c in Object.FindObjectsOfType(typeof(Collider)))
-                if (((1 << c.gameObject.layer) & layerMask) != 0 && c.bounds.SqrDistance(position) <= radius * radius) l.Add(c);
-            return l.ToArray();
-        }
-        public static void IgnoreCollision(Collider a, Collider b, bool ignore = true) { long k = (long)a.GetInstanceID() << 32 | (uint)b.GetInstanceID(); if (ignore) s_ignored.Add(k); else s_ignored.Remove(k); }
-        public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
     }
 }

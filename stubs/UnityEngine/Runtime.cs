@@ -12,21 +12,16 @@ namespace UnityEngine
         static int s_frame;
         public static float time { get { return s_inFixed ? s_fixedTime : s_time; } }
         public static float deltaTime { get { return s_inFixed ? fixedDeltaTime : s_dt; } }
-        public static float smoothDeltaTime { get { return s_dt; } }
         public static float unscaledDeltaTime { get { return s_udt; } }
         public static float unscaledTime { get { return s_unscaled; } }
-        public static float fixedTime { get { return s_fixedTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float timeScale { get; set; } = 1f;
         // The host's clock: real time as the frames the host ran report it.
         public static float realtimeSinceStartup { get { return s_unscaled; } }
         public static float timeSinceLevelLoad { get { return s_time - s_levelLoad; } }
         public static int frameCount { get { return s_frame; } }
-        public static int renderedFrameCount { get { return s_frame; } }
         public static int captureFramerate { get; set; }
-        public static bool inFixedTimeStep { get { return s_inFixed; } }
 
         internal static void Advance(float dt)
         {
@@ -52,12 +47,8 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
         public TouchType type { get; set; }
     }
 
@@ -72,15 +63,10 @@ namespace UnityEngine
         public static Touch[] touches { get { return (Touch[])s_touches.Clone(); } set { s_touches = value ?? new Touch[0]; } }
         public static int touchCount { get { return s_touches.Length; } }
         public static Touch GetTouch(int index) { return s_touches[index]; }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool touchSupported { get; set; }
-        public static bool mousePresent { get; set; } = true;
         public static Vector3 mousePosition { get; set; }
         public static Vector2 mouseScrollDelta { get; set; }
         public static Vector3 acceleration { get; set; }
         public static string inputString { get; set; } = "";
-        public static bool anyKey { get { return s_keys.Count > 0 || s_buttons.Count > 0; } }
-        public static bool anyKeyDown { get { return s_keysDown.Count > 0 || s_buttonsDown.Count > 0; } }
 
         public static void SetKey(KeyCode key, bool pressed) { Set(s_keys, s_keysDown, s_keysUp, key, pressed); }
         public static void SetMouseButton(int button, bool pressed) { SetKey(KeyCode.Mouse0 + button, pressed); }
@@ -104,10 +90,7 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
         public static bool GetButton(string name) { return s_buttons.Contains(name); }
         public static bool GetButtonDown(string name) { return s_buttonsDown.Contains(name); }
-        public static bool GetButtonUp(string name) { return s_buttonsUp.Contains(name); }
         public static float GetAxis(string name) { return s_axes.TryGetValue(name, out var v) ? v : 0f; }
-        public static float GetAxisRaw(string name) { float v = GetAxis(name); return v > 0 ? 1 : v < 0 ? -1 : 0; }
-        public static void ResetInputAxes() { s_axes.Clear(); }
 
         internal static void EndFrame() { s_keysDown.Clear(); s_keysUp.Clear(); s_buttonsDown.Clear(); s_buttonsUp.Clear(); }
         internal static void ResetState()
@@ -121,53 +104,34 @@ namespace UnityEngine
     {
         OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17,
     }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
     public enum LogType { Error, Assert, Warning, Log, Exception }
 
     public static partial class Application
     {
         internal static bool s_quit;
-        static string s_dataPath, s_persistent, s_streaming, s_temp;
+        static string s_dataPath, s_persistent, s_streaming;
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
         static LogCallback s_registered;
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { s_registered = handler; }
-        [Obsolete] public static void RegisterLogCallbackThreaded(LogCallback handler) { s_registered = handler; }
 
         public static string dataPath { get { return s_dataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "Game_Data").Replace('\\', '/'); } set { s_dataPath = value; } }
         public static string persistentDataPath { get { return s_persistent ?? Path.Combine(Path.GetTempPath(), "unity-persistent").Replace('\\', '/'); } set { s_persistent = value; } }
         public static string streamingAssetsPath { get { return s_streaming ?? dataPath + "/StreamingAssets"; } set { s_streaming = value; } }
-        public static string temporaryCachePath { get { return s_temp ?? Path.Combine(Path.GetTempPath(), "unity-cache").Replace('\\', '/'); } set { s_temp = value; } }
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.WindowsPlayer;
-        public static bool isEditor { get; set; }
         public static bool isPlaying { get; set; } = true;
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static string unityVersion { get { return "5.6.7f1"; } }
         public static string version { get; set; } = "1.0";
         public static string identifier { get; set; } = "com.game.client";
-        public static string bundleIdentifier { get { return identifier; } set { identifier = value; } }
-        public static string productName { get; set; } = "Game";
-        public static string companyName { get; set; } = "";
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.ChineseSimplified;
-        public static bool isFocused { get; set; } = true;
         public static string lastScreenshot { get; private set; }
-        public static string lastOpenedURL { get; private set; }
 
         /// <summary>Sets the flag the host reads (EngineLoop.QuitRequested).</summary>
         public static void Quit() { s_quit = true; }
-        public static void OpenURL(string url) { lastOpenedURL = url; }
         public static void CaptureScreenshot(string filename) { lastScreenshot = filename; }
         public static void CaptureScreenshot(string filename, int superSize) { lastScreenshot = filename; }
-        [Obsolete] public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
         [Obsolete] public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
-        [Obsolete] public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 
         internal static void Raise(string condition, string stack, LogType type)
         {
@@ -186,8 +150,6 @@ namespace UnityEngine
     {
         [ThreadStatic] static int s_depth;
         static readonly object s_lock = new object();
-        public static bool isDebugBuild { get; set; } = true;
-        public static bool developerConsoleVisible { get; set; }
 
         static void Write(LogType type, string msg, string stack)
         {
@@ -207,21 +169,16 @@ namespace UnityEngine
 
         public static void Log(object message) { Write(LogType.Log, Str(message), ""); }
         public static void Log(object message, Object context) { Log(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), ""); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
-        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), ""); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace); }
         public static void LogException(Exception e, Object context) { LogException(e); }
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", ""); }
         public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, Str(message), ""); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color = default(Color), float duration = 0f, bool depthTest = true) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color = default(Color), float duration = 0f, bool depthTest = true) { }
-        public static void Break() { }
-        public static void ClearDeveloperConsole() { }
     }
 
     public static partial class PlayerPrefs
@@ -229,33 +186,21 @@ namespace UnityEngine
         static readonly Dictionary<string, object> s_values = new Dictionary<string, object>();
         public static void SetInt(string key, int value) { s_values[key] = value; }
         public static void SetFloat(string key, float value) { s_values[key] = value; }
-        public static void SetString(string key, string value) { s_values[key] = value; }
         public static int GetInt(string key, int defaultValue = 0) { return s_values.TryGetValue(key, out var v) && v is int i ? i : defaultValue; }
         public static float GetFloat(string key, float defaultValue = 0f) { return s_values.TryGetValue(key, out var v) && v is float f ? f : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return s_values.TryGetValue(key, out var v) && v is string s ? s : defaultValue; }
-        public static bool HasKey(string key) { return s_values.ContainsKey(key); }
-        public static void DeleteKey(string key) { s_values.Remove(key); }
         public static void DeleteAll() { s_values.Clear(); }
         public static void Save() { }
     }
 
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
-    public partial struct Resolution { public int width { get; set; } public int height { get; set; } public int refreshRate { get; set; } }
-    public static partial class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     public static partial class Screen
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 96f;
         public static bool fullScreen { get; set; }
-        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static bool autorotateToPortrait { get; set; }
-        public static bool autorotateToPortraitUpsideDown { get; set; }
-        public static bool autorotateToLandscapeLeft { get; set; } = true;
-        public static bool autorotateToLandscapeRight { get; set; } = true;
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
         public static void SetResolution(int w, int h, bool full, int refreshRate) { SetResolution(w, h, full); }
     }
