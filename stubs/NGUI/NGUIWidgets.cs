@@ -56,7 +56,6 @@ public class UIWidget : UIRect
         set { mPanel = value; }
     }
 
-    public bool hasChanged { get { return mChanged; } }
 
     public UIPanel CreatePanel()
     {
@@ -95,7 +94,6 @@ public class UIWidget : UIRect
 public class UILabel : UIWidget
 {
     [SerializeField] string mText = string.Empty;
-    public UIFont bitmapFont;
     public int fontSize = 16;
 
     public string text

@@ -32,7 +32,6 @@ namespace UnityEngine
         public Keyframe[] keys { get { return m_keys.ToArray(); } set { m_keys = new List<Keyframe>(); if (value != null) foreach (var k in value) AddKey(k); } }
         public int length { get { return m_keys.Count; } }
         public Keyframe this[int index] { get { return m_keys[index]; } }
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
         public int AddKey(Keyframe key)
         {
             int i = 0;
@@ -77,12 +76,6 @@ namespace UnityEngine
             if (m == WrapMode.PingPong) return t0 + Mathf.PingPong(t - t0, len);
             return t;
         }
-        public static AnimationCurve Linear(float ts, float vs, float te, float ve)
-        {
-            float t = te == ts ? 0 : (ve - vs) / (te - ts);
-            return new AnimationCurve(new Keyframe(ts, vs, 0, t), new Keyframe(te, ve, t, 0));
-        }
-        public static AnimationCurve Constant(float ts, float te, float v) { return new AnimationCurve(new Keyframe(ts, v, 0, 0), new Keyframe(te, v, 0, 0)); }
     }
 
     public partial struct GradientColorKey { public Color color; public float time; public GradientColorKey(Color col, float time) { color = col; this.time = time; } }
@@ -130,10 +123,7 @@ namespace UnityEngine
         internal readonly List<AnimationEvent> m_events = new List<AnimationEvent>();
         public float length { get; set; } = 1;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
         public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
-        public Bounds localBounds { get; set; }
-        public AnimationEvent[] events { get { return m_events.ToArray(); } set { m_events.Clear(); m_events.AddRange(value); } }
     }
 
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
@@ -143,14 +133,12 @@ namespace UnityEngine
         internal bool m_playing;
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
-        public bool enabled { get { return m_playing; } set { m_playing = value; } }
         public float time { get; set; }
         public float speed { get; set; } = 1;
         public float weight { get; set; } = 1;
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
         public float length { get { return clip == null ? 0 : clip.length; } }
-        public float normalizedTime { get { return length > 0 ? time / length : 0; } set { time = value * length; } }
     }
 
     // Legacy Animation: clips by name; playing states advance their time each frame and stop at the end unless looping.
@@ -158,10 +146,8 @@ namespace UnityEngine
     {
         readonly List<AnimationState> m_states = new List<AnimationState>();
         AnimationClip m_clip;
-        public AnimationClip clip { get { return m_clip; } set { m_clip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool isPlaying { get { foreach (var s in m_states) if (s.m_playing) return true; return false; } }
         public AnimationState this[string name] { get { foreach (var s in m_states) if (s.name == name) return s; return null; } }
         public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
         public void AddClip(AnimationClip clip, string newName)
@@ -169,9 +155,7 @@ namespace UnityEngine
             RemoveClip(newName);
             m_states.Add(new AnimationState { clip = clip, name = newName, wrapMode = clip != null && clip.wrapMode != WrapMode.Default ? clip.wrapMode : wrapMode });
         }
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
         public void RemoveClip(string name) { m_states.RemoveAll(s => s.name == name); }
-        public void RemoveClip(AnimationClip clip) { m_states.RemoveAll(s => s.clip == clip); }
         public AnimationClip GetClip(string name) { var s = this[name]; return s == null ? null : s.clip; }
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.m_playing; }
         public bool Play() { return m_clip != null && Play(m_clip.name); }
@@ -185,14 +169,9 @@ namespace UnityEngine
             s.m_playing = true; s.time = s.speed < 0 ? s.length : 0;
             return true;
         }
-        public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-        public void Blend(string animation, float targetWeight = 1, float fadeLength = 0.3f) { var s = this[animation]; if (s != null) { s.m_playing = true; s.weight = targetWeight; } }
         public void Stop() { foreach (var s in m_states) { s.m_playing = false; s.time = 0; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.m_playing = false; s.time = 0; } }
-        public void Rewind() { foreach (var s in m_states) s.time = 0; }
-        public void Rewind(string name) { var s = this[name]; if (s != null) s.time = 0; }
         public void Sample() { }
         internal override void Activate()
         {
@@ -219,20 +198,18 @@ namespace UnityEngine
     {
         public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
     }
-    public partial class Avatar : Object { public bool isValid { get { return true; } } public bool isHuman { get; set; } }
+    public partial class Avatar : Object { public bool isHuman { get; set; } }
 
     public partial struct AnimatorStateInfo
     {
-        internal int m_name, m_path, m_tag; internal float m_norm, m_len, m_speed; internal bool m_loop;
+        internal int m_name, m_path; internal float m_norm, m_len, m_speed; internal bool m_loop;
         public int fullPathHash { get { return m_path; } }
-        public int nameHash { get { return m_path; } }
         public float normalizedTime { get { return m_norm; } }
-        public float length { get { return m_len; } }
         public float speed { get { return m_speed; } }
         public bool loop { get { return m_loop; } }
         public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_name || h == m_path; }
     }
-    public partial class AnimatorControllerParameter { public string name { get; set; } public AnimatorControllerParameterType type { get; set; } public int nameHash { get { return Animator.StringToHash(name); } } }
+    public partial class AnimatorControllerParameter { public string name { get; set; } public AnimatorControllerParameterType type { get; set; } }
 
     // Animator: holds parameters and, per layer, the current state (set by Play/CrossFade) whose time advances each frame.
     public partial class Animator : Behaviour
@@ -247,11 +224,6 @@ namespace UnityEngine
         public Avatar avatar { get; set; }
         public AnimatorCullingMode cullingMode { get; set; }
         public float playbackTime { get; set; } = -1;
-        public bool isHuman { get { return avatar != null && avatar.isHuman; } }
-        public AnimatorControllerParameter[] parameters
-        {
-            get { var l = new List<AnimatorControllerParameter>(); foreach (var kv in m_paramNames) l.Add(new AnimatorControllerParameter { name = kv.Value, type = m_params[kv.Key] is bool ? AnimatorControllerParameterType.Bool : m_params[kv.Key] is int ? AnimatorControllerParameterType.Int : AnimatorControllerParameterType.Float }); return l.ToArray(); }
-        }
 
         public static int StringToHash(string name)
         {
@@ -267,22 +239,10 @@ namespace UnityEngine
         void SetP(string name, object v) { int h = StringToHash(name); m_paramNames[h] = name; m_params[h] = v; }
         T GetP<T>(int h, T def) { return m_params.TryGetValue(h, out var v) && v is T t ? t : def; }
         public void SetBool(string name, bool value) { SetP(name, value); }
-        public void SetBool(int id, bool value) { m_params[id] = value; }
         public bool GetBool(string name) { return GetP(StringToHash(name), false); }
-        public bool GetBool(int id) { return GetP(id, false); }
         public void SetFloat(string name, float value) { SetP(name, value); }
-        public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetP(name, value); }
-        public void SetFloat(int id, float value) { m_params[id] = value; }
-        public float GetFloat(string name) { return GetP(StringToHash(name), 0f); }
-        public float GetFloat(int id) { return GetP(id, 0f); }
         public void SetInteger(string name, int value) { SetP(name, value); }
-        public void SetInteger(int id, int value) { m_params[id] = value; }
-        public int GetInteger(string name) { return GetP(StringToHash(name), 0); }
-        public int GetInteger(int id) { return GetP(id, 0); }
         public void SetTrigger(string name) { SetP(name, true); }
-        public void SetTrigger(int id) { m_params[id] = true; }
-        public void ResetTrigger(string name) { SetP(name, false); }
-        public void ResetTrigger(int id) { m_params[id] = false; }
 
         Layer L(int layer) { while (m_layers.Count <= Math.Max(0, layer)) m_layers.Add(new Layer()); return m_layers[Math.Max(0, layer)]; }
         public string GetLayerName(int layer) { return layer == 0 ? "Base Layer" : "Layer " + layer; }
@@ -313,7 +273,6 @@ namespace UnityEngine
             L(layer).hash = stateNameHash;
         }
         public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
-        public void CrossFade(int stateNameHash, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateNameHash, layer, normalizedTime); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             var l = L(layerIndex); float len = LengthOf(l.state);
@@ -324,8 +283,6 @@ namespace UnityEngine
         public void Update(float deltaTime) { Tick(deltaTime); }
         public void Rebind() { foreach (var l in m_layers) { l.time = 0; } }
         public void StartPlayback() { }
-        public void StopRecording() { }
         internal override void Tick(float dt) { foreach (var l in m_layers) if (l.state != null) l.time += dt * speed; }
     }
-    public partial struct MatchTargetWeightMask { public MatchTargetWeightMask(Vector3 positionXYZWeight, float rotationWeight) { } }
 }

@@ -10,10 +10,7 @@ namespace UnityEngine
     public partial class TextAsset : Object
     {
         internal byte[] m_bytes;
-        public TextAsset() { m_bytes = new byte[0]; }
-        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes, string name) { m_bytes = bytes; this.name = name; }
-        public byte[] bytes { get { return m_bytes; } }
         public string text { get { return WWW.Decode(m_bytes); } }
         public override string ToString() { return text; }
     }
@@ -26,8 +23,6 @@ namespace UnityEngine
             foreach (var msg in new[] { "Awake", "OnEnable" }) { var m = Messages.Find(type, msg, 0); if (m != null) Messages.Invoke(o, m, null); }
             return o;
         }
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-        public static ScriptableObject CreateInstance(string className) { var t = EngineLoop.FindType(className); return t == null ? null : CreateInstance(t); }
     }
 
     // Resources.Load reads from a folder (Root, default <dataPath>/Resources); objects may also be registered by code.
@@ -73,7 +68,6 @@ namespace UnityEngine
             foreach (var f in Directory.GetFiles(dir, name + ".*"))
                 if (Path.GetFileNameWithoutExtension(f) == name && !f.EndsWith(".meta")) yield return f;
         }
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
         public static Object[] LoadAll(string path, Type type)
         {
             var l = new List<Object>();
@@ -87,9 +81,6 @@ namespace UnityEngine
                 }
             return l.ToArray();
         }
-        public static T[] LoadAll<T>(string path) where T : Object { return Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o); }
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { asset = Load(path, type) }; r.Complete(); return r; }
         public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
         internal static void ResetState() { s_registered.Clear(); s_root = null; }
@@ -102,11 +93,7 @@ namespace UnityEngine
     {
         internal byte[] m_bytes;
         internal readonly Dictionary<string, Object> m_assets = new Dictionary<string, Object>();
-        public byte[] bytes { get { return m_bytes; } }
-        public void Register(string name, Object asset) { m_assets[name] = asset; EngineLoop.MakeAsset(asset); }
-        public bool Contains(string name) { return m_assets.ContainsKey(name); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
         public Object LoadAsset(string name, Type type) { return m_assets.TryGetValue(name, out var o) && type.IsInstanceOfType(o) ? o : null; }
         public Object Load(string name) { return LoadAsset(name); }
         public Object Load(string name, Type type) { return LoadAsset(name, type); }
@@ -118,7 +105,6 @@ namespace UnityEngine
         readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
         public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
         internal string ContentType { get { return "application/x-www-form-urlencoded"; } }
         public byte[] data
         {
@@ -146,8 +132,6 @@ namespace UnityEngine
         public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
 
         public WWW(string url) : this(url, (byte[])null, null) { }
-        public WWW(string url, WWWForm form) : this(url, form.data, new Dictionary<string, string>(form.headers) { ["Content-Type"] = form.ContentType }) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
@@ -228,8 +212,6 @@ namespace UnityEngine
             return new AudioClip { name = Path.GetFileNameWithoutExtension(url), m_ready = m_done && m_error == null, m_data = m_done ? bytes : null };
         }
         public void Dispose() { }
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
 
         internal static string Decode(byte[] b)
         {
@@ -263,11 +245,8 @@ namespace UnityEngine.SceneManagement
         public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
         public static Scene GetActiveScene() { return s_active; }
-        public static void LoadScene(string name) { LoadScene(name, LoadSceneMode.Single); }
-        public static void LoadScene(int index) { LoadScene("Scene" + index, LoadSceneMode.Single); }
         public static void LoadScene(string name, LoadSceneMode mode) { var op = LoadSceneAsync(name, mode); op.m_progress = 0.9f; }
         public static AsyncOperation LoadSceneAsync(string name) { return LoadSceneAsync(name, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int index) { return LoadSceneAsync("Scene" + index, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode)
         {
             var op = new AsyncOperation();

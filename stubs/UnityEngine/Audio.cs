@@ -10,10 +10,8 @@ namespace UnityEngine
         internal bool m_ready = true;
         internal byte[] m_data;
         float m_length = -1;
-        float[] m_samples;
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
-        public int samples { get { return (int)(length * frequency); } }
         // Length from the data when it is a WAV file, else as created.
         public float length
         {
@@ -32,10 +30,9 @@ namespace UnityEngine
         public bool isReadyToPlay { get { return m_ready; } }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
-            return new AudioClip { name = name, channels = channels, frequency = frequency, m_length = frequency > 0 ? lengthSamples / (float)frequency : 0, m_samples = new float[lengthSamples * channels] };
+            return new AudioClip { name = name, channels = channels, frequency = frequency, m_length = frequency > 0 ? lengthSamples / (float)frequency : 0 };
         }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) { return Create(name, lengthSamples, channels, frequency, stream); }
-        public bool SetData(float[] data, int offsetSamples) { if (m_samples != null) Array.Copy(data, 0, m_samples, offsetSamples * channels, Math.Min(data.Length, m_samples.Length - offsetSamples * channels)); return true; }
     }
 
     public partial class AudioSource : Behaviour
@@ -52,7 +49,6 @@ namespace UnityEngine
         public float maxDistance { get; set; } = 500;
         public AudioRolloffMode rolloffMode { get; set; }
         public float spatialBlend { get; set; }
-        public float spread { get; set; }
         public int priority { get; set; } = 128;
         /// <summary>The last clip given to PlayOneShot, for hosts and tests.</summary>
         public AudioClip lastOneShot { get; private set; }
@@ -75,11 +71,8 @@ namespace UnityEngine
         }
         public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime; }
         public void Play(ulong delay) { Play(); }
-        public void PlayOneShot(AudioClip c) { lastOneShot = c; }
-        public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { PlayClipAtPoint(clip, position, 1); }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
         {
             var go = new GameObject("One shot audio");
@@ -100,6 +93,5 @@ namespace UnityEngine
     public partial class AudioListener : Behaviour
     {
         public static float volume { get; set; } = 1;
-        public static bool pause { get; set; }
     }
 }

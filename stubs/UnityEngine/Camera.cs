@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Camera and Light: a plain perspective/orthographic projection for point conversions; nothing is drawn.
+// Stand-in for the Unity engine's Camera: a plain perspective/orthographic projection for point conversions; nothing is drawn.
 using System;
 using System.Collections.Generic;
 
@@ -20,19 +20,8 @@ namespace UnityEngine
         float m_aspect = -1;
         public float aspect { get { return m_aspect > 0 ? m_aspect : (pixelHeight > 0 ? pixelRect.width / pixelRect.height : 1); } set { m_aspect = value; } }
         public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0);
         public RenderTexture targetTexture { get; set; }
         public float[] layerCullDistances { get { return (float[])m_cull.Clone(); } set { m_cull = value == null ? new float[32] : (float[])value.Clone(); } }
-        public bool hdr { get; set; }
-        public Matrix4x4 projectionMatrix
-        {
-            get
-            {
-                if (orthographic) { float h = orthographicSize, w = h * aspect; return Matrix4x4.Ortho(-w, w, -h, h, nearClipPlane, farClipPlane); }
-                return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
-            }
-        }
         public Vector3 velocity { get { return Vector3.zero; } }
 
         // The first enabled camera tagged MainCamera.
@@ -69,18 +58,9 @@ namespace UnityEngine
         public Vector3 ScreenToViewportPoint(Vector3 s) { var r = pixelRect; return new Vector3(r.width == 0 ? 0 : (s.x - r.x) / r.width, r.height == 0 ? 0 : (s.y - r.y) / r.height, s.z); }
         public Vector3 WorldToScreenPoint(Vector3 p) { return ViewportToScreenPoint(WorldToViewportPoint(p)); }
         public Vector3 ScreenToWorldPoint(Vector3 s) { return ViewportToWorldPoint(ScreenToViewportPoint(s)); }
-        public void Render() { current = this; }
     }
 
     public enum LightType { Spot, Directional, Point, Area }
 
-    public partial class Light : Behaviour
-    {
-        public LightType type { get; set; } = LightType.Point;
-        public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1;
-        public float range { get; set; } = 10;
-        public int cullingMask { get; set; } = -1;
-    }
 
 }

@@ -22,37 +22,14 @@ namespace UnityEngine
         // Per-frame work of an engine stand-in component (animation time, particles), run by the loop while active.
         internal virtual void Tick(float dt) { }
 
-        public Component GetComponent(Type type) { return m_go.GetComponent(type); }
         public T GetComponent<T>() { return m_go.GetComponent<T>(); }
-        public Component GetComponent(string type) { return m_go.GetComponent(type); }
-        public Component[] GetComponents(Type type) { return m_go.GetComponents(type); }
         public T[] GetComponents<T>() { return m_go.GetComponents<T>(); }
-        public void GetComponents<T>(List<T> results) { m_go.GetComponents(results); }
-        public Component GetComponentInChildren(Type t) { return m_go.GetComponentInChildren(t); }
-        public Component GetComponentInChildren(Type t, bool includeInactive) { return m_go.GetComponentInChildren(t, includeInactive); }
         public T GetComponentInChildren<T>() { return m_go.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return m_go.GetComponentInChildren<T>(includeInactive); }
-        public Component[] GetComponentsInChildren(Type t) { return m_go.GetComponentsInChildren(t); }
-        public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return m_go.GetComponentsInChildren(t, includeInactive); }
         public T[] GetComponentsInChildren<T>() { return m_go.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_go.GetComponentsInChildren<T>(includeInactive); }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { m_go.GetComponentsInChildren(includeInactive, results); }
-        public void GetComponentsInChildren<T>(List<T> results) { m_go.GetComponentsInChildren(results); }
-        public Component GetComponentInParent(Type t) { return m_go.GetComponentInParent(t); }
         public T GetComponentInParent<T>() { return m_go.GetComponentInParent<T>(); }
-        public Component[] GetComponentsInParent(Type t, bool includeInactive = false) { return m_go.GetComponentsInParent(t, includeInactive); }
-        public T[] GetComponentsInParent<T>() { return m_go.GetComponentsInParent<T>(); }
-        public T[] GetComponentsInParent<T>(bool includeInactive) { return m_go.GetComponentsInParent<T>(includeInactive); }
 
-        public void SendMessage(string methodName) { m_go.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { m_go.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, options); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { m_go.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName) { m_go.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object parameter) { m_go.BroadcastMessage(methodName, parameter); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { m_go.BroadcastMessage(methodName, options); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_go.BroadcastMessage(methodName, parameter, options); }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.SendMessageUpwards(methodName, value, options); }
     }
 
     public partial class Behaviour : Component
@@ -100,7 +77,6 @@ namespace UnityEngine
         internal override void OnDisabledInternal() { Messages.Call(this, "OnDisable"); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutineNamed(routine, null); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
             var m = Messages.Find(GetType(), methodName, value == null ? 0 : 1) ?? Messages.Find(GetType(), methodName, value == null ? 1 : 0);
@@ -123,15 +99,9 @@ namespace UnityEngine
             return c;
         }
         public void StopCoroutine(string methodName) { foreach (var c in m_coroutines.ToArray()) if (c.m_name == methodName) c.Stop(); }
-        public void StopCoroutine(IEnumerator routine) { foreach (var c in m_coroutines.ToArray()) if (c.m_root == routine) c.Stop(); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
         public void StopAllCoroutines() { foreach (var c in m_coroutines.ToArray()) c.Stop(); }
 
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1); }
-        public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
-        public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
     }
 
     // Finds and calls message methods (Awake, Update, OnMessage, ...) by name, private ones included.
@@ -149,7 +119,6 @@ namespace UnityEngine
             return s_cache[key] = m;
         }
 
-        internal static bool Has(Component c, string name) { return Find(c.GetType(), name, 0) != null; }
 
         // Calls the message with no argument; logs an exception as the engine does. Returns the method's result.
         internal static object Call(Component c, string name)
@@ -221,7 +190,6 @@ namespace UnityEngine
             if (Time.frameCount <= m_waitFrame) return false;
             if (w == null) return true;
             if (w is WaitForSeconds) return Time.time >= m_waitUntil;
-            if (w is WaitForSecondsRealtime) return Time.realtimeSinceStartup >= m_waitUntil;
             if (w is Coroutine c) return c.m_done;
             if (w is CustomYieldInstruction cy) return !cy.keepWaiting;
             if (w is AsyncOperation op) return op.isDone;
@@ -250,7 +218,6 @@ namespace UnityEngine
                 m_wait = y;
                 m_waitFrame = Time.frameCount;
                 if (y is WaitForSeconds ws) m_waitUntil = Time.time + ws.m_Seconds;
-                else if (y is WaitForSecondsRealtime wr) m_waitUntil = Time.realtimeSinceStartup + wr.waitTime;
                 return;
             }
         }
@@ -271,35 +238,12 @@ namespace UnityEngine
         public bool MoveNext() { return keepWaiting; }
         public void Reset() { }
     }
-    public partial class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime { get; set; }
-        float m_until = -1;
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get { if (m_until < 0) m_until = Time.realtimeSinceStartup + waitTime; return Time.realtimeSinceStartup < m_until; }
-        }
-    }
-    public sealed partial class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_p;
-        public WaitUntil(Func<bool> predicate) { m_p = predicate; }
-        public override bool keepWaiting { get { return !m_p(); } }
-    }
-    public sealed partial class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_p;
-        public WaitWhile(Func<bool> predicate) { m_p = predicate; }
-        public override bool keepWaiting { get { return m_p(); } }
-    }
 
     public partial class AsyncOperation : YieldInstruction
     {
         internal float m_progress;
         internal bool m_done;
         public bool isDone { get { return m_done; } }
-        public float progress { get { return m_progress; } }
         public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed;

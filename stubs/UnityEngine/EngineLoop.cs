@@ -240,12 +240,6 @@ namespace UnityEngine
             foreach (var mb in Behaviours()) if (mb.m_awoken) Messages.Call(mb, "OnApplicationQuit");
         }
 
-        /// <summary>The player's exit: OnApplicationQuit (if not yet sent), then every object is destroyed.</summary>
-        public static void Shutdown()
-        {
-            if (!s_quitSent) SendQuit();
-            DestroyAll();
-        }
 
         static void DestroyAll()
         {

@@ -49,7 +49,6 @@ namespace UnityEngine
             m_activeSelf = value;
             RefreshActive();
         }
-        [Obsolete] public void SetActiveRecursively(bool value) { foreach (var t in transform.GetComponentsInChildren<Transform>(true)) t.gameObject.SetActive(value); }
 
         // Brings activeInHierarchy up to date for this object and its children, sending Awake/OnEnable/OnDisable.
         internal void RefreshActive()

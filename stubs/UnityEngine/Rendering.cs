@@ -17,8 +17,6 @@ namespace UnityEngine
         }
         public bool isSupported { get { return true; } }
         public int renderQueue { get; set; } = 2000;
-        public static void EnableKeyword(string k) { s_globals["kw:" + k] = true; }
-        public static void DisableKeyword(string k) { s_globals.Remove("kw:" + k); }
     }
 
     public partial class Material : Object
@@ -29,14 +27,11 @@ namespace UnityEngine
         int m_queue = -1;
         public Material(Shader shader) { m_shader = shader; name = shader == null ? "" : shader.name; }
         public Material(Material source) { CopyPropertiesFromMaterial(source); m_shader = source.m_shader; m_queue = source.m_queue; name = source.name; }
-        public Material(string contents) { m_shader = Shader.Find(contents); }
         public Shader shader { get { return m_shader; } set { m_shader = value; } }
         public int renderQueue { get { return m_queue >= 0 ? m_queue : (m_shader != null ? m_shader.renderQueue : 2000); } set { m_queue = value; } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public void EnableKeyword(string k) { m_keywords.Add(k); }
-        public void DisableKeyword(string k) { m_keywords.Remove(k); }
 
         T Get<T>(string key, T def) { return m_props.TryGetValue(key, out var v) && v is T t ? t : def; }
         // A property is known once set, and the base colour and texture are always there.
@@ -55,23 +50,11 @@ namespace UnityEngine
         public Vector2 GetTextureOffset(string name) { var st = GetST(name); return new Vector2(st.z, st.w); }
         Vector4 GetST(string name) { return Get("st:" + name, new Vector4(1, 1, 0, 0)); }
         public void CopyPropertiesFromMaterial(Material m) { m_props = new Dictionary<string, object>(m.m_props); m_keywords = new HashSet<string>(m.m_keywords); }
-        public void Lerp(Material a, Material b, float t)
-        {
-            foreach (var kv in a.m_props)
-                if (kv.Value is Color ca && b.m_props.TryGetValue(kv.Key, out var vb) && vb is Color cb) m_props[kv.Key] = Color.Lerp(ca, cb, t);
-                else if (kv.Value is float fa && b.m_props.TryGetValue(kv.Key, out var fb) && fb is float f2) m_props[kv.Key] = Mathf.Lerp(fa, f2, t);
-        }
     }
 
     public sealed partial class MaterialPropertyBlock
     {
         internal readonly Dictionary<string, object> m_props = new Dictionary<string, object>();
-        public void SetColor(string name, Color c) { m_props[name] = c; }
-        public void SetFloat(string name, float f) { m_props[name] = f; }
-        public void SetVector(string name, Vector4 v) { m_props[name] = v; }
-        public void SetTexture(string name, Texture t) { m_props[name] = t; }
-        public Color GetColor(string name) { return m_props.TryGetValue(name, out var v) && v is Color c ? c : default(Color); }
-        public float GetFloat(string name) { return m_props.TryGetValue(name, out var v) && v is float f ? f : 0; }
         public void Clear() { m_props.Clear(); }
     }
 
@@ -92,20 +75,10 @@ namespace UnityEngine
 
     public partial class Texture2D : Texture
     {
-        Color[] m_pixels;
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
         public Texture2D(int width, int height) { m_width = width; m_height = height; }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { this.format = format; }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height) { this.format = format; }
-        static Color[] Fill(int n, Color c) { var a = new Color[n]; for (int i = 0; i < n; i++) a[i] = c; return a; }
-        Color[] Pixels() { return m_pixels ?? (m_pixels = new Color[Math.Max(0, m_width * m_height)]); }
-        public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
-        public bool Resize(int w, int h) { m_width = w; m_height = h; m_pixels = null; return true; }
+        public bool Resize(int w, int h) { m_width = w; m_height = h; return true; }
         public bool Resize(int w, int h, TextureFormat f, bool mip) { format = f; return Resize(w, h); }
-        public void ReadPixels(Rect source, int destX, int destY) { }
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
         // Reads the size from PNG or JPEG data; pixels are not decoded.
         public bool LoadImage(byte[] data)
         {
@@ -114,7 +87,7 @@ namespace UnityEngine
             {
                 m_width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
                 m_height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
-                m_pixels = null; return true;
+                return true;
             }
             if (data[0] == 0xFF && data[1] == 0xD8)
             {
@@ -122,13 +95,12 @@ namespace UnityEngine
                 {
                     if (data[i] != 0xFF) { i++; continue; }
                     int marker = data[i + 1], len = (data[i + 2] << 8) | data[i + 3];
-                    if (marker >= 0xC0 && marker <= 0xC2) { m_height = (data[i + 5] << 8) | data[i + 6]; m_width = (data[i + 7] << 8) | data[i + 8]; m_pixels = null; return true; }
+                    if (marker >= 0xC0 && marker <= 0xC2) { m_height = (data[i + 5] << 8) | data[i + 6]; m_width = (data[i + 7] << 8) | data[i + 8]; return true; }
                     i += 2 + len;
                 }
             }
             return false;
         }
-        public bool LoadImage(byte[] data, bool markNonReadable) { return LoadImage(data); }
         internal static Texture2D FromFile(string file, string name)
         {
             var t = new Texture2D(0, 0) { name = name };
@@ -141,31 +113,22 @@ namespace UnityEngine
     {
         public RenderTexture(int width, int height, int depth) { m_width = width; m_height = height; this.depth = depth; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite rw) : this(width, height, depth, format) { }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
-        public static RenderTexture active { get; set; }
-        bool m_created;
-        public bool Create() { m_created = true; return true; }
-        public void Release() { m_created = false; }
+        public bool Create() { return true; }
+        public void Release() { }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default, RenderTextureReadWrite rw = RenderTextureReadWrite.Default, int antiAliasing = 1)
         {
             return new RenderTexture(width, height, depthBuffer, format) { antiAliasing = antiAliasing };
         }
-        public static void ReleaseTemporary(RenderTexture temp) { if (temp != null) temp.m_created = false; }
+        public static void ReleaseTemporary(RenderTexture temp) { }
     }
 
     public static partial class Graphics
     {
         public static void Blit(Texture source, RenderTexture dest) { }
-        public static void Blit(Texture source, RenderTexture dest, Material mat) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { }
-        public static void Blit(Texture source, Material mat) { }
-        public static void Blit(Texture source, Material mat, int pass) { }
-        public static void DrawTexture(Rect screenRect, Texture texture) { }
-        public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { }
-        public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Material material, int layer) { }
     }
 
     public partial class Mesh : Object
@@ -174,7 +137,6 @@ namespace UnityEngine
         int[] m_triangles = new int[0];
         public Vector3[] vertices { get { return (Vector3[])m_vertices.Clone(); } set { m_vertices = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
         public Vector3[] normals { get; set; } = new Vector3[0];
-        public Vector4[] tangents { get; set; } = new Vector4[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Vector2[] uv2 { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
@@ -208,15 +170,6 @@ namespace UnityEngine
         bool m_instanced;
         public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
-        public Bounds bounds
-        {
-            get
-            {
-                var mf = GetComponent<MeshFilter>();
-                var local = mf != null && mf.sharedMesh != null ? mf.sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.zero);
-                return Physics.WorldBounds(transform, local);
-            }
-        }
         public Material sharedMaterial { get { return m_materials.Length > 0 ? m_materials[0] : null; } set { if (m_materials.Length == 0) m_materials = new Material[1]; m_materials[0] = value; } }
         public Material[] sharedMaterials { get { return (Material[])m_materials.Clone(); } set { m_materials = value == null ? new Material[0] : (Material[])value.Clone(); m_instanced = false; } }
         // Like the engine, reading material(s) gives this renderer its own copies of the shared materials.
@@ -239,10 +192,7 @@ namespace UnityEngine
     public enum SkinQuality { Auto, Bone1, Bone2, Bone4 }
     public partial class SkinnedMeshRenderer : Renderer
     {
-        public Mesh sharedMesh { get; set; }
         public SkinQuality quality { get; set; }
-        public Bounds localBounds { get; set; }
-        Dictionary<int, float> m_weights = new Dictionary<int, float>();
     }
 
 
@@ -251,7 +201,6 @@ namespace UnityEngine
         public float time { get; set; } = 5;
         public float startWidth { get; set; } = 1;
         public float endWidth { get; set; } = 1;
-        public Color startColor { get; set; } = Color.white;
         public void Clear() { }
     }
 }

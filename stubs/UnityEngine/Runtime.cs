@@ -47,7 +47,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
         public TouchType type { get; set; }
     }
@@ -81,9 +80,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return s_keys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_keysDown.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return s_keysUp.Contains(key); }
-        public static bool GetKey(string name) { return GetKey(KeyOf(name)); }
-        public static bool GetKeyDown(string name) { return GetKeyDown(KeyOf(name)); }
-        public static bool GetKeyUp(string name) { return GetKeyUp(KeyOf(name)); }
         static KeyCode KeyOf(string n) { return Enum.TryParse(n, true, out KeyCode k) ? k : KeyCode.None; }
         public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
         public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
@@ -122,16 +118,12 @@ namespace UnityEngine
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.WindowsPlayer;
         public static bool isPlaying { get; set; } = true;
         public static string unityVersion { get { return "5.6.7f1"; } }
-        public static string version { get; set; } = "1.0";
-        public static string identifier { get; set; } = "com.game.client";
         public static int targetFrameRate { get; set; } = -1;
         public static string lastScreenshot { get; private set; }
 
         /// <summary>Sets the flag the host reads (EngineLoop.QuitRequested).</summary>
         public static void Quit() { s_quit = true; }
         public static void CaptureScreenshot(string filename) { lastScreenshot = filename; }
-        public static void CaptureScreenshot(string filename, int superSize) { lastScreenshot = filename; }
-        [Obsolete] public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
 
         internal static void Raise(string condition, string stack, LogType type)
         {
@@ -174,23 +166,12 @@ namespace UnityEngine
         public static void LogError(object message) { Write(LogType.Error, Str(message), ""); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace); }
-        public static void LogException(Exception e, Object context) { LogException(e); }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", ""); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, Str(message), ""); }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default(Color), float duration = 0f, bool depthTest = true) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color = default(Color), float duration = 0f, bool depthTest = true) { }
     }
 
     public static partial class PlayerPrefs
     {
         static readonly Dictionary<string, object> s_values = new Dictionary<string, object>();
-        public static void SetInt(string key, int value) { s_values[key] = value; }
-        public static void SetFloat(string key, float value) { s_values[key] = value; }
-        public static int GetInt(string key, int defaultValue = 0) { return s_values.TryGetValue(key, out var v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0f) { return s_values.TryGetValue(key, out var v) && v is float f ? f : defaultValue; }
-        public static string GetString(string key, string defaultValue = "") { return s_values.TryGetValue(key, out var v) && v is string s ? s : defaultValue; }
         public static void DeleteAll() { s_values.Clear(); }
-        public static void Save() { }
     }
 
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
@@ -202,7 +183,6 @@ namespace UnityEngine
         public static bool fullScreen { get; set; }
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
-        public static void SetResolution(int w, int h, bool full, int refreshRate) { SetResolution(w, h, full); }
     }
 
     public enum KeyCode
