@@ -134,7 +134,7 @@ public class SceneAnimal : MonoBehaviour {
 				// gives 8 to 12 seconds.
 				m_splineWalker[i].duration = 20 * Random.Range(0.8f, 1.2f) / speed;
 				m_splineWalker[i].lookForward = true;
-			m_splineWalker[i].turnDirection = turnDirection;
+				m_splineWalker[i].turnDirection = turnDirection;
 				m_splineWalker[i].mode = SplineWalkerMode.Loop;
 			}
 		}

@@ -767,7 +767,7 @@ namespace Game
                     if (!string.IsNullOrEmpty(allText))
                     {
                         _curAppVersion = allText.Trim();
-                        return _curAppVersion;
+                        return allText.Trim();
                     }
                     else
                         return string.Empty;
@@ -793,6 +793,8 @@ namespace Game
         public IEnumerator UpdateResource()
         {
             _updateState = 1;
+
+            _updateState = 1;
             _downloaddone = false;
             yield return LoadHasUpdateSet();
             LoadOldMd5Table();
@@ -809,6 +811,7 @@ namespace Game
             }
             _downloaddone = true;
             _updateState = 3;
+            yield break;
         }
 
         // 更新资源
@@ -895,6 +898,7 @@ namespace Game
             }
             else
             {
+                string md5 = _newMd5Table[_downloadList[_curIndex]].md5;
                 _downloadedSize += _newMd5Table[_downloadList[_curIndex]].size;
                 resourcesHasUpdate.Add(_downloadList[_curIndex]);
             }
