@@ -19,7 +19,6 @@ public class UIRichVoiceSprite : UIWidget
 
 	private HashSet<long> m_downloading = new HashSet<long>();
 	private HashSet<long> m_playing = new HashSet<long>();
-	private bool m_bRecording;
 
 	public float frameInterval = 0.3f;
 	private int m_nFrame = 1;
@@ -175,18 +174,16 @@ public class UIRichVoiceSprite : UIWidget
 		return m_playing.Contains(voiceid);
 	}
 
+	//录音不改变气泡的显示
 	public void BeginRecording()
 	{
-		m_bRecording = true;
 	}
 
 	public void CancelRecording()
 	{
-		m_bRecording = false;
 	}
 
 	public void StopRecording()
 	{
-		m_bRecording = false;
 	}
 }

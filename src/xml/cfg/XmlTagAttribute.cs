@@ -4,11 +4,8 @@ namespace xml.cfg
     [System.AttributeUsage(System.AttributeTargets.Class)]
     public sealed class XmlTagAttribute : System.Attribute
     {
-        public readonly string Tag;
-
         public XmlTagAttribute(string tag)
         {
-            Tag = tag;
         }
     }
 }
