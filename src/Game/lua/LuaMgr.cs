@@ -30,10 +30,6 @@ namespace Game.lua
 
             // Handlers are attached only after every function is fetched. A missing script
             // function is stored as null and fails on its first call, not here.
-            // A scene's TestLua may start Lua again: the events are subscribed once.
-            if (_started)
-                return;
-            _started = true;
             Client client = Client.Instance;
             client.Updater += Update;
             client.LateUpdater += LateUpdate;
@@ -41,7 +37,6 @@ namespace Game.lua
             client.MsgHandler += OnMessage;
         }
 
-        private bool _started;
         private LuaFunction _update;
         private LuaFunction _lateUpdate;
         private LuaFunction _secondUpdate;
