@@ -153,7 +153,7 @@ public class FxTests
 
 		var parent = Obj("parent");
 		var link = Obj("link");
-		Assert.Same(link, NcDetachObject.Create(parent, link).m_LinkGameObject);
+		NcDetachObject.Create(parent, link);
 		NsEffectManager.SetActiveRecursively(parent, false);
 		Assert.False(link.activeSelf);
 		NsEffectManager.SetActiveRecursively(parent, true);

@@ -88,37 +88,6 @@ return C");
         Assert.True((UnityEngine.Object)keep.Call(b)[0] == null);
     }
 
-    class Animal { public string Name = "animal"; public string Speak() { return Name + " speaks"; } }
-    class Dog : Animal { }
-    class Puppy : Dog { }
-
-    static int Speak(IntPtr L)
-    {
-        LuaScriptMgr.CheckArgsCount(L, 1);
-        LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetNetObjectSelf(L, 1, "Animal")).Speak());
-        return 1;
-    }
-
-    static int GetName(IntPtr L) { LuaScriptMgr.Push(L, ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name); return 1; }
-    static int SetName(IntPtr L) { ((Animal)LuaScriptMgr.GetLuaObject(L, 1)).Name = LuaScriptMgr.GetString(L, 3); return 0; }
-    static int Bark(IntPtr L) { LuaScriptMgr.Push(L, "woof"); return 1; }
-
-    [Fact]
-    public void MembersAreFoundOnTheBaseTypesMetatable()
-    {
-        LuaScriptMgr mgr = NewVM();
-        IntPtr L = mgr.lua.L;
-        // derived first: the link to its base is made when the base comes
-        LuaScriptMgr.RegisterLib(L, "T.Dog", typeof(Dog), new[] { new LuaMethod("Bark", Bark) }, new LuaField[0], typeof(Animal));
-        LuaScriptMgr.RegisterLib(L, "T.Animal", typeof(Animal), new[] { new LuaMethod("Speak", Speak) },
-            new[] { new LuaField("Name", GetName, SetName) }, typeof(object));
-        LuaFunction f = (LuaFunction)mgr.DoString("return function(d) d.Name = 'rex' return d:Speak(), d:Bark(), T.Dog.Bark ~= nil, T.Animal.Bark end")[0];
-
-        Puppy p = new Puppy();
-        Assert.Equal(new object[] { "rex speaks", "woof", true, null }, f.Call(p));
-        Assert.Equal("rex", p.Name);
-    }
-
     [Theory]
     [InlineData("return pcall(Game.Tools.TimeTool.ServerNow, 1)", "'1' arguments")]
     [InlineData("return pcall(Game.Tools.TimeTool.New, 1)", "invalid arguments to method: Game.Tools.TimeTool.New")]

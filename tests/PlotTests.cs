@@ -93,7 +93,6 @@ return c";
     public void LuaCutscenePlaysPausesAndJumpsThroughTheTool()
     {
         var lua = LuaTests.NewVM("plot.plotscript.story", Story, "plot.tool.tool", File.ReadAllText(Path.Combine(Repo.Root, "GameWindows4.2.0/Data/scripts/plot/tool/tool.lua")));
-        Application.platform = RuntimePlatform.WindowsPlayer;
         Game.Platform.Interface.Create().Init(); // module paths resolve through the player's interface
         lua.DoString("calls = {} Game.Director.Instance:CutscenePlay('story', nil, nil)");
         var director = Game.Director.Instance;
@@ -298,7 +297,6 @@ return c";
 
             Directory.CreateDirectory(Path.Combine(root, "Game", "Data", "character"));
             File.WriteAllBytes(Path.Combine(root, "Game", "Data", "character", "c_hero_01.bundle"), new byte[] { 1 });
-            Application.platform = RuntimePlatform.WindowsPlayer;
             Game.Platform.Interface.Create().Init();
             UnityEngine.Object loaded = null;
             PlotGameObjectHelper.CreateGameObject("A1", o => loaded = o);

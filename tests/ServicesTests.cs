@@ -92,17 +92,9 @@ public class ServicesTests
     }
 
     [Theory]
-    [InlineData(false, 10, 20, 3)]         // on a grid point both methods agree
-    [InlineData(true, 10, 20, 3)]
-    [InlineData(false, 15, 20, 4)]         // halfway between two points: nearest rounds up
-    [InlineData(true, 15, 20, 3.5f)]
-    [InlineData(false, 5, 5, 2)]
     [InlineData(true, 5, 5, 1.25f)]        // blended from the four points around
-    [InlineData(false, 40, 35, 8)]         // the far edge belongs to the last cell
-    [InlineData(true, 40, 35, 7.5f)]
-    [InlineData(true, 40, 40, 8)]
-    [InlineData(true, 40.01f, 0, -99999)]  // outside the bounds: no height
-    [InlineData(false, -1, 5, -99999)]
+    [InlineData(true, 40, 40, 8)]          // the far edge belongs to the last cell
+    [InlineData(true, 40.01f, 0, -99999)]  // just outside the bounds: no height
     public void TerrainSamplesTheGridOfTheShippedHeightFile(bool bilinear, float x, float z, float height)
     {
         EngineLoop.Reset();

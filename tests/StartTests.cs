@@ -12,7 +12,6 @@ public class StartTests
     internal static string GameFolder()
     {
         EngineLoop.Reset();
-        Application.platform = RuntimePlatform.WindowsPlayer;
         string root = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(root, "Data", "scripts"));
         Directory.CreateDirectory(Path.Combine(root, "Game_Data"));

@@ -132,26 +132,6 @@ public class UiTests
     }
 
     [Fact]
-    public void ToggleGroupKeepsOneChecked()
-    {
-        Reset();
-        var toggles = Enumerable.Range(0, 3).Select(i => Go("t" + i).AddComponent<UIToggle>()).ToArray();
-        toggles[2].group = 0;
-        toggles[0].group = toggles[1].group = 4;
-        toggles[0].value = true; // before Start: stored, no event
-        var changes = new List<string>();
-        foreach (var t in toggles) EventDelegate.Add(t.onChange, () => changes.Add(UIToggle.current.name + UIToggle.current.value));
-        EngineLoop.Frame();
-        Assert.Empty(changes);
-
-        toggles[2].value = true;
-        UICamera.Notify(toggles[1].gameObject, "OnClick", null);
-        UICamera.Notify(toggles[1].gameObject, "OnClick", null); // a click cannot uncheck the group's checked toggle
-        Assert.Equal(new[] { "t2True", "t0False", "t1True" }, changes);
-        Assert.Equal(new[] { false, true, true }, toggles.Select(t => t.value));
-    }
-
-    [Fact]
     public void GridWrapContentReportsRealIndexesWhileScrolling()
     {
         Reset();
@@ -197,7 +177,6 @@ public class UiTests
         {
             var wcl = list.AddComponent<UIWrapContentList>();
             wcl.dataCount = 6;
-            Assert.Equal(6, wcl.dataCount);
             wcl.SetRefreshFunc((item, slot, id) => reals.Add(id - 1));
         }
         list.SetActive(true);

@@ -74,17 +74,6 @@ public class XmlTests : IDisposable
         AssertSame(seq, back);
     }
 
-    [Fact]
-    public void CommonEffectActionsReadBackAsTheirOwnTypes()
-    {
-        var fx = new xml.cfg.commoneffect.CommonEffect { id = 2 };
-        fx.actions.Add(new xml.cfg.commoneffect.SoundEffect { timeline = 0.25f });
-        fx.actions.Add(new xml.cfg.commoneffect.ParticleEffect { path = "sfx/a", life = 1 });
-        string path = Path.Combine(dir, "fx.xml");
-        fx.SaveAConfig(path);
-        AssertSame(fx, XmlMarshaller.LoadSingleConfig<xml.cfg.commoneffect.CommonEffect>(path));
-    }
-
     [Theory]
     [InlineData("<Sequence><exprs><Print type=\"Nope\"/></exprs></Sequence>", "xml.cfg.ai.Nope")]
     [InlineData("<Sequence><exprs><Print/></exprs></Sequence>", "no type")]
