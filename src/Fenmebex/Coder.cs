@@ -17,7 +17,7 @@ namespace Fenmebex
 	public sealed class Coder
 	{
 		/// <summary>Maximum payload of a type nobody registered (a Lua protocol).</summary>
-		public const int LuaProtocolMaxSize = 2097152;
+		private const int LuaProtocolMaxSize = 2097152;
 
 		private readonly Dictionary<int, KeyValuePair<int, Type>> _types = new Dictionary<int, KeyValuePair<int, Type>>();
 

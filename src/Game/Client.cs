@@ -17,7 +17,7 @@ namespace Game
         public static readonly Client Instance = new Client();
 
         /// <summary>The data folder's setting that points patch update v1 at its source.</summary>
-        public const string UpdateUrlFileName = "update_url.txt";
+        const string UpdateUrlFileName = "update_url.txt";
 
         public event Action Updater;
         public event Action LateUpdater;

@@ -15,7 +15,7 @@ namespace xml.cfg
     /// </summary>
     public abstract class XmlMarshaller
     {
-        public const string TypeAttribute = "type";
+        const string TypeAttribute = "type";
 
         public abstract void Write(TextWriter w);
 
