@@ -43,7 +43,6 @@ public class EventDelegate
 
     public EventDelegate(Callback call) { mCallback = call; }
 
-
     public bool Execute()
     {
         if (mCallback == null) return false;

@@ -56,7 +56,6 @@ public class UIWidget : UIRect
         set { mPanel = value; }
     }
 
-
     public UIPanel CreatePanel()
     {
         if (mPanel == null) mPanel = NGUITools.FindInParents<UIPanel>(gameObject);

@@ -113,14 +113,8 @@ namespace UnityEngine
         }
     }
 
-    public partial class AnimationEvent
-    {
-        public float time { get; set; }
-    }
-
     public partial class AnimationClip : Object
     {
-        internal readonly List<AnimationEvent> m_events = new List<AnimationEvent>();
         public float length { get; set; } = 1;
         public WrapMode wrapMode { get; set; }
         public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
@@ -192,13 +186,11 @@ namespace UnityEngine
     }
 
     public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely, BasedOnRenderers = 1 }
-    public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
 
     public partial class RuntimeAnimatorController : Object
     {
         public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
     }
-    public partial class Avatar : Object { public bool isHuman { get; set; } }
 
     public partial struct AnimatorStateInfo
     {
@@ -209,7 +201,6 @@ namespace UnityEngine
         public bool loop { get { return m_loop; } }
         public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_name || h == m_path; }
     }
-    public partial class AnimatorControllerParameter { public string name { get; set; } public AnimatorControllerParameterType type { get; set; } }
 
     // Animator: holds parameters and, per layer, the current state (set by Play/CrossFade) whose time advances each frame.
     public partial class Animator : Behaviour
@@ -221,7 +212,6 @@ namespace UnityEngine
         readonly Dictionary<int, string> m_stateNames = new Dictionary<int, string>();
         public float speed { get; set; } = 1;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public Avatar avatar { get; set; }
         public AnimatorCullingMode cullingMode { get; set; }
         public float playbackTime { get; set; } = -1;
 

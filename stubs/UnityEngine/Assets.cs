@@ -15,16 +15,6 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
-    public partial class ScriptableObject : Object
-    {
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            var o = (ScriptableObject)Cloner.Create(type);
-            foreach (var msg in new[] { "Awake", "OnEnable" }) { var m = Messages.Find(type, msg, 0); if (m != null) Messages.Invoke(o, m, null); }
-            return o;
-        }
-    }
-
     // Resources.Load reads from a folder (Root, default <dataPath>/Resources); objects may also be registered by code.
     public static partial class Resources
     {
@@ -68,27 +58,11 @@ namespace UnityEngine
             foreach (var f in Directory.GetFiles(dir, name + ".*"))
                 if (Path.GetFileNameWithoutExtension(f) == name && !f.EndsWith(".meta")) yield return f;
         }
-        public static Object[] LoadAll(string path, Type type)
-        {
-            var l = new List<Object>();
-            var dir = Path.Combine(Root, Norm(path));
-            if (Directory.Exists(dir))
-                foreach (var f in Directory.GetFiles(dir))
-                {
-                    if (f.EndsWith(".meta")) continue;
-                    var o = Load(Norm(path) + "/" + Path.GetFileNameWithoutExtension(f), type);
-                    if (o != null) l.Add(o);
-                }
-            return l.ToArray();
-        }
-        public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { asset = Load(path, type) }; r.Complete(); return r; }
         public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
         internal static void ResetState() { s_registered.Clear(); s_root = null; }
     }
 
-    public partial class ResourceRequest : AsyncOperation { public Object asset { get; internal set; } }
-
-    // An asset bundle stand-in: holds the downloaded bytes and objects registered into it by name.
+    // An asset bundle stand-in: holds the downloaded bytes and the assets read from them, by name.
     public partial class AssetBundle : Object
     {
         internal byte[] m_bytes;
@@ -98,23 +72,6 @@ namespace UnityEngine
         public Object Load(string name) { return LoadAsset(name); }
         public Object Load(string name, Type type) { return LoadAsset(name, type); }
         public void Unload(bool unloadAllLoadedObjects) { m_destroyed = true; }
-    }
-
-    public partial class WWWForm
-    {
-        readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
-        public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
-        public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        internal string ContentType { get { return "application/x-www-form-urlencoded"; } }
-        public byte[] data
-        {
-            get
-            {
-                var sb = new StringBuilder();
-                foreach (var f in m_fields) sb.Append(sb.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
-                return Encoding.UTF8.GetBytes(sb.ToString());
-            }
-        }
     }
 
     // WWW: a download over file:// or http(s):// on a background thread.
@@ -245,7 +202,6 @@ namespace UnityEngine.SceneManagement
         public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
         public static Scene GetActiveScene() { return s_active; }
-        public static void LoadScene(string name, LoadSceneMode mode) { var op = LoadSceneAsync(name, mode); op.m_progress = 0.9f; }
         public static AsyncOperation LoadSceneAsync(string name) { return LoadSceneAsync(name, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode)
         {

@@ -17,7 +17,6 @@ namespace UnityEngine
     {
         public AddComponentMenu(string menuName) { componentMenu = menuName; }
         public string componentMenu { get; }
-        public int componentOrder { get; }
     }
 
     public abstract partial class PropertyAttribute : Attribute { public int order { get; set; } }

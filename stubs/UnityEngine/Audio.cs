@@ -50,8 +50,6 @@ namespace UnityEngine
         public AudioRolloffMode rolloffMode { get; set; }
         public float spatialBlend { get; set; }
         public int priority { get; set; } = 128;
-        /// <summary>The last clip given to PlayOneShot, for hosts and tests.</summary>
-        public AudioClip lastOneShot { get; private set; }
 
         float Elapsed { get { return m_paused ? m_pausedAt : (Time.unscaledTime - m_startTime) * Math.Abs(pitch); } }
         public bool isPlaying
@@ -73,13 +71,6 @@ namespace UnityEngine
         public void Play(ulong delay) { Play(); }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
-        {
-            var go = new GameObject("One shot audio");
-            go.transform.position = position;
-            var s = go.AddComponent<AudioSource>(); s.clip = clip; s.volume = volume; s.Play();
-            Object.Destroy(go, clip == null ? 0 : clip.length);
-        }
         internal override void Activate()
         {
             bool first = !m_awoken;

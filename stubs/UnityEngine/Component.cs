@@ -119,7 +119,6 @@ namespace UnityEngine
             return s_cache[key] = m;
         }
 
-
         // Calls the message with no argument; logs an exception as the engine does. Returns the method's result.
         internal static object Call(Component c, string name)
         {

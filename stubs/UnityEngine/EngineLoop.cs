@@ -121,11 +121,6 @@ namespace UnityEngine
         {
             foreach (var i in s_invokes) if (i.target == (object)mb && (method == null || i.method == method)) i.dead = true;
         }
-        internal static bool IsInvoking(MonoBehaviour mb, string method)
-        {
-            foreach (var i in s_invokes) if (!i.dead && i.target == (object)mb && (method == null || i.method == method)) return true;
-            return false;
-        }
 
         static List<MonoBehaviour> Behaviours()
         {
@@ -239,7 +234,6 @@ namespace UnityEngine
             s_quitSent = true;
             foreach (var mb in Behaviours()) if (mb.m_awoken) Messages.Call(mb, "OnApplicationQuit");
         }
-
 
         static void DestroyAll()
         {

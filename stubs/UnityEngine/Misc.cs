@@ -11,7 +11,7 @@ namespace UnityEngine
 
     public partial class RectOffset
     {
-        public int left, right, top, bottom;
+        public int left, right, top;
         public RectOffset() { }
     }
 
@@ -44,29 +44,17 @@ namespace UnityEngine
         public GUIStyleState hover { get; set; } = new GUIStyleState();
         public RectOffset padding { get; set; } = new RectOffset();
         public RectOffset border { get; set; } = new RectOffset();
-        // A rough text size: half the font size per character, one line per text line.
     }
 
     public partial class GUIContent
     {
         public string text { get; set; } = "";
         public Texture image { get; set; }
-        public string tooltip { get; set; } = "";
         public GUIContent() { }
         public static GUIContent none { get { return new GUIContent(); } }
     }
 
-    public partial class GUISkin : ScriptableObject
-    {
-        public Font font { get; set; }
-        public GUIStyle label { get; set; } = "label";
-        public GUIStyle button { get; set; } = "button";
-        public GUIStyle box { get; set; } = "box";
-        public GUIStyle toggle { get; set; } = "toggle";
-        public GUIStyle window { get; set; } = "window";
-    }
-
-    public sealed partial class GUILayoutOption { internal readonly string m_kind; internal readonly float m_value; internal GUILayoutOption(string k, float v) { m_kind = k; m_value = v; } }
+    public sealed partial class GUILayoutOption { }
 
     // IMGUI: nothing is drawn; calls record what was drawn last and controls return their current value.
     public partial class GUI
@@ -84,10 +72,7 @@ namespace UnityEngine
         public static void Box(Rect position, string text) { lastText = text; }
         public static void Box(Rect position, string text, GUIStyle style) { lastText = text; }
         public static void Box(Rect position, GUIContent content) { lastText = content?.text; }
-        public static bool Button(Rect position, string text) { lastText = text; return false; }
-        public static bool Button(Rect position, GUIContent content) { lastText = content?.text; return false; }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { lastTexture = image; }
-        public delegate void WindowFunction(int id);
     }
 
     public partial class GUILayout
@@ -103,50 +88,13 @@ namespace UnityEngine
         public static void Box(string text, params GUILayoutOption[] options) { GUI.Box(default(Rect), text); }
     }
 
-
-    public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, DragUpdated = 9, DragPerform = 10, Ignore = 11, Used = 12, ContextClick = 16 }
-    [Flags] public enum EventModifiers { None = 0, Shift = 1, Control = 2, Alt = 4, Command = 8, Numeric = 16, CapsLock = 32, FunctionKey = 64 }
-
-    public sealed partial class Event
-    {
-        public EventType type { get; set; } = EventType.Repaint;
-        public int button { get; set; }
-        public char character { get; set; }
-        public EventModifiers modifiers { get; set; }
-    }
-
-    public partial struct CharacterInfo
-    {
-        public int index; public float width; public int size; public FontStyle style;
-        public Rect uv; public Rect vert;
-        public int advance { get; set; }
-        public int glyphWidth { get; set; }
-        public int glyphHeight { get; set; }
-        public int minX { get; set; }
-        public int maxX { get; set; }
-        public int minY { get; set; }
-        public int maxY { get; set; }
-    }
-
-    // A font: characters are laid out at half the font size wide and the full size high; no glyph texture is built.
+    // A font: holds its settings; no glyph texture is built.
     public sealed partial class Font : Object
     {
         public delegate void FontTextureRebuildCallback();
         public FontTextureRebuildCallback textureRebuildCallback;
         public Material material { get; set; } = new Material((Shader)null);
-        public bool dynamic { get; set; } = true;
         public int fontSize { get; set; } = 16;
-        public CharacterInfo[] characterInfo { get; set; } = new CharacterInfo[0];
-        public bool HasCharacter(char c) { return dynamic || Array.Exists(characterInfo, ci => ci.index == c); }
-        public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
-        {
-            if (size <= 0) size = fontSize;
-            int w = ch == ' ' ? size / 3 : ch > 0x2E80 ? size : size / 2;
-            info = new CharacterInfo { index = ch, size = size, style = style, width = w, advance = w, glyphWidth = w, glyphHeight = size, minX = 0, maxX = w, minY = -size / 5, maxY = size - size / 5 };
-            info.vert = new Rect(0, 0, w, -size);
-            return dynamic || HasCharacter(ch);
-        }
     }
 
     public static partial class Gizmos
@@ -157,7 +105,6 @@ namespace UnityEngine
         public static void DrawWireSphere(Vector3 center, float radius) { }
     }
 
-    public enum ParticleSystemScalingMode { Hierarchy, Local, Shape }
     public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
 
     // A particle system: holds its settings and play state; its time advances each frame while playing. No particles are simulated.
@@ -184,7 +131,6 @@ namespace UnityEngine
         public void Pause(bool withChildren) { foreach (var p in Family(withChildren)) if (p.m_playing) p.m_paused = true; }
         public void Clear() { }
         public void Clear(bool withChildren) { }
-        public bool IsAlive(bool withChildren) { foreach (var p in Family(withChildren)) if (p.m_playing && (p.loop || p.m_time < p.startDelay + p.duration + p.startLifetime)) return true; return false; }
         public void Simulate(float t, bool withChildren, bool restart) { Simulate(t, withChildren, restart, true); }
         public void Simulate(float t, bool withChildren, bool restart, bool fixedTimeStep)
         {
@@ -205,7 +151,6 @@ namespace UnityEngine
     }
 
     public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
-    public enum FullScreenMovieScalingMode { None, AspectFit, AspectFill, Fill }
 
     public static partial class Handheld
     {
@@ -213,9 +158,6 @@ namespace UnityEngine
         public static string lastMovie { get; private set; }
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { lastMovie = path; return true; }
     }
-
-
-
 
     public static partial class AndroidJNI
     {
@@ -236,18 +178,12 @@ namespace UnityEngine
     {
         public AndroidJavaClass(string className) : base(className) { }
     }
-    public partial class AndroidJavaProxy
-    {
-        public readonly string javaInterface;
-        public virtual AndroidJavaObject Invoke(string methodName, object[] args) { return null; }
-    }
-
 }
 
 namespace UnityEngine.Events
 {
+    // Only a using line in src names this namespace; a type keeps it in the assembly.
     public delegate void UnityAction<T0>(T0 arg0);
-
 }
 
 namespace UnityEditor

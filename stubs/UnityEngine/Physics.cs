@@ -9,7 +9,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public PhysicMaterial material { get; set; }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.one); } }
         // Distance along the ray to this collider, in world units, or -1.
         internal virtual float Intersect(Ray ray)
@@ -93,13 +92,9 @@ namespace UnityEngine
         }
     }
 
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-    public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-
     public partial class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1;
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
@@ -120,27 +115,10 @@ namespace UnityEngine
         public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
-
-    public partial struct LayerMask
-    {
-        int m_Mask;
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
-    }
-
     public static partial class Physics
     {
         public const int DefaultRaycastLayers = -5;
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
-
-        internal static Bounds WorldBounds(Transform t, Bounds local)
-        {
-            var m = t.localToWorldMatrix;
-            var b = new Bounds(m.MultiplyPoint3x4(local.center), Vector3.zero);
-            var e = local.extents;
-            for (int i = 0; i < 8; i++)
-                b.Encapsulate(m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
-            return b;
-        }
 
         internal static bool Hit(Collider c, Ray ray, float maxDistance, out RaycastHit hit)
         {
@@ -161,14 +139,5 @@ namespace UnityEngine
             l.Sort((a, b) => a.distance.CompareTo(b.distance));
             return l.ToArray();
         }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            var all = RaycastAll(ray, maxDistance, layerMask);
-            hit = all.Length > 0 ? all[0] : default(RaycastHit);
-            return all.Length > 0;
-        }
-        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return RaycastAll(ray, maxDistance, layerMask).Length > 0; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), maxDistance, layerMask); }
     }
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
     public partial class Shader : Object
     {
         static readonly Dictionary<string, Shader> s_shaders = new Dictionary<string, Shader>();
-        internal static readonly Dictionary<string, object> s_globals = new Dictionary<string, object>();
         public static Shader Find(string name)
         {
             if (name == null) return null;
@@ -50,12 +49,6 @@ namespace UnityEngine
         public Vector2 GetTextureOffset(string name) { var st = GetST(name); return new Vector2(st.z, st.w); }
         Vector4 GetST(string name) { return Get("st:" + name, new Vector4(1, 1, 0, 0)); }
         public void CopyPropertiesFromMaterial(Material m) { m_props = new Dictionary<string, object>(m.m_props); m_keywords = new HashSet<string>(m.m_keywords); }
-    }
-
-    public sealed partial class MaterialPropertyBlock
-    {
-        internal readonly Dictionary<string, object> m_props = new Dictionary<string, object>();
-        public void Clear() { m_props.Clear(); }
     }
 
     public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
@@ -145,7 +138,6 @@ namespace UnityEngine
         public void Clear(bool keepVertexLayout) { m_vertices = new Vector3[0]; m_triangles = new int[0]; normals = new Vector3[0]; uv = new Vector2[0]; uv2 = new Vector2[0]; colors = new Color[0]; }
     }
 
-
     public partial class MeshFilter : Component
     {
         Mesh m_mesh; bool m_instanced;
@@ -162,7 +154,6 @@ namespace UnityEngine
             set { m_mesh = value; m_instanced = true; }
         }
     }
-
 
     public partial class Renderer : Component
     {
@@ -194,7 +185,6 @@ namespace UnityEngine
     {
         public SkinQuality quality { get; set; }
     }
-
 
     public partial class TrailRenderer : Renderer
     {
