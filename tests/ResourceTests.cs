@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using Game;
 using Game.Platform;
@@ -94,5 +95,24 @@ public class ResourceTests
         Assert.Contains("resource_version = 3", File.ReadAllText(Path.Combine(local, "localversion.lua")));
         Assert.False(File.Exists(Path.Combine(local, "package.zip")));
         Assert.Equal(3, UpdateManager2.Instance.LocalResourceVersion);
+    }
+
+    [Fact]
+    public void Md5HashesFilesAndTheUtf16BytesOfText()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "abc");
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5Util.ComputeFileHash(file));
+        Assert.Equal(MD5Util.ComputeHash(Encoding.Unicode.GetBytes("abc")), MD5Util.ComputeHash("abc"));
+    }
+
+    [Fact]
+    public void VoiceGoesToThePlatformWhichHasNoRecorderHere()
+    {
+        EngineLoop.Reset();
+        Interface.Create().Init();
+        Assert.False(VoiceManager.Instance.Voice_Open(true, "voice.amr"));
+        Assert.False(VoiceManager.Instance.Voice_Start());
+        Assert.Equal(0, VoiceManager.Instance.Voice_GetFileLength());
     }
 }

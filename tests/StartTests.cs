@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -124,5 +125,22 @@ public class StartTests
         Assert.DoesNotContain("bad.txt", File.ReadAllText(Path.Combine(data, "android_resource_md5.txt")));
         Assert.False(File.Exists(Path.Combine(root, "out.txt")));
         Assert.Equal("3", File.ReadAllText(Path.Combine(data, "android_version.txt")));
+    }
+
+    [Fact]
+    public void MainLogsAReportedExceptionAgainAsAnError()
+    {
+        string root = GameFolder();
+        Application.dataPath = Path.Combine(root, "Game_Data");
+        new GameObject("Main").AddComponent<Main>();
+        EngineLoop.Frame();
+        List<string> errors = new List<string>();
+        Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Error) errors.Add(condition); };
+
+        Debug.LogException(new InvalidOperationException("boom"));
+        Debug.LogWarning("a warning passes through");
+
+        Assert.Contains(errors, e => e.StartsWith("ProcessExceptionReport: ") && e.Contains("boom"));
+        Assert.DoesNotContain(errors, e => e.Contains("a warning"));
     }
 }

@@ -450,4 +450,19 @@ end")[0];
         rich.Add(string.Concat(Enumerable.Repeat("x<br>", 310)));
         Assert.Equal(rich.GetMaxChildren(), rich.GetLineNum());
     }
+
+    [Fact]
+    public void UIToolsFindUpAndDownTheTreeAndTheListIndex()
+    {
+        Reset();
+        var list = Go("list");
+        var item = Item("item", list, -1);
+        var label = Go("label", item.gameObject, false).AddComponent<UILabel>();
+        Assert.Same(item, UITools.FindInParents<UIListItem>(label.gameObject));
+        Assert.Same(label, UITools.FindInChildrenByName<UILabel>(list, "label"));
+        Assert.Null(UITools.FindInChildrenByName<UILabel>(list, "none"));
+        item.Index = 3;
+        Assert.Equal(3, UITools.GetIndexInList(label));
+        Assert.Equal(-1, UITools.GetIndexInList(list));
+    }
 }
