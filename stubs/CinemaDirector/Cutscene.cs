@@ -7,7 +7,7 @@ namespace CinemaDirector
     /// <summary>Cutscene -> track groups (children) -> tracks (children) -> items (children). Each frame it advances RunningTime and drives the items; at Duration it stops and raises CutsceneFinished.</summary>
     public class Cutscene : MonoBehaviour
     {
-        public enum CutsceneState { Inactive, Playing, Paused }
+        public enum CutsceneState { Inactive, Playing }
 
         public float Duration = 30f;
         public float PlaybackSpeed = 1f;
@@ -24,21 +24,7 @@ namespace CinemaDirector
                 foreach (TrackGroup group in TrackGroups)
                     group.Initialize();
             }
-            else if (State == CutsceneState.Paused)
-            {
-                foreach (TrackGroup group in TrackGroups)
-                    group.Resume();
-            }
             State = CutsceneState.Playing;
-        }
-
-        public void Pause()
-        {
-            if (State != CutsceneState.Playing)
-                return;
-            foreach (TrackGroup group in TrackGroups)
-                group.Pause();
-            State = CutsceneState.Paused;
         }
 
         public void Stop()
@@ -128,18 +114,6 @@ namespace CinemaDirector
                 track.UpdateTrack(actor, time, deltaTime);
         }
 
-        public void Pause()
-        {
-            foreach (ActorItemTrack track in Tracks)
-                track.Pause(ActorObject);
-        }
-
-        public void Resume()
-        {
-            foreach (ActorItemTrack track in Tracks)
-                track.Resume(ActorObject);
-        }
-
         public void Stop()
         {
             foreach (ActorItemTrack track in Tracks)
@@ -196,18 +170,6 @@ namespace CinemaDirector
                     action.End(actor);
                 }
             }
-        }
-
-        public void Pause(GameObject actor)
-        {
-            foreach (CinemaActorAction action in running)
-                action.Pause(actor);
-        }
-
-        public void Resume(GameObject actor)
-        {
-            foreach (CinemaActorAction action in running)
-                action.Resume(actor);
         }
 
         public void Stop(GameObject actor)

@@ -215,14 +215,6 @@ public class UIWrapContent : MonoBehaviour
         ResetChildPositions();
     }
 
-    public void SortAlphabetically()
-    {
-        if (!CacheScrollView()) return;
-        CollectChildren();
-        mChildren.Sort(UIGrid.SortByName);
-        ResetChildPositions();
-    }
-
     void CollectChildren()
     {
         mChildren.Clear();

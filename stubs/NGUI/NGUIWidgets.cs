@@ -93,7 +93,6 @@ public class UIWidget : UIRect
 public class UILabel : UIWidget
 {
     [SerializeField] string mText = string.Empty;
-    public int fontSize = 16;
 
     public string text
     {
@@ -104,7 +103,6 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
-    public UIAtlas atlas;
     [SerializeField] string mSpriteName;
 
     public string spriteName
@@ -132,7 +130,6 @@ public class UIPanel : MonoBehaviour
     public OnClippingMoved onClipMove;
 
     public Vector4 baseClipRegion = Vector4.zero;
-    public int depth = 0;
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
 
     public Vector2 clipOffset
@@ -251,25 +248,8 @@ public class UIScrollBar : UISlider
     public float barSize = 1f;
 }
 
-/// <summary>A drop-down choice; picking an item notifies onChange.</summary>
+/// <summary>A drop-down choice: holds the onChange handlers (nothing in the build picks an item).</summary>
 public class UIPopupList : UIWidgetContainer
 {
-    public static UIPopupList current;
-    public List<string> items = new List<string>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
-    [SerializeField] string mSelected;
-
-    public string value
-    {
-        get { return mSelected; }
-        set
-        {
-            if (mSelected == value) return;
-            mSelected = value;
-            UIPopupList prev = current;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = prev;
-        }
-    }
 }

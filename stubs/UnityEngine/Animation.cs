@@ -129,7 +129,6 @@ namespace UnityEngine
         public string name { get; set; }
         public float time { get; set; }
         public float speed { get; set; } = 1;
-        public float weight { get; set; } = 1;
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
         public float length { get { return clip == null ? 0 : clip.length; } }
@@ -139,8 +138,6 @@ namespace UnityEngine
     public partial class Animation : Behaviour, IEnumerable
     {
         readonly List<AnimationState> m_states = new List<AnimationState>();
-        AnimationClip m_clip;
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public AnimationState this[string name] { get { foreach (var s in m_states) if (s.name == name) return s; return null; } }
         public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
@@ -152,8 +149,6 @@ namespace UnityEngine
         public void RemoveClip(string name) { m_states.RemoveAll(s => s.name == name); }
         public AnimationClip GetClip(string name) { var s = this[name]; return s == null ? null : s.clip; }
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.m_playing; }
-        public bool Play() { return m_clip != null && Play(m_clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
         public bool Play(string animation, PlayMode mode)
         {
@@ -167,12 +162,6 @@ namespace UnityEngine
         public void Stop() { foreach (var s in m_states) { s.m_playing = false; s.time = 0; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.m_playing = false; s.time = 0; } }
         public void Sample() { }
-        internal override void Activate()
-        {
-            bool first = !m_awoken;
-            base.Activate();
-            if (first && playAutomatically && m_enabled) Play();
-        }
         internal override void Tick(float dt)
         {
             foreach (var s in m_states)
@@ -197,7 +186,6 @@ namespace UnityEngine
         internal int m_name, m_path; internal float m_norm, m_len, m_speed; internal bool m_loop;
         public int fullPathHash { get { return m_path; } }
         public float normalizedTime { get { return m_norm; } }
-        public float speed { get { return m_speed; } }
         public bool loop { get { return m_loop; } }
         public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_name || h == m_path; }
     }
@@ -256,11 +244,6 @@ namespace UnityEngine
             l.state = dot >= 0 ? s.Substring(dot + 1) : s; l.hash = StringToHash(s);
             m_stateNames[l.hash] = l.state;
             l.time = float.IsNegativeInfinity(normalizedTime) ? 0 : normalizedTime * LengthOf(l.state);
-        }
-        public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
-        {
-            Play(m_stateNames.TryGetValue(stateNameHash, out var n) ? n : "#" + stateNameHash, layer, normalizedTime);
-            L(layer).hash = stateNameHash;
         }
         public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)

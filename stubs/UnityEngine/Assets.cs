@@ -29,7 +29,6 @@ namespace UnityEngine
         public static void Register(string path, Object obj) { s_registered[Norm(path)] = obj; EngineLoop.MakeAsset(obj); }
         static string Norm(string p) { return p.Replace('\\', '/').Trim('/'); }
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         public static Object Load(string path, Type type)
         {
@@ -67,10 +66,6 @@ namespace UnityEngine
     {
         internal byte[] m_bytes;
         internal readonly Dictionary<string, Object> m_assets = new Dictionary<string, Object>();
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-        public Object LoadAsset(string name, Type type) { return m_assets.TryGetValue(name, out var o) && type.IsInstanceOfType(o) ? o : null; }
-        public Object Load(string name) { return LoadAsset(name); }
-        public Object Load(string name, Type type) { return LoadAsset(name, type); }
         public void Unload(bool unloadAllLoadedObjects) { m_destroyed = true; }
     }
 
@@ -160,9 +155,6 @@ namespace UnityEngine
         {
             get { if (!m_done || m_error != null) return null; return m_bundle ?? (m_bundle = new AssetBundle { m_bytes = bytes, name = Path.GetFileName(url) }); }
         }
-        public Texture2D texture { get { var t = new Texture2D(2, 2); if (m_done) t.LoadImage(bytes); return t; } }
-        public AudioClip audioClip { get { return GetAudioClip(true); } }
-        public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(threeD, false); }
         public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(threeD, stream, AudioType.UNKNOWN); }
         public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType)
         {
@@ -189,7 +181,6 @@ namespace UnityEngine.SceneManagement
     {
         internal string m_name; internal int m_index;
         public string name { get { return m_name; } }
-        public string path { get { return m_name == null ? null : "Assets/" + m_name + ".unity"; } }
     }
 
     // Scene loading: the scene's content is not rebuilt; loading unloads the current scene's objects (except

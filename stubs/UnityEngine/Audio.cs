@@ -32,7 +32,6 @@ namespace UnityEngine
         {
             return new AudioClip { name = name, channels = channels, frequency = frequency, m_length = frequency > 0 ? lengthSamples / (float)frequency : 0 };
         }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) { return Create(name, lengthSamples, channels, frequency, stream); }
     }
 
     public partial class AudioSource : Behaviour
@@ -49,7 +48,6 @@ namespace UnityEngine
         public float maxDistance { get; set; } = 500;
         public AudioRolloffMode rolloffMode { get; set; }
         public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
 
         float Elapsed { get { return m_paused ? m_pausedAt : (Time.unscaledTime - m_startTime) * Math.Abs(pitch); } }
         public bool isPlaying
@@ -68,7 +66,6 @@ namespace UnityEngine
             set { m_startTime = Time.unscaledTime - value; if (m_paused) m_pausedAt = value; }
         }
         public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime; }
-        public void Play(ulong delay) { Play(); }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
         internal override void Activate()
@@ -83,6 +80,5 @@ namespace UnityEngine
 
     public partial class AudioListener : Behaviour
     {
-        public static float volume { get; set; } = 1;
     }
 }

@@ -19,7 +19,6 @@ namespace UnityEngine
         public float depth { get; set; }
         public RenderTexture targetTexture { get; set; }
         public float[] layerCullDistances { get { return (float[])m_cull.Clone(); } set { m_cull = value == null ? new float[32] : (float[])value.Clone(); } }
-        public Vector3 velocity { get { return Vector3.zero; } }
 
         // The first enabled camera tagged MainCamera.
         public static Camera main

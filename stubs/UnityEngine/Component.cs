@@ -243,7 +243,6 @@ namespace UnityEngine
         internal float m_progress;
         internal bool m_done;
         public bool isDone { get { return m_done; } }
-        public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed;
         internal void Complete() { m_progress = 1; m_done = true; completed?.Invoke(this); }

@@ -43,16 +43,6 @@ namespace UnityEngine
             return l;
         }
 
-        internal static Type FindType(string name)
-        {
-            foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                var t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
-                if (t != null) return t;
-            }
-            return null;
-        }
-
         // A prefab registered by code (Resources, AssetBundle): an asset outside the scene, never active, that Instantiate copies.
         internal static void MakeAsset(Object o)
         {

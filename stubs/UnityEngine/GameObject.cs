@@ -38,7 +38,6 @@ namespace UnityEngine
         string m_tag = "Untagged";
         public string tag { get { return m_tag; } set { m_tag = value ?? "Untagged"; } }
         public bool CompareTag(string t) { return m_tag == t; }
-        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public bool activeSelf { get { return m_activeSelf; } }
         public bool activeInHierarchy { get { return m_activeInHierarchy; } }
@@ -74,11 +73,6 @@ namespace UnityEngine
 
         public Component AddComponent(Type type) { return AddComponentInternal(type, true); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(string className)
-        {
-            var t = EngineLoop.FindType(className);
-            return t == null ? null : AddComponent(t);
-        }
         internal Component AddComponentInternal(Type type, bool activate)
         {
             if (type == typeof(Transform)) return m_transform;

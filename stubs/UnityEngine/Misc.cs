@@ -7,13 +7,6 @@ namespace UnityEngine
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
     public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
     public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-    public enum TextClipping { Overflow, Clip }
-
-    public partial class RectOffset
-    {
-        public int left, right, top;
-        public RectOffset() { }
-    }
 
     public partial class GUIStyleState
     {
@@ -31,7 +24,6 @@ namespace UnityEngine
             richText = other.richText; font = other.font; normal = new GUIStyleState { textColor = other.normal.textColor, background = other.normal.background };
         }
         public static implicit operator GUIStyle(string str) { return new GUIStyle { name = str }; }
-        public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
         public string name { get; set; } = "";
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
@@ -39,19 +31,12 @@ namespace UnityEngine
         public bool wordWrap { get; set; }
         public bool richText { get; set; } = true;
         public Font font { get; set; }
-        public TextClipping clipping { get; set; }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
-        public GUIStyleState hover { get; set; } = new GUIStyleState();
-        public RectOffset padding { get; set; } = new RectOffset();
-        public RectOffset border { get; set; } = new RectOffset();
     }
 
     public partial class GUIContent
     {
         public string text { get; set; } = "";
-        public Texture image { get; set; }
-        public GUIContent() { }
-        public static GUIContent none { get { return new GUIContent(); } }
     }
 
     public sealed partial class GUILayoutOption { }
@@ -59,8 +44,6 @@ namespace UnityEngine
     // IMGUI: nothing is drawn; calls record what was drawn last and controls return their current value.
     public partial class GUI
     {
-        public static Color color { get; set; } = Color.white;
-        public static int depth { get; set; }
         /// <summary>The text of the last Label/Button/Box drawn.</summary>
         public static string lastText { get; private set; }
         public static Texture lastTexture { get; private set; }
@@ -93,8 +76,6 @@ namespace UnityEngine
     {
         public delegate void FontTextureRebuildCallback();
         public FontTextureRebuildCallback textureRebuildCallback;
-        public Material material { get; set; } = new Material((Shader)null);
-        public int fontSize { get; set; } = 16;
     }
 
     public static partial class Gizmos
@@ -120,17 +101,10 @@ namespace UnityEngine
         public float startSpeed { get; set; } = 5;
         public float startSize { get; set; } = 1;
         public float playbackSpeed { get; set; } = 1;
-        public float time { get { return m_time; } set { m_time = value; } }
         IEnumerable<ParticleSystem> Family(bool withChildren) { return withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this }; }
-        public void Play() { Play(true); }
-        public void Play(bool withChildren) { foreach (var p in Family(withChildren)) { if (!p.m_playing) p.m_time = 0; p.m_playing = true; p.m_paused = false; } }
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { foreach (var p in Family(withChildren)) { p.m_playing = false; p.m_paused = false; p.m_time = 0; } }
         public void Stop(bool withChildren, ParticleSystemStopBehavior behavior) { Stop(withChildren); }
-        public void Pause() { Pause(true); }
-        public void Pause(bool withChildren) { foreach (var p in Family(withChildren)) if (p.m_playing) p.m_paused = true; }
-        public void Clear() { }
-        public void Clear(bool withChildren) { }
         public void Simulate(float t, bool withChildren, bool restart) { Simulate(t, withChildren, restart, true); }
         public void Simulate(float t, bool withChildren, bool restart, bool fixedTimeStep)
         {

@@ -53,7 +53,6 @@ namespace UnityEngine
 
     public enum TextureWrapMode { Repeat, Clamp, Mirror, MirrorOnce }
     public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, ETC_RGB4 = 34, PVRTC_RGB4 = 32, PVRTC_RGBA4 = 33, ETC2_RGBA8 = 47 }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, Default = 7, ARGBFloat = 11, R8 = 16 }
     public enum RenderTextureReadWrite { Default, Linear, sRGB }
 
@@ -68,10 +67,7 @@ namespace UnityEngine
 
     public partial class Texture2D : Texture
     {
-        public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
         public Texture2D(int width, int height) { m_width = width; m_height = height; }
-        public bool Resize(int w, int h) { m_width = w; m_height = h; return true; }
-        public bool Resize(int w, int h, TextureFormat f, bool mip) { format = f; return Resize(w, h); }
         // Reads the size from PNG or JPEG data; pixels are not decoded.
         public bool LoadImage(byte[] data)
         {
@@ -109,8 +105,6 @@ namespace UnityEngine
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
-        public bool Create() { return true; }
-        public void Release() { }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default, RenderTextureReadWrite rw = RenderTextureReadWrite.Default, int antiAliasing = 1)
         {
             return new RenderTexture(width, height, depthBuffer, format) { antiAliasing = antiAliasing };
@@ -127,15 +121,9 @@ namespace UnityEngine
     public partial class Mesh : Object
     {
         Vector3[] m_vertices = new Vector3[0];
-        int[] m_triangles = new int[0];
         public Vector3[] vertices { get { return (Vector3[])m_vertices.Clone(); } set { m_vertices = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
-        public Vector3[] normals { get; set; } = new Vector3[0];
-        public Vector2[] uv { get; set; } = new Vector2[0];
-        public Vector2[] uv2 { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
         public Bounds bounds { get; set; }
-        public void Clear() { Clear(true); }
-        public void Clear(bool keepVertexLayout) { m_vertices = new Vector3[0]; m_triangles = new int[0]; normals = new Vector3[0]; uv = new Vector2[0]; uv2 = new Vector2[0]; colors = new Color[0]; }
     }
 
     public partial class MeshFilter : Component
@@ -180,17 +168,13 @@ namespace UnityEngine
     }
 
     public partial class MeshRenderer : Renderer { }
-    public enum SkinQuality { Auto, Bone1, Bone2, Bone4 }
     public partial class SkinnedMeshRenderer : Renderer
     {
-        public SkinQuality quality { get; set; }
     }
 
     public partial class TrailRenderer : Renderer
     {
-        public float time { get; set; } = 5;
         public float startWidth { get; set; } = 1;
         public float endWidth { get; set; } = 1;
-        public void Clear() { }
     }
 }

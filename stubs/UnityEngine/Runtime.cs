@@ -41,14 +41,12 @@ namespace UnityEngine
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public enum TouchType { Direct, Indirect, Stylus }
 
     public partial struct Touch
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
-        public TouchType type { get; set; }
     }
 
     // Input holds what the host sets: touches, mouse, keys, buttons and axes (Set* methods, or the setters).
@@ -83,7 +81,6 @@ namespace UnityEngine
         public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
         public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
         public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
-        public static bool GetButton(string name) { return s_buttons.Contains(name); }
         public static bool GetButtonDown(string name) { return s_buttonsDown.Contains(name); }
         public static float GetAxis(string name) { return s_axes.TryGetValue(name, out var v) ? v : 0f; }
 
@@ -109,7 +106,6 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
         static LogCallback s_registered;
-        [Obsolete] public static void RegisterLogCallback(LogCallback handler) { s_registered = handler; }
 
         public static string dataPath { get { return s_dataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "Game_Data").Replace('\\', '/'); } set { s_dataPath = value; } }
         public static string persistentDataPath { get { return s_persistent ?? Path.Combine(Path.GetTempPath(), "unity-persistent").Replace('\\', '/'); } set { s_persistent = value; } }
@@ -159,11 +155,8 @@ namespace UnityEngine
         static string Str(object o) { return o == null ? "Null" : o.ToString(); }
 
         public static void Log(object message) { Write(LogType.Log, Str(message), ""); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), ""); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), ""); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace); }
     }
 
@@ -173,13 +166,10 @@ namespace UnityEngine
         public static void DeleteAll() { s_values.Clear(); }
     }
 
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
-
     public static partial class Screen
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
     }
 
     public enum KeyCode
