@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's asset loading: Resources (from a folder), TextAsset, ScriptableObject, AssetBundle, WWW, WWWForm, scenes.
+// Stand-in for the Unity engine's asset loading: Resources (from a folder), TextAsset, AssetBundle, WWW, scenes.
 using System;
 using System.Collections.Generic;
 using System.IO;

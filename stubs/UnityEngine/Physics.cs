@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's physics: colliders and rigidbodies hold what is set; Raycast tests rays against box, sphere and mesh-bounds colliders.
+// Stand-in for the Unity engine's physics: colliders and rigidbodies hold what is set; RaycastAll tests rays against box, sphere and mesh-bounds colliders.
 using System;
 using System.Collections.Generic;
 
