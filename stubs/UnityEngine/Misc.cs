@@ -130,12 +130,12 @@ namespace UnityEngine
     {
         /// <summary>The last movie asked for (there is no video output).</summary>
         public static string lastMovie { get; private set; }
-        public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { lastMovie = path; return true; }
+        public static void PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { lastMovie = path; }
     }
 
     public static partial class AndroidJNI
     {
-        public static int AttachCurrentThread() { return 0; }
+        public static void AttachCurrentThread() { }
     }
 
     // The Android bridge on a machine without Java: objects are made, calls do nothing and return the type's default.
