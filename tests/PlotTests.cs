@@ -79,6 +79,27 @@ public class PlotTests
         Assert.Equal(1f, Time.timeScale);
     }
 
+    [Fact]
+    public void GlobalTrackSamplesEachEventAtItsOwnTime()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null, 0, 3);
+        new GameObject("ObjectPool").transform.parent = cutscene.transform;
+        var global = Node<TimeLineGlobal>("Global", Node<GroupDirector>("Director", cutscene));
+        var slow = Node<PlotEventTimeScaleSet>("Slow", global, 0.5f, 1.5f);
+        var freeze = Node<PlotEventTimeScaleSet>("Freeze", global, 2, 0.5f);
+        freeze.TimeScaleValue = 0.25f;
+
+        cutscene.Play();
+        RunUntil(() => cutscene.CurrentTime >= 2.6f);
+        cutscene.Pause();
+        cutscene.Sample(1, 0);
+        Near(0.5f, slow.CurrentTime);
+        cutscene.Play();
+        RunUntil(() => cutscene.CurrentTime >= 2.1f);
+        Assert.Equal(0.25f, Time.timeScale);
+    }
+
     const string Story = @"
 local c = { StartTime = 0, Duration = 1, PlayRate = 0.5, CutsceneFadeInOutTime = 0.25 }
 function c.LoadFunction(self) table.insert(calls, 'load') end

@@ -266,4 +266,36 @@ public class CopyedActionTests
         Assert.Equal(new[] { 0.5f, 1.5f, 3f }, new[] { m.timeline, ((xml.cfg.skill.Movement)m).duration, ((xml.cfg.skill.Movement)m).speed });
         Assert.Null(copy.Prase(new SkillConfig.ShowAction(null, new xml.cfg.skill.ModelAction())));
     }
+
+    [Fact]
+    public void PastedReferencesMoveOnceToTheirOwnItemsNewIds()
+    {
+        UnityEngine.EngineLoop.Reset();
+        var from = new Skill.SkillAction { actionname = "from" };
+        for (int i = 1; i <= 2; i++)
+        {
+            from.effects.Add(new Skill.Effect { id = i });
+            from.hitzones.Add(new Skill.HitZone { id = i });
+            from.beattackeffects.Add(new Skill.BeAttackEffect { id = i, defencereffectid = i });
+            from.actions.Add(new Skill.Attack { id = i, hitzoneid = i, beattackeffectid = i });
+        }
+        from.actions.Add(new Skill.FlyWeapon { id = 5, effectid = 1, beattackeffectid = 1 });
+        var gos = new[] { new UnityEngine.GameObject("a1"), new UnityEngine.GameObject("a2"), new UnityEngine.GameObject("fly") };
+        gos[0].AddComponent<CinemaDirector.AttackItem>().id = 1;
+        gos[1].AddComponent<CinemaDirector.AttackItem>().id = 2;
+        gos[2].AddComponent<CinemaDirector.SpawnObjectItem>().id = 5;
+        var copy = new CopyedAction();
+        copy.CopySelected(new SkillConfig.ShowAction(null, from), gos);
+
+        var to = new Skill.SkillAction { actionname = "to" };
+        to.effects.Add(new Skill.Effect { id = 1 });
+        to.hitzones.Add(new Skill.HitZone { id = 1 });
+        to.beattackeffects.Add(new Skill.BeAttackEffect { id = 1, defencereffectid = 1 });
+        var pasted = (Skill.SkillAction)copy.Prase(new SkillConfig.ShowAction(null, to));
+
+        Assert.Equal(2, pasted.GetBeAttackEffectById(2).defencereffectid);
+        Assert.Equal(2, pasted.GetAttackById(1).hitzoneid);
+        var fly = Assert.Single(pasted.GetFlyWeapons());
+        Assert.Equal((2, 2), (fly.effectid, fly.beattackeffectid));
+    }
 }

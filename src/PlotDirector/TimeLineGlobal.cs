@@ -20,7 +20,7 @@ namespace PlotDirector
 
             foreach (PlotElement e in Elements)
             {
-                e.Sample(time, previousTime);
+                e.Sample(time - e.StartTime, previousTime - e.StartTime);
             }
         }
     }

@@ -151,6 +151,7 @@ namespace xml.cfg.skill
 				return a.id.CompareTo(b.id);
 			});	
 			int current=startid;
+			HashSet<object> moved=new HashSet<object>();
 			foreach(Effect effect in this.effects)
 			{
 				int previd=effect.id;
@@ -160,21 +161,21 @@ namespace xml.cfg.skill
 				// bombs keep pointing at the same effect.
 				foreach(BeAttackEffect beattackeffect in beattackeffects)
 				{
-					if(beattackeffect.defencereffectid==previd)
+					if(beattackeffect.defencereffectid==previd && moved.Add(beattackeffect))
 					{
 						beattackeffect.defencereffectid=current;
 					}
 				}
 				foreach(FlyWeapon flyweapon in this.GetFlyWeapons())
 				{
-					if(flyweapon.effectid==previd)
+					if(flyweapon.effectid==previd && moved.Add(flyweapon))
 					{
 						flyweapon.effectid=current;
 					}
 				}
 				foreach(Bomb bomb in this.GetBombs())
 				{
-					if(bomb.effectid==previd)
+					if(bomb.effectid==previd && moved.Add(bomb))
 					{
 						bomb.effectid=current;
 					}
@@ -234,13 +235,14 @@ namespace xml.cfg.skill
 				return a.id.CompareTo(b.id);
 			});	
 			int current=startid;
+			HashSet<object> moved=new HashSet<object>();
 			foreach(BeAttackEffect beattackeffect in this.beattackeffects)
 			{
 				int previd=beattackeffect.id;
 				beattackeffect.id=current;
 				foreach(FlyWeapon flyweapon in this.GetFlyWeapons())
 				{
-					if(flyweapon.beattackeffectid==previd)
+					if(flyweapon.beattackeffectid==previd && moved.Add(flyweapon))
 					{
 						flyweapon.beattackeffectid=current;
 					}
@@ -297,13 +299,14 @@ namespace xml.cfg.skill
 				return a.id.CompareTo(b.id);
 			});
 			int current=startid;
+			HashSet<object> moved=new HashSet<object>();
 			foreach(HitZone hitzone in this.hitzones)
 			{
 				int previd=hitzone.id;
 				hitzone.id=current;
 				foreach(Attack a in this.GetAttacks())
 				{
-					if(a.hitzoneid==previd)
+					if(a.hitzoneid==previd && moved.Add(a))
 					{
 						a.hitzoneid=current;
 					}
