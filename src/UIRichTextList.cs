@@ -491,8 +491,6 @@ public class UIRichTextList : MonoBehaviour
 
             for (int i = 0; i < m_lstElements.Count; ++i)
             {
-                // The hit test uses layout widths from the line's own left edge; the 64-pixel draw
-                // indent is not added.
                 cur_x += m_lstElements[i].GetWidth();
                 if (cur_x > x)
                 {
@@ -745,11 +743,13 @@ public class UIRichTextList : MonoBehaviour
                 continue;
 
             // The hit test checks only the rows from the start line, with y measured from the top
-            // of that first visible row. Points exactly on a row edge hit nothing.
-            if (cur_y < ny && ny < cur_y + m_listChildren[i].GetMaxHeight())
+            // of that first visible row, each row placed and indented as Draw places it. Points
+            // exactly on a row edge hit nothing.
+            int x = line.GetMaxHeight() > 36 ? 0 : 64;
+            if (cur_y < ny && ny < cur_y + m_listChildren[i].GetMaxHeight() && nx >= x)
             {
                 UI_TextElement e = null;
-                m_listChildren[i].MouseDown(nx, out e);
+                m_listChildren[i].MouseDown(nx - x, out e);
 
                 if (e != null)
                 {
@@ -764,7 +764,7 @@ public class UIRichTextList : MonoBehaviour
                     }					
                 }
             }
-            cur_y += m_listChildren[i].GetMaxHeight();
+            cur_y += m_listChildren[i].GetMaxHeight() - (x == 0 ? 32 : 0);
         }
     }
 

@@ -375,7 +375,19 @@ end")[0];
         var got = clicks = new List<UrlData>();
         rich.RegisterUrlClickEventHandler((l, e, url) => { got.Add(url); return true; });
         EngineLoop.Frame();
+        var camera = Go("camera").AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.orthographicSize = Screen.height / 2;
+        camera.transform.position = new Vector3(0f, 0f, -10f);
+        UICamera.currentCamera = camera;
         return rich;
+    }
+
+    /// <summary>A press at (x, y) pixels right of and below the list's origin.</summary>
+    static void Press(UIRichTextList rich, float x, float y)
+    {
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = UICamera.currentCamera.WorldToScreenPoint(rich.transform.TransformPoint(new Vector3(x, -y, 0f))) };
+        rich.SendMessage("OnPress", true);
     }
 
     static int Verts<T>(UIRichTextList rich) where T : UIWidget
@@ -399,11 +411,6 @@ end")[0];
     {
         Reset();
         var rich = RichText(out var clicks);
-        var camera = Go("camera").AddComponent<Camera>();
-        camera.orthographic = true;
-        camera.orthographicSize = Screen.height / 2;
-        camera.transform.position = new Vector3(0f, 0f, -10f);
-        UICamera.currentCamera = camera;
         rich.Add("hello<br><color=FFFF0000>red</color> text <image=face> <url=31234:99>item</url><voice=42,10>");
         rich.Add("<animate=e|1|2,0.1|0.1|0,emote>" + new string('w', 60));
         EngineLoop.Frame();
@@ -416,13 +423,24 @@ end")[0];
 
         rich.StartPlaying(42);
         Assert.True(rich.IsVoicePlaying(42));
-        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = camera.WorldToScreenPoint(rich.transform.TransformPoint(new Vector3(130f, -30f, 0f))) };
-        rich.SendMessage("OnPress", true);
+        Press(rich, 200f, 30f); // the link as drawn: row 2, indented 64
         var url = Assert.Single(clicks);
         Assert.Equal(3, url.type);
         Assert.Equal(1234u, url.unPlayerId);
         Assert.Equal(99ul, url.nOnlyId);
         Assert.Equal("item", url.strUrlText);
+    }
+
+    [Fact]
+    public void RichTextPressHitsWhatIsDrawn()
+    {
+        Reset();
+        var rich = RichText(out var clicks);
+        // Draw: the link row (21 high) at x 64; the image row (65 high) at y 21, advancing 33; the voice bubble at x 0..200, y 54..104
+        rich.Add("<url=31234:7>link</url><image01=head><br><voice=42,10>");
+        Press(rich, 10f, 10f); // the blank indent left of the link
+        Press(rich, 100f, 70f); // the bubble, beside the image row
+        Assert.Equal(7, Assert.Single(clicks).type);
     }
 
     [Theory]
