@@ -209,6 +209,7 @@ public class InputTests
         mgr.Start();
         Transform joy = JoyStickScene(mgr);
         JoyStickManager.singleton.UseStick(JoyStickManager.JoyStickType.Fixed);
+        Camera.main.transform.rotation = Quaternion.Euler(0, 90, 0); // looking along +x: one move a tick, relative to it
         try
         {
             UICamera.currentTouch.pos = new Vector2(290, 160);
@@ -217,14 +218,14 @@ public class InputTests
             JoyStickManager.singleton.Update();
             Near(new Vector3(-350, -200, 0), joy.position);
             Assert.True(JoyStickManager.singleton.IsRightButtonPressed());
-            Assert.Equal("move 1 0 0;move 1 0 0", Events(mgr));
+            Assert.Equal("move 0 0 -1", Events(mgr));
 
             UICamera.currentTouch.pos = new Vector2(240, 230);
             mgr.DoString("Game.JoyStickManager.singleton:OnDraged({x = -50, y = 70})");
             EngineLoop.Frame(0.25f);
             JoyStickManager.singleton.Update();
             Near(new Vector3(-400, -130, 0), joy.position);
-            Assert.Equal("move 0 0 1;move 0 0 1", Events(mgr));
+            Assert.Equal("move 1 0 0", Events(mgr));
 
             mgr.DoString("Game.JoyStickManager.singleton:OnPressed(false)");
             JoyStickManager.singleton.Update();
@@ -240,7 +241,7 @@ public class InputTests
     // The knob follows the touch within the background's half width, stops at the rim beyond it, and
     // a touch within 0.05 of the centre leaves the stick off.
     [Theory]
-    [InlineData(40, -40, -470.71f, -270.71f, "move -0.71 0 -0.71;move -0.71 0 -0.71")]
+    [InlineData(40, -40, -470.71f, -270.71f, "move -0.71 0 -0.71")]
     [InlineData(240.04f, 160, -400, -200, "")]
     public void KnobStaysWithinItsRadius(float x, float y, float knobX, float knobY, string moves)
     {

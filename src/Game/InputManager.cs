@@ -368,10 +368,10 @@ namespace Game
         private void UpdateJoyStick()
         {
             if (m_JoyLStickDir != Vector2.zero)
-                MoveByJoyStick(m_JoyLStickDir);
+                LuaScriptMgr.Instance.GetLuaFunction("playerrole_move").Call(new Vector3(m_JoyLStickDir.normalized.x, 0, m_JoyLStickDir.normalized.y));
 
             if (m_JoyKeyDir != Vector2.zero)
-                MoveByJoyStick(m_JoyKeyDir);
+                LuaScriptMgr.Instance.GetLuaFunction("playerrole_move").Call(new Vector3(m_JoyKeyDir.normalized.x, 0, m_JoyKeyDir.normalized.y));
 
             if (m_JoyRStickDir != Vector2.zero)
             {
@@ -434,7 +434,6 @@ namespace Game
         {
 
             Vector2 newDir = dir.normalized;
-            LuaScriptMgr.Instance.GetLuaFunction("playerrole_move").Call(new Vector3(newDir.x, 0, newDir.y));
         }
 
         #endregion  摇杆操作
