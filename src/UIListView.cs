@@ -94,7 +94,7 @@ public class UIListView : MonoBehaviour {
             {
                 UIListItem item = uiList.GetItemByIndex(i);
 
-                float distance = itemSize + (isHorizontal ? item.transform.localPosition.x - center.x : item.transform.localPosition.y - center.y);
+                float distance = isHorizontal ? item.transform.localPosition.x - center.x : item.transform.localPosition.y - center.y;
                 Vector3 pos = item.transform.localPosition;
 
                 if (distance < -extent)

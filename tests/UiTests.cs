@@ -224,28 +224,53 @@ public class UiTests
         Assert.Contains(items, item => item.Id == 5 && item.gameObject.activeSelf);
     }
 
-    [Fact]
-    public void ListViewInitializesItemsOnAPanel()
+    /// <summary>A UIListView on a horizontal scroll view 400 wide (items 100), six widgets at most, set to `rows` rows and laid out.</summary>
+    static UIListView ListView(int rows, UIListView.OnInitializeItem bind, out UIScrollView scroll)
     {
         Reset();
         var panel = Go("panel");
         panel.AddComponent<UIPanel>().baseClipRegion = new Vector4(200f, 0f, 400f, 100f);
-        panel.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Horizontal;
+        scroll = panel.AddComponent<UIScrollView>();
+        scroll.movement = UIScrollView.Movement.Horizontal;
         var go = Go("list", panel, false);
         go.AddComponent<UIGrid>().cellWidth = 100f;
         var list = go.AddComponent<UIList>();
         list.m_prefabListItem = Item("item", go, -1);
         var view = go.AddComponent<UIListView>();
         go.SetActive(true);
-        var reals = new Dictionary<int, int>();
-        view.onInitializeItem = (item, slot, real) => reals[slot] = real;
+        view.onInitializeItem = bind;
         EngineLoop.Frame();
         Assert.Equal(6, view.maxCount); // 400 wide * 1.5 / 100
-        view.ResetNumberOfItem(3);
+        view.ResetNumberOfItem(rows);
         EngineLoop.Frame();
         view.ResetAllItem();
+        return view;
+    }
+
+    [Fact]
+    public void ListViewInitializesItemsOnAPanel()
+    {
+        var reals = new Dictionary<int, int>();
+        var view = ListView(3, (item, slot, real) => reals[slot] = real, out _);
         Assert.Equal(new[] { 0, 1, 2 }, reals.OrderBy(kv => kv.Key).Select(kv => kv.Value));
         Assert.Equal(3, view.GetItemNum());
+    }
+
+    // Ten rows on six widgets: at start, scrolled to the end and back, each widget shows the row it stands on.
+    [Fact]
+    public void ListViewWidgetsShowTheirOwnRows()
+    {
+        var shown = new Dictionary<UIListItem, int>();
+        var items = ListView(10, (item, slot, real) => shown[item] = real, out var scroll).GetComponent<UIList>();
+        foreach (float dx in new[] { 0f, -100f, -100f, -100f, -100f, -100f, 100f, 100f, 100f, 100f, 100f })
+        {
+            scroll.MoveRelative(new Vector3(dx, 0f, 0f));
+            for (int i = 0; i < items.Count; i++)
+            {
+                var item = items.GetItemByIndex(i);
+                Assert.Equal(Mathf.RoundToInt(item.transform.localPosition.x / 100f), shown.GetValueOrDefault(item, -1));
+            }
+        }
     }
 
     [Theory]
