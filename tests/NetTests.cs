@@ -66,14 +66,20 @@ public class NetTests : IDisposable
         Assert.Equal("disconnect 1", cb.Events[1]);
     }
 
-    [Fact]
-    public void RefusedConnectionReportsAbort()
+    /// <summary>A loopback port nothing listens on.</summary>
+    static int RefusedPort()
     {
         var l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();
         int port = ((IPEndPoint)l.LocalEndpoint).Port;
         l.Stop();
-        var cb = Connect(port);
+        return port;
+    }
+
+    [Fact]
+    public void RefusedConnectionReportsAbort()
+    {
+        var cb = Connect(RefusedPort());
         Assert.True(Pump(() => cb.Events.Count == 1));
         Assert.Equal("abort", cb.Events[0]);
     }
@@ -89,6 +95,17 @@ public class NetTests : IDisposable
         Session.Instance.ProcessMsg();
         Assert.Equal(new[] { "connected" }, second.Events);
         Assert.Equal(new[] { "connected" }, first.Events);
+    }
+
+    [Fact]
+    public void ConnectBeforeTheLastOneFinishesReportsOnlyTheNewLinksEvents()
+    {
+        Connect(RefusedPort());
+        var second = Connect(_server.Port);
+        Assert.True(Pump(() => second.Events.Count >= 1));
+        Thread.Sleep(200);
+        Session.Instance.ProcessMsg();
+        Assert.Equal(new[] { "connected" }, second.Events);
     }
 
     [Fact]

@@ -96,6 +96,7 @@ namespace Fenmebex
                     {
                         lock (this)
                         {
+                            if (_state == State.Closed) return; // closed meanwhile (Close or a new Connect): nothing to report
                             try
                             {
                                 _state = State.Connected;

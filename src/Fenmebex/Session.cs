@@ -87,20 +87,23 @@ namespace Fenmebex {
 		}
 
 		public void OnConnected() {
+			var callback = _callback;
 			lock(_actionLock) {
-				_actions.Add(()=>{ _callback.OnConnected(); });
+				_actions.Add(()=>{ callback.OnConnected(); });
 			}
 		}
 
 		public void OnAbort() {
+			var callback = _callback;
 			lock(_actionLock) {
-				_actions.Add(()=>{ _callback.OnAbort(); });
+				_actions.Add(()=>{ callback.OnAbort(); });
 			}
 		}
 
 		public void OnDisconnect(int error) {
+			var callback = _callback;
 			lock(_actionLock) {
-				_actions.Add(()=>{ _callback.OnDisconnect(error); });
+				_actions.Add(()=>{ callback.OnDisconnect(error); });
 			}
 		}
 
