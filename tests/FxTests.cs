@@ -437,7 +437,9 @@ public class FxTests
 		var route = Obj("route");
 		Obj("w1", route.transform, new Vector3(0, 0, 40));
 		Obj("w2", route.transform, new Vector3(40, 0, 40));
+		Resources.Register("route", route); // a prefab: its copy wakes with its children active
 		route.AddComponent<WaypointCam>();
+		Object.Instantiate(route);
 		Assert.Equal(3, WaypointCam.waypoints.Length);
 		var cam = Obj("cam", null, new Vector3(0, 0, -10));
 		Add<FlyCam>(cam, c => c.rotateSpeed = 5);

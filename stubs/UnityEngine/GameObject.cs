@@ -49,26 +49,25 @@ namespace UnityEngine
             RefreshActive();
         }
 
-        // Brings activeInHierarchy up to date for this object and its children, sending Awake/OnEnable/OnDisable.
-        internal void RefreshActive()
+        // Brings activeInHierarchy up to date for this object and its children, then sends Awake/OnEnable/OnDisable
+        // to the components of those that changed (skipping any whose object changed back meanwhile).
+        internal void RefreshActive(List<KeyValuePair<Component, bool>> changed = null)
         {
             if (m_building || m_destroyed) return;
             var p = m_transform.m_parent;
             bool now = m_activeSelf && (p == null ? !m_asset : p.gameObject.m_activeInHierarchy);
             if (p != null && p.gameObject.m_building) return;
+            bool top = changed == null;
+            if (top) changed = new List<KeyValuePair<Component, bool>>();
             if (now != m_activeInHierarchy)
             {
                 m_activeInHierarchy = now;
-                if (now)
-                {
-                    foreach (var c in m_components.ToArray()) if (!c.m_destroyed) c.Activate();
-                }
-                else
-                {
-                    foreach (var c in m_components.ToArray()) if (!c.m_destroyed) c.Deactivate();
-                }
+                foreach (var c in m_components) changed.Add(new KeyValuePair<Component, bool>(c, now));
             }
-            foreach (var child in m_transform.m_children.ToArray()) child.gameObject.RefreshActive();
+            foreach (var child in m_transform.m_children) child.gameObject.RefreshActive(changed);
+            if (!top) return;
+            foreach (var e in changed)
+                if (!e.Key.m_destroyed && e.Key.m_go.m_activeInHierarchy == e.Value) { if (e.Value) e.Key.Activate(); else e.Key.Deactivate(); }
         }
 
         public Component AddComponent(Type type) { return AddComponentInternal(type, true); }
