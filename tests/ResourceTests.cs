@@ -72,7 +72,6 @@ public class ResourceTests
     {
         string root = StartTests.GameFolder();
         string local = (string)typeof(UpdateManager2).GetField("_localDataRoot", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(UpdateManager2.Instance);
-        Directory.CreateDirectory(local);
         foreach (string f in new[] { "localversion.lua", "version.lua", "package.zip", "one.txt", "two.txt" })
             File.Delete(Path.Combine(local, f));
 

@@ -108,7 +108,7 @@ namespace UnityEngine
         static LogCallback s_registered;
 
         public static string dataPath { get { return s_dataPath ?? Path.Combine(Directory.GetCurrentDirectory(), "Game_Data").Replace('\\', '/'); } set { s_dataPath = value; } }
-        public static string persistentDataPath { get { return s_persistent ?? Path.Combine(Path.GetTempPath(), "unity-persistent").Replace('\\', '/'); } set { s_persistent = value; } }
+        public static string persistentDataPath { get { string p = s_persistent ?? Path.Combine(Path.GetTempPath(), "unity-persistent").Replace('\\', '/'); Directory.CreateDirectory(p); return p; } set { s_persistent = value; } }
         public static string streamingAssetsPath { get { return s_streaming ?? dataPath + "/StreamingAssets"; } set { s_streaming = value; } }
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.WindowsPlayer;
         public static bool isPlaying { get; set; } = true;
