@@ -138,14 +138,15 @@ namespace UnityEngine
         public static void AttachCurrentThread() { }
     }
 
-    // The Android bridge on a machine without Java: objects are made, calls do nothing and return the type's default.
+    // The Android bridge on a machine without Java: objects are made, calls do nothing and return the type's default (an object: a plain one).
     public partial class AndroidJavaObject : IDisposable
     {
         public string className { get; }
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        public T Call<T>(string methodName, params object[] args) { return Answer<T>(); }
+        public T GetStatic<T>(string fieldName) { return Answer<T>(); }
+        static T Answer<T>() { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("java.lang.Object") : default(T); }
         public void Dispose() { }
     }
     public partial class AndroidJavaClass : AndroidJavaObject
