@@ -139,14 +139,15 @@ return c";
 
         LuaScriptMgr.Instance.DoString("calls = {} Game.Director.Instance:CutscenePlay('story', nil, nil)");
         var director = Game.Director.Instance;
-        var music = director.PlayBackMusic("sound/bgm01.ogg", true, 0);
+        var music = director.PlayBackMusic("sound/bgm01.ogg", true, 0.5f);
         var hit = director.Play3DSound("sound/hit.bundle", new Vector3(1, 2, 3), false, 0);
         RunUntil(() => music.isPlaying, 0.1f, true);
         Assert.Equal("bgm01", music.audioSource.clip.name);
+        Assert.InRange(music.time, 0.5f, 0.6f); // starts where it was asked to
         Assert.True(music.audioSource.loop);
         Assert.Same(director.GetCutscene("story").transform, music.transform.parent);
         RunUntil(() => hit.transform.position == new Vector3(1, 2, 3)); // placed once a camera listens
-        // the stand-in's bundles hold no clip, so the Delay load above gives none; Immediate loads the file
+        // hit.bundle is no sound file, so the Delay load above gives no clip; Immediate loads the file
         var step = PlotAudioManager.AudioPlay(director.GetCutscene("story"), "sound/step", true, PlotAudioSource.LoadMode.Immediate, new Vector3(4, 5, 6), false);
         Assert.True(step.isPlaying);
         Assert.Equal("step", step.audioSource.clip.name);

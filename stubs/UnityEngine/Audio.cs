@@ -38,7 +38,7 @@ namespace UnityEngine
     {
         AudioClip m_clip;
         bool m_playing, m_paused;
-        float m_startTime, m_pausedAt;
+        float m_startTime, m_pausedAt, m_seek;
         public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
@@ -63,9 +63,9 @@ namespace UnityEngine
         public float time
         {
             get { if (!m_playing || m_clip == null) return 0; float len = m_clip.length, e = Elapsed; return len > 0 ? (loop ? e % len : Math.Min(e, len)) : e; }
-            set { m_startTime = Time.unscaledTime - value; if (m_paused) m_pausedAt = value; }
+            set { m_startTime = Time.unscaledTime - value; if (m_paused) m_pausedAt = value; if (!isPlaying) m_seek = value; }
         }
-        public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime; }
+        public void Play() { if (m_clip == null) return; m_playing = true; m_paused = false; m_startTime = Time.unscaledTime - m_seek; m_seek = 0; }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { if (m_playing && !m_paused) { m_pausedAt = Elapsed; m_paused = true; } }
         internal override void Activate()
