@@ -48,7 +48,8 @@ public static class Program
             if (wait > 0)
                 Thread.Sleep(wait);
         }
-        main.SendMessage("OnApplicationQuit");
+        if (!EngineLoop.QuitRequested)
+            main.SendMessage("OnApplicationQuit");
         Console.Out.Flush();
         return 0;
     }
