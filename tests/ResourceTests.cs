@@ -105,13 +105,19 @@ public class ResourceTests
         Assert.Equal(MD5Util.ComputeHash(Encoding.Unicode.GetBytes("abc")), MD5Util.ComputeHash("abc"));
     }
 
-    [Fact]
-    public void VoiceGoesToThePlatformWhichHasNoRecorderHere()
+    [Theory]
+    [InlineData(RuntimePlatform.WindowsPlayer)]
+    [InlineData(RuntimePlatform.Android)] // the Android bridge answers plainly: no device, no SDK log-in
+    public void VoiceAndLogInGoToThePlatformWhichHasNoRecorderOrSdkHere(RuntimePlatform platform)
     {
         EngineLoop.Reset();
+        Application.platform = platform;
         Interface.Create().Init();
+        Application.platform = RuntimePlatform.WindowsPlayer;
         Assert.False(VoiceManager.Instance.Voice_Open(true, "voice.amr"));
         Assert.False(VoiceManager.Instance.Voice_Start());
         Assert.Equal(0, VoiceManager.Instance.Voice_GetFileLength());
+        Interface.Instance.Login();
+        Assert.Equal(0, Interface.Instance.GetLoginStatus());
     }
 }
