@@ -299,8 +299,8 @@ public class Game_ResourceManagerWrap
 		LuaScriptMgr.CheckArgsCount(L, 3);
 		Game.ResourceManager obj = (Game.ResourceManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "Game.ResourceManager");
 		uint arg0 = (uint)LuaScriptMgr.GetNumber(L, 2);
-		// RemoveTask receives a newly built wrapper for a Lua function. It is a separate delegate
-		// instance from the one created by AddTask for the same function.
+		// The task goes by its id: this newly built wrapper is a separate delegate from the one
+		// AddTask made for the same function, and RemoveTask does not match it.
 		System.Action<UnityEngine.Object> arg1 = null;
 		LuaTypes funcType3 = LuaDLL.lua_type(L, 3);
 

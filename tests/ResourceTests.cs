@@ -115,4 +115,36 @@ public class ResourceTests
         Assert.False(VoiceManager.Instance.Voice_Start());
         Assert.Equal(0, VoiceManager.Instance.Voice_GetFileLength());
     }
+
+    static object[] Lua(string chunk)
+    {
+        return LuaScriptMgr.Instance.DoString(chunk);
+    }
+
+    [Fact]
+    public void ALoadCancelledFromLuaIsNoLongerLoadingAndNeverCallsBack()
+    {
+        ServicesTests.StartMain(ServicesTests.GameFolder(@"fired = 0
+            local rm = Game.ResourceManager.Instance
+            local a = rm:AddTask('res/cancel.bundle', function() fired = fired + 1 end, 0)
+            local b = Util.LoadAvatar('res/cancel.bundle', function() fired = fired + 1 end)
+            rm:RemoveTask(a, function() end)
+            Util.RemoveTask(b, function() end)
+            loading = rm:IsLoading(a) or rm:IsLoading(b)
+            rm:AddTask('res/cancel.bundle', function() done = true end, 0)", "", "res/cancel.bundle", new byte[] { 1 }));
+        ServicesTests.Until(() => true.Equals(Lua("return done")[0]));    // the one load the three tasks share is done
+        Assert.Equal(new object[] { false, 0.0 }, Lua("return loading, fired"));
+    }
+
+    [Fact]
+    public void APersistentRequestForACachedPathSurvivesCleanupMemoryNow()
+    {
+        ServicesTests.StartMain(ServicesTests.GameFolder(@"local rm = Game.ResourceManager.Instance
+            rm:AddTask('res/kept.bundle', function(first)
+                rm:AddTask('res/kept.bundle', function() rm:CleanupMemoryNow() end, 1)
+                rm:AddTask('res/kept.bundle', function(o) kept = rawequal(o, first) end, 0)
+            end, 0)", "", "res/kept.bundle", new byte[] { 1 }));
+        ServicesTests.Until(() => null != Lua("return kept")[0]);
+        Assert.Equal(true, Lua("return kept")[0]);
+    }
 }

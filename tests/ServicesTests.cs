@@ -21,7 +21,7 @@ public class ServicesTests
 
     /// <summary>A temp game folder: Data/ with the shipped scene files, a Lua main (init body, Update body)
     /// and the given files (relative path, bytes).</summary>
-    static string GameFolder(string init, string update, params object[] files)
+    internal static string GameFolder(string init, string update, params object[] files)
     {
         string root = Path.Combine(Path.GetTempPath(), "services-" + Guid.NewGuid().ToString("N"));
         string data = Path.Combine(root, "Data");
@@ -43,7 +43,7 @@ public class ServicesTests
     }
 
     /// <summary>The start as the player does it: Main on a GameObject, over the game folder.</summary>
-    static void StartMain(string root)
+    internal static void StartMain(string root)
     {
         EngineLoop.Reset();
         Application.dataPath = Path.Combine(root, "Game_Data");
@@ -51,7 +51,7 @@ public class ServicesTests
     }
 
     /// <summary>Runs frames until cond holds (loads finish on other threads).</summary>
-    static void Until(Func<bool> cond)
+    internal static void Until(Func<bool> cond)
     {
         for (int i = 0; i < 500 && !cond(); i++)
         {
@@ -126,6 +126,11 @@ public class ServicesTests
         return n;
     }
 
+    static bool Plays(string clip)
+    {
+        return Array.Exists(UnityEngine.Object.FindObjectsOfType<AudioSource>(), s => s.isPlaying && s.clip.name == clip);
+    }
+
     /// <summary>Music and 2D sounds, the replay throttle and the clip cache's eviction, all in one test:
     /// the pooled sources live as long as the process and EngineLoop.Reset destroys them.</summary>
     [Fact]
@@ -134,6 +139,7 @@ public class ServicesTests
         object[] files = { "music/bg.bundle", Wav(2) };
         foreach (string n in new[] { "a", "b", "c", "d", "e", "f" })
             files = [.. files, "sound/" + n + ".bundle", Wav(0.1f)];
+        files = [.. files, "sound/g.bundle", Wav(10), "sound/h.bundle", Wav(10)];
         StartMain(GameFolder("", "", files));
         new GameObject("camera", typeof(Camera)).tag = "MainCamera";
         AudioManager audio = AudioManager.Instance;
@@ -176,6 +182,12 @@ public class ServicesTests
         AudioSource d = Array.Find(UnityEngine.Object.FindObjectsOfType<AudioSource>(), s => s.isPlaying && s.clip.name == "d");
         Assert.Equal(new Vector3(1, 2, 3), d.transform.position);
         Assert.Equal(0.3f, d.volume);
+        Until(() => Plays("b"));     // b's evicted clip was destroyed: asked again, b loads again and plays
+
+        // two new sounds in one frame: the source picked for g while it loads is not free, h gets another
+        audio.Play3dSound("sound/g.bundle", Vector3.zero, 1);
+        audio.Play3dSound("sound/h.bundle", Vector3.zero, 1);
+        Until(() => Plays("g") && Plays("h"));
     }
 
     [Fact]

@@ -113,15 +113,15 @@ namespace Game
             }
 
             /// <summary>
-            /// Returns the first source that is not playing, together with its GameObject from the
-            /// same index. Sources on inactive objects report not playing, so they count as free.
+            /// Returns the first source neither playing nor waiting for its sound to load, with its
+            /// GameObject from the same index. Sources on inactive objects report not playing, so they count as free.
             /// When all six are busy, both the result and obj are null.
             /// </summary>
             public AudioSource GetFreeAudioSource(out GameObject obj)
             {
                 for (int i = 0; i < m_ListAudioSource.Count; i++)
                 {
-                    if (!m_ListAudioSource[i].isPlaying)
+                    if (!m_ListAudioSource[i].isPlaying && !LoadingSources.Contains(m_ListAudioSource[i]))
                     {
                         obj = m_ListGameObject[i];
                         return m_ListAudioSource[i];
@@ -139,6 +139,8 @@ namespace Game
         /// </summary>
         private static readonly uint MAXCLIP = 4;
         static Dictionary<string, SimpleAudioPool> CacheAudioClip = new Dictionary<string, SimpleAudioPool>();
+        /// <summary>Pooled sources picked for a sound still loading: not free until it is loaded.</summary>
+        static HashSet<AudioSource> LoadingSources = new HashSet<AudioSource>();
 
         public void PlayBgMusic(string path, float volumn)
         {
@@ -188,6 +190,7 @@ namespace Game
             /// </summary>
             public void OnAudioPlay(UnityEngine.Object o)
             {
+                LoadingSources.Remove(source);
                 if (null == source)
                 {
                     UnityEngine.Object.DestroyImmediate(o, true);
@@ -276,6 +279,7 @@ namespace Game
             AudioClip clip = _findAudioClip(name);
             if (clip == null)
             {
+                LoadingSources.Add(source);
                 ResourceManager.Instance.AddTask(name, new AudioPlayer(source, name, action).OnAudioPlay);
                 return 0;
             }

@@ -94,18 +94,14 @@ namespace Game
             return null != FindTask(id);
         }
 
-        /// <summary>Takes cb off the task; a task left without callbacks is dropped.</summary>
+        /// <summary>Drops the task: its callback never fires. cb is not matched: the callers pass a new delegate.</summary>
         public void RemoveTask(uint id, Action<UObject> cb)
         {
             ResourceLoadTask task = FindTask(id);
             if (null == task)
                 return;
-            task.Actions -= cb;
-            if (null == task.Actions)
-            {
-                _waitingTasks.Remove(task);
-                _loadingTasks.Remove(task);
-            }
+            _waitingTasks.Remove(task);
+            _loadingTasks.Remove(task);
         }
 
         ResourceLoadTask FindTask(uint id)
@@ -119,8 +115,11 @@ namespace Game
             for (int i = 0; i < _waitingTasks.Count; )
             {
                 ResourceLoadTask task = _waitingTasks[i];
+                if (0 != (task.LoadType & (int)ResourceLoadType.Persistent))
+                    _persistent.Add(task.Path);
                 CachedResource cached;
-                if (_cache.TryGetValue(task.Path, out cached))
+                // A destroyed object (an evicted sound) counts as not cached: the path loads again.
+                if (_cache.TryGetValue(task.Path, out cached) && null != cached.Obj)
                 {
                     _waitingTasks.RemoveAt(i);
                     cached.LastUseTime = Time.realtimeSinceStartup;
@@ -138,8 +137,6 @@ namespace Game
                     bool www = 0 != (task.LoadType & (int)ResourceLoadType.LoadBundleFromWWW);
                     _loading[task.Path] = new WWW(www ? GetBundlePath(task.Path) : "file://" + GetPath(task.Path));
                 }
-                if (0 != (task.LoadType & (int)ResourceLoadType.Persistent))
-                    _persistent.Add(task.Path);
                 _waitingTasks.RemoveAt(i);
                 _loadingTasks.Add(task);
             }
