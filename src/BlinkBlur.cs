@@ -6,8 +6,8 @@ public class BlinkBlur : MonoBehaviour
 {
 
 
-    public Shader vignetteShader = Shader.Find("PlotCustom/Blink");
-    public Shader blurShader = Shader.Find("PlotCustom/FastBlur");
+    public Shader vignetteShader;
+    public Shader blurShader;
 
     private Material m_VignetteMaterial;
    
@@ -81,6 +81,10 @@ public class BlinkBlur : MonoBehaviour
 
     void OnEnable()
     {
+        if (!vignetteShader)
+            vignetteShader = Shader.Find("PlotCustom/Blink");
+        if (!blurShader)
+            blurShader = Shader.Find("PlotCustom/FastBlur");
         m_VignetteMaterial = CheckShaderAndCreateMaterial(vignetteShader, m_VignetteMaterial);
         if (m_VignetteMaterial == null)
         {
