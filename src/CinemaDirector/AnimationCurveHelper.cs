@@ -45,8 +45,8 @@ namespace CinemaDirector
             }
             else
             {
-                Keyframe left = new Keyframe();
-                Keyframe right = new Keyframe();
+                Keyframe left = curve[curve.length - 1];
+                Keyframe right = curve[0];
                 // Finds the pair of existing keys whose times strictly bracket the new key's time.
                 for (int i = 0; i < curve.length - 1; i++)
                 {
@@ -77,7 +77,7 @@ namespace CinemaDirector
                         SetKeyRightLinear(curve, newIndex - 1);
                     }
                 }
-                if (newIndex < curve.length - 1)
+                if (newIndex >= 0 && newIndex < curve.length - 1)
                 {
                     // Same for the right neighbour, on the side that faces the new key.
                     curve.MoveKey(newIndex + 1, right);
