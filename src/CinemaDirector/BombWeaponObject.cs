@@ -190,7 +190,7 @@ namespace CinemaDirector
 
                     if (fH * m_fLastBounceHSpeeed <= 0)
                     {
-                        pos.x = m_vecPos.x;
+                        pos.z = m_vecPos.z;
                     }
 
                     float groundheight = 0;
