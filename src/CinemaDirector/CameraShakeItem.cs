@@ -45,8 +45,8 @@ namespace CinemaDirector
         // runningTime is already measured from the fire time.
         float _CurrentTime = runningTime;
         float _AmplitudeBlend = 1;
-        // With no amplitude attenuation this stays 0, so the shake amplitude is 0.
-        float _AttenuationValue = 0;
+        // With no amplitude attenuation this stays 1, so the shake keeps its full amplitude.
+        float _AttenuationValue = 1;
         if (amplitudeattenuation > 0)
         {
           float _TempHalfLife = 1f / amplitudeattenuation;
