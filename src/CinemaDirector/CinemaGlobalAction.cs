@@ -9,9 +9,8 @@ namespace CinemaDirector
         public int CompareTo(object other)
         {
             CinemaGlobalAction other2 = (CinemaGlobalAction)other;
-            // Sorts later fire times first. The difference is truncated to int, so times under one
-            // apart compare equal: 2.9 against 2.1 gives 0.
-            return (int)(other2.Firetime - this.Firetime);
+            // Sorts later fire times first. Times are compared directly, so any difference counts.
+            return other2.Firetime.CompareTo(this.Firetime);
         }
         public abstract void Trigger();
         /// <summary>
