@@ -167,7 +167,14 @@ namespace CinemaDirector
                 // Clips. With an empty list the existing clip is played.
                 var roll = UnityEngine.Random.Range(0, Clips.Count);
                 Debug.Log("Random:" + roll);
-                Debug.Log("RandomFloat:" + UnityEngine.Random.RandomRange(0.0f, 1.0f));
+                var chance = UnityEngine.Random.Range(0.0f, 1.0f);
+                Debug.Log("RandomFloat:" + chance);
+                if (chance > probability)
+                {
+                    // Without a clip the restart in UpdateTime plays nothing either.
+                    AudioSource.clip = null;
+                    return;
+                }
                 AudioSource.clip = Clips[roll];
                 // Renames the item object after the chosen clip so the choice shows up in the
                 // hierarchy.
