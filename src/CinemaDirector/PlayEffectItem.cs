@@ -249,14 +249,13 @@ namespace CinemaDirector
             // visible.
             RefreshEffectGO();
 
-            UpdateRotation();
-
             GenBornPosition();
             Debug.Log("effect born=" + _bornPos + ", target=" + _traceTargetPos);
-            _effectGo.transform.position = _bornPos;
 
             if (_effectGo != null)
             {
+                UpdateRotation();
+                _effectGo.transform.position = _bornPos;
                 // Turning the instance off before the recursive activation makes every child go
                 // through activation again, so each Trigger restarts the effect.
                 _effectGo.SetActive(false);
@@ -374,11 +373,14 @@ namespace CinemaDirector
 
             if (_effectGo != null)
             {
-                // Both objects are destroyed with asset destruction allowed. The art object is
-                // destroyed only when an instance also exists.
+                // Both objects are destroyed with asset destruction allowed, except a shared art
+                // object of a read-only item. The art object is destroyed only when an instance also exists.
                 DestroyImmediate(_effectGo, true);
                 _effectGo = null;
-                DestroyImmediate(_arteffectGo, true);
+                if (!IsNoEditEffect)
+                {
+                    DestroyImmediate(_arteffectGo, true);
+                }
                 _arteffectGo = null;
             }
 
