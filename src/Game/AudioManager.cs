@@ -14,8 +14,8 @@ namespace Game
     public class AudioManager
     {
         private const float IntervalTime = 0.2f;
-        private const int SkillAudioSourceMaxDis = 1;
-        private const int SkillAudioSourceMinDis = 15;
+        private const int SkillAudioSourceMaxDis = 15;
+        private const int SkillAudioSourceMinDis = 1;
         private static AudioListener m_Listener;
         private float BackGroundVolumn = 1.0f;
         private DownloadMusicCoroutine _lastDownLoadCoroutine = new DownloadMusicCoroutine(string.Empty, null);
