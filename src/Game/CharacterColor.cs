@@ -237,9 +237,9 @@ namespace Game
             {
                 case Style.Once:
                     {
-                        // Not clamped. Color.Lerp holds the colour at toColor, but rim power keeps
-                        // moving past _RimPowerEnd along the same line.
-                        _Percentage += _AddValue;
+                        // Clamped at 1, so the colour holds at toColor and rim power holds at
+                        // _RimPowerEnd.
+                        _Percentage = Mathf.Min(_Percentage + _AddValue, 1.0f);
                         SetMatColor();
                     }
                     break;
