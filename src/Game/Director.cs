@@ -17,7 +17,7 @@ namespace Game
         {
             // GameObject.Find runs on every access, so Instance costs a scene search each time and
             // picks up a replaced PlotDirector object.
-            get { return GetInst() ?? (_instance = Create()); }
+            get { var dir = GetInst(); return dir != null ? dir : (_instance = Create()); }
         }
 
         private static Director GetInst()
@@ -32,7 +32,8 @@ namespace Game
             // Reuses an existing object or component so only one Director is attached to
             // PlotDirector.
             var pe = GameObject.Find("PlotDirector") ?? new GameObject("PlotDirector");
-            var dir = pe.GetComponent<Director>() ?? pe.AddComponent<Director>();
+            var dir = pe.GetComponent<Director>();
+            if (dir == null) dir = pe.AddComponent<Director>();
             return dir;
         }
 
