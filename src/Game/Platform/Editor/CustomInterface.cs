@@ -19,9 +19,8 @@ namespace Game.Platform.Editor
             {
                 mainVersion = Convert.ToInt32(subvers[0]);
                 minorVersion = Convert.ToInt32(subvers[1]);
-                // Both parts are tested separately, so "4.3" selects the 4.2.0 folder while "5.1"
-                // keeps "GameWindows".
-                if (4 <= mainVersion && 2 <= minorVersion)
+                // Versions from 4.2 onwards, such as "4.3" and "5.1", select the 4.2.0 folder.
+                if (4 < mainVersion || (4 == mainVersion && 2 <= minorVersion))
                 {
                     m_DataPath = "GameWindows4.2.0";
                 }
