@@ -190,13 +190,23 @@ namespace Game
 
         private void Unpackage()
         {
-            var fzip = new FastZip();
-            fzip.ExtractZip(_localDownloadPackage, _localDataRoot, string.Empty);
-
             int oldResourceVersion = LocalResourceVersion;
 
-            string versionStr = File.ReadAllText(_dataVersionFile);
-            var newversion = LuaScriptMgr.Instance.DoString(versionStr)[0] as LuaTable;
+            LuaTable newversion;
+            try
+            {
+                var fzip = new FastZip();
+                fzip.ExtractZip(_localDownloadPackage, _localDataRoot, string.Empty);
+
+                string versionStr = File.ReadAllText(_dataVersionFile);
+                newversion = LuaScriptMgr.Instance.DoString(versionStr)[0] as LuaTable;
+            }
+            catch (Exception ex)
+            {
+                Debug.LogError(ex);
+                DoUpdateError(2);
+                return;
+            }
             if (null == newversion)
             {
                 DoUpdateError(2);
