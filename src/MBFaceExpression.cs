@@ -106,6 +106,11 @@ public class MBFaceExpression : MonoBehaviour
 				
 				_blendTotalTime = blendTime;
 				_blendNowTime = 0f;
+				if (_blendTotalTime <= 0f)
+				{
+					_lastClip = _currentClip;
+					_blend(0f);
+				}
 			}		
 			return true;
 		}
