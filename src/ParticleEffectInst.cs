@@ -50,6 +50,8 @@ public class ParticleEffectInst
 				// born time.
 				hasborn = true;
 				RefreshEffectGO ();
+				if(_effectGo == null)
+					return;
 				GenBornPosition();
 				// Starts with the victim's rotation; UpdateRotation replaces this for types 6 and
 				// 7.
@@ -63,7 +65,7 @@ public class ParticleEffectInst
 					ExtendedGameObject.SetActiveRecursely(_effectGo, true);
 				}
 			}
-			else if(IsDead() == false )
+			else if(IsDead() == false && _effectGo != null)
 			{
 				UpdateTransform();
 				if(this.playeffectitem.type == 7)//在地上就可以跟着方向转
