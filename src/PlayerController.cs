@@ -124,12 +124,15 @@ public class PlayerController : MonoBehaviour {
 						
 						// This is the offset from the press point, split into four 90 degree
 						// sectors: right, left, forward, and otherwise backward. Exact diagonals
-						// and a finger still on its start point (0,0) fall into the backward
-						// branch.
+						// fall into the backward branch, and a finger still on its start point
+						// (0,0) stops the run.
 						Vector2 direction = tagetPos-touchPos;
 						float x = direction.x;
 						float y = direction.y;
-						if(y < x && y > -x){
+						if(direction == Vector2.zero){
+							m_animator.SetBool("ToRun", false);
+							speed = 0;
+						}else if(y < x && y > -x){
 							m_transform.eulerAngles = new Vector3(m_transform.eulerAngles.x, cameraPoint.transform.eulerAngles.y+90, m_transform.eulerAngles.z);			
 							m_animator.SetBool("ToRun", true);
 							speed = moveSpeed;
@@ -176,11 +179,19 @@ public class PlayerController : MonoBehaviour {
 			}
 		}
 		
-		// Any move of either of the first two fingers steps the camera 1 unit along its forward
-		// axis, whatever the pinch direction.
+		// Spreading the first two fingers steps the camera 1 unit forward along its forward axis,
+		// and closing them steps it 1 unit back.
 		if(Input.touchCount > 1){
 			if(Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved){
-				Camera.main.gameObject.transform.Translate(0, 0, 1, Space.Self);
+				Touch t0 = Input.GetTouch(0);
+				Touch t1 = Input.GetTouch(1);
+				float curDist = Vector2.Distance(t0.position, t1.position);
+				float prevDist = Vector2.Distance(t0.position - t0.deltaPosition, t1.position - t1.deltaPosition);
+				if(curDist > prevDist){
+					Camera.main.gameObject.transform.Translate(0, 0, 1, Space.Self);
+				}else if(curDist < prevDist){
+					Camera.main.gameObject.transform.Translate(0, 0, -1, Space.Self);
+				}
 			}
 		}
 	}
