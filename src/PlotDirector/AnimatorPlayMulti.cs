@@ -90,6 +90,7 @@ namespace PlotDirector
 		{
 			base.Begin();
 			stateName.Clear();
+			count = 0;
             foreach (var state in States)
 			{
                 stateName.Add(state.StateName);
@@ -109,8 +110,8 @@ namespace PlotDirector
             }
 
 			// The first Loop call after a Begin is skipped, because the state that was just played
-			// is not reported as current until the animator updates. The count is never reset, so
-			// later plays do not skip.
+			// is not reported as current until the animator updates. The count is reset in Begin, so
+			// every play skips once.
 			if (count <= 0)
 			{
 				count = 1;
