@@ -110,8 +110,8 @@ namespace PlotDirector.Components{
         }
 
         /// <summary>
-        /// This writes all three axes and never reads xAllow, yAllow or zAllow, so a disabled axis
-        /// still moves. It also replaces localPosition outright rather than adding an offset to it.
+        /// This writes only the axes allowed by xAllow, yAllow and zAllow; a disabled axis keeps its
+        /// value. An allowed axis is replaced outright rather than given an offset.
         /// </summary>
         public void Update(IPlotEventBase plotEvent, float time, float deltaTime){
             // The cast gives null for events that are not IPlotEventObject, and the next line then
@@ -119,7 +119,9 @@ namespace PlotDirector.Components{
             var obj = plotEvent as IPlotEventObject;
             var target = obj.targetGameObject;
 
-            target.transform.localPosition = shockMode == ShockModeType.Exp ? ExpFormula(time) : LineFormula(time);
+            var shock = shockMode == ShockModeType.Exp ? ExpFormula(time) : LineFormula(time);
+            var pos = target.transform.localPosition;
+            target.transform.localPosition = new Vector3(xAllow ? shock.x : pos.x, yAllow ? shock.y : pos.y, zAllow ? shock.z : pos.z);
 
         }
     }
