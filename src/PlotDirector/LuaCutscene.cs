@@ -290,10 +290,13 @@ namespace PlotDirector
 
         public override void Pause()
         {
+            // Saved before zeroing so Play can restore it; a repeated pause keeps the value saved
+            // by the first one.
+            if (PlayState != PlayStateType.Pause || Time.timeScale != 0f)
+            {
+                lastTimeScale = Time.timeScale;
+            }
             PlayState = PlayStateType.Pause;
-            // Saved before zeroing so Play can restore it; pausing twice stores 0 and Play then
-            // resumes at 0.
-            lastTimeScale = Time.timeScale;
             Time.timeScale = 0f;
         }
     }
