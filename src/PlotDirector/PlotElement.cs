@@ -72,8 +72,8 @@ namespace PlotDirector
 		public virtual PlotContainer Parent {
 			get {
 				// Searches from the transform's parent, so the element never finds itself as its
-				// own container; a root object with no parent throws here.
-				return _parent ?? (_parent = transform.parent.GetComponentInParent<PlotContainer> ());
+				// own container; a root object with no parent gets null here.
+				return _parent ?? (_parent = transform.parent != null ? transform.parent.GetComponentInParent<PlotContainer> () : null);
 			}
 			
 			set {
