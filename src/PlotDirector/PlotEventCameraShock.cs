@@ -129,7 +129,7 @@ namespace PlotDirector
             base.Sample(time, previousTime);
             if (time < 0f || time >= this.Duration)
             {
-                base.End();
+                this.End();
                 return;
             }
             this.SetParameter(this.targetCamera.transform, time);
