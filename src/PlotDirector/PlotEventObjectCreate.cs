@@ -31,13 +31,13 @@ namespace PlotDirector
         }
 
         /// <summary>
-        /// Returns null when IndexName is empty, even though the lookup uses ObjectName.
+        /// Returns null when ObjectName is empty.
         /// </summary>
         public GameObject targetGameObject
         {
             get
             {
-                return (string.IsNullOrEmpty(IndexName) ? null : Cutscene.objectPool.Get(ObjectName));
+                return (string.IsNullOrEmpty(ObjectName) ? null : Cutscene.objectPool.Get(ObjectName));
             }
         }
 
