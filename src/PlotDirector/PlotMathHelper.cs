@@ -28,7 +28,7 @@ namespace PlotDirector
                 rotation = paths[paths.Count - 1].Trans.rotation;
                 localscaling = paths[paths.Count - 1].Trans.localScale;
             }
-            else if (time < paths[0].NodeTime)
+            else if (time <= paths[0].NodeTime)
             {
                 position = paths[0].Trans.position;
                 rotation = paths[0].Trans.rotation;
@@ -37,7 +37,7 @@ namespace PlotDirector
             else
             {
                 // Finds the first node later than time. index is at least 1 here, because time is
-                // not below the first NodeTime; at exactly the last NodeTime the loop stops at
+                // above the first NodeTime; at exactly the last NodeTime the loop stops at
                 // Count - 1.
                 int index = 0;
                 for (index = 0; index < paths.Count - 1; index++)
@@ -92,7 +92,7 @@ namespace PlotDirector
                 rotation = paths[paths.Count - 1].Trans.rotation;
                 localscaling = paths[paths.Count - 1].Trans.localScale;
             }
-            else if (time < paths[0].NodeTime)
+            else if (time <= paths[0].NodeTime)
             {
                 position = paths[0].Trans.position;
                 rotation = paths[0].Trans.rotation;
