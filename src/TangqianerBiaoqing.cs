@@ -41,6 +41,9 @@ public class TangqianerBiaoqing : MonoBehaviour {
 		// The blink timer runs only while an idle clip plays; other clips pause it without
 		// resetting it.
 		if(m_animation.IsPlaying("idle")||m_animation.IsPlaying("xiuxian04")){
+			if(biyanTimer<3.0f && biaoqing.mainTexture != idle){
+				biaoqing.mainTexture = idle;
+			}
 			biyanTimer+=Time.deltaTime;
 			// After 3 s the closed-eye texture shows for about 0.1 s, then the idle face returns
 			// and both timers restart.
