@@ -24,7 +24,7 @@ public class TransitionsDark : MonoBehaviour
 
     private bool _isEnable = true;
 
-    public Shader vignetteShader = Shader.Find("PlotCustom/TransitionsDark");
+    public Shader vignetteShader;
 
     public Material CheckShaderAndCreateMaterial(Shader s, Material m2Create)
     {
@@ -107,6 +107,8 @@ public class TransitionsDark : MonoBehaviour
 
     void OnEnable()
     {
+        if (!vignetteShader)
+            vignetteShader = Shader.Find("PlotCustom/TransitionsDark");
         m_VignetteMaterial = CheckShaderAndCreateMaterial(vignetteShader, m_VignetteMaterial);
         if (m_VignetteMaterial == null)
         {
