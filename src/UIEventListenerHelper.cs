@@ -519,7 +519,7 @@ public sealed class UIEventListenerHelper
     public static void SetPopupListOnChange(UIPopupList uipopuplist, LuaFunction func)
     {
         // The popup list itself is passed, so Lua reads the new selection from it.
-        EventDelegate.Add(uipopuplist.onChange, delegate()
+        EventDelegate.Set(uipopuplist.onChange, delegate()
         {
             func.Call(uipopuplist);
         });
