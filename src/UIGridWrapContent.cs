@@ -202,9 +202,10 @@ public class UIGridWrapContent : MonoBehaviour
             Debug.Log("mgrid == null");
             return;
         }
-		// This is half the height of the block of rows the children fill. With cellHeight 100, 12
-		// children and maxPerLine 3 it is 200, so a wrap moves an item 400, which is four rows.
-		float extents = mGrid.cellHeight * mChildren.Count / mGrid.maxPerLine * 0.5f;
+		// This is half the height of the block of rows the children fill, a partial last row
+		// counting as a full one. With cellHeight 100, 10 children and maxPerLine 3 it is 200,
+		// so a wrap moves an item 400, which is four rows.
+		float extents = mGrid.cellHeight * Mathf.Ceil((float)mChildren.Count / mGrid.maxPerLine) * 0.5f;
 		Vector3[] corners = mPanel.worldCorners;
 	    
 		for (int i = 0; i < 4; ++i)
