@@ -136,7 +136,7 @@ public class UIList :UIWidgetContainer
     {
         get
         {
-            if (m_uiCenterOnChild != null)
+            if (m_uiCenterOnChild != null && m_uiCenterOnChild.centeredObject != null)
             {
                 return m_uiCenterOnChild.centeredObject.GetComponent<UIListItem>();
             }
@@ -175,8 +175,8 @@ public class UIList :UIWidgetContainer
         {
             return int.MaxValue;
         }
-        // Uses m_uiScrollView without a null check.
-        if (null == m_uiScrollView.panel)
+        // No scroll view or panel gives int.MaxValue.
+        if (null == m_uiScrollView || null == m_uiScrollView.panel)
         {
             return int.MaxValue;
         }
