@@ -265,9 +265,9 @@ public class UIListItem : UIWidgetContainer
             if (m_strTexture != strTexture)
             {
                 m_strTexture = strTexture;
-                // The load finishes later. If the item is reused for another texture first, the
-                // earlier result can still arrive and replace the icon.
-                Game.ResourceManager.Instance.AddTask(string.Format("texture/t_{0}.bundle", strTexture.ToLower()), (UnityEngine.Object o) => { OnLoadTextureFinished(o); }, 128);
+                // The load finishes later. A result is applied only if the item still wants that
+                // texture name.
+                Game.ResourceManager.Instance.AddTask(string.Format("texture/t_{0}.bundle", strTexture.ToLower()), (UnityEngine.Object o) => { if (m_strTexture == strTexture) OnLoadTextureFinished(o); }, 128);
             }
         }
     }
