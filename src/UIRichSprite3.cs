@@ -19,6 +19,7 @@ public class UIRichSprite3 : UIWidget
 		public int cur;
 		public string[] spriteList;
 		public float[] interval;
+		public int quad;
 	}
 
 	public List<AnimationData> m_AnimationList = new List<AnimationData>();
@@ -99,10 +100,11 @@ public class UIRichSprite3 : UIWidget
 
 		animation.time = Time.time;
 
-		m_AnimationList.Add(animation);
-
 		UISpriteData sprite = mAtlas.GetSprite(animation.spriteList[0]);
 		if (sprite == null) return;
+
+		animation.quad = m_verts.size / 4;
+		m_AnimationList.Add(animation);
 
 		Rect outer = new Rect(sprite.x, sprite.y, sprite.width, sprite.height);
 		outer = NGUIMath.ConvertToTexCoords(outer, mAtlas.texture.width, mAtlas.texture.height);
@@ -195,10 +197,11 @@ public class UIRichSprite3 : UIWidget
 				Vector2 uv1 = new Vector2(outer.xMin, outer.yMin);
 				Vector2 uv2 = new Vector2(outer.xMax, outer.yMax);
 
-				m_uvs.buffer[4 * i]	  = new Vector2(uv2.x, uv1.y);
-				m_uvs.buffer[4 * i + 1] = new Vector2(uv2.x, uv2.y);
-				m_uvs.buffer[4 * i + 2] = new Vector2(uv1.x, uv2.y);
-				m_uvs.buffer[4 * i + 3] = new Vector2(uv1.x, uv1.y);
+				int q = 4 * m_AnimationList[i].quad;
+				m_uvs.buffer[q]	  = new Vector2(uv2.x, uv1.y);
+				m_uvs.buffer[q + 1] = new Vector2(uv2.x, uv2.y);
+				m_uvs.buffer[q + 2] = new Vector2(uv1.x, uv2.y);
+				m_uvs.buffer[q + 3] = new Vector2(uv1.x, uv1.y);
 				bChangedUV = true;
 			}
 		}
