@@ -99,11 +99,13 @@ public static class UITools
 			Vector3 vector2 = new Vector3(float.MinValue, float.MinValue, float.MinValue);
 			int num = 0;
 			int count = list.Count;
+			bool found = false;
 			while (num < count)
 			{
 				UIWidget wid = list[num];
 				if (wid.enabled)
 				{
+					found = true;
 					Vector3[] worldCorners = wid.worldCorners;
 					for (int j = 0; j < 4; j++)
 					{
@@ -135,6 +137,10 @@ public static class UITools
 					}
 				}
 				num++;
+			}
+			if (!found)
+			{
+				return new Bounds(trans.position, Vector3.zero);
 			}
 			// A zero box at the min corner that encapsulates the max corner gives the exact
 			// extent. For example, min (0,0,0) and max (2,4,0) give centre (1,2,0) and size
