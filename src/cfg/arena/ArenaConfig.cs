@@ -63,9 +63,9 @@ public sealed class ArenaConfig : CfgObject
 		int __elements3 = fs.GetInt();
 		while (__elements3-- > 0)
 		{
-			// Only the dictionary is filled here; specialawardlist stays empty because this loop
-			// never adds to it.
+			// Both specialawardlist and the dictionary keyed by times are filled here.
 			ArenaSpecialAward __v = new ArenaSpecialAward(fs);
+			specialawardlist.Add(__v);
 			specialawardlist_times.Add(__v.times, __v);
 		}
 		int __elements4 = fs.GetInt();
