@@ -323,7 +323,7 @@ public sealed class StoryLayout : CfgObject
 	public readonly cfg.map.Vector2 storyexitposition;
 	public readonly float exitrotation;
 	/// <summary>
-	/// Environments go into a list. Layouts are stored by id, and Dictionary.Add throws
+	/// Environments and layouts go into lists; layouts are also stored by id, and Dictionary.Add throws
 	/// ArgumentException on a duplicate id, so two layouts sharing an id abort loading the whole
 	/// record.
 	/// </summary>
@@ -342,7 +342,7 @@ public sealed class StoryLayout : CfgObject
 		{
 			// Each Layout must expose id once it is constructed, because that id is used as the
 			// key.
-			cfg.ectype.Layout _v;  _v = new cfg.ectype.Layout(fs); layouts_id.Add(_v.id, _v);
+			cfg.ectype.Layout _v;  _v = new cfg.ectype.Layout(fs); layouts_id.Add(_v.id, _v); layouts.Add(_v);
 		}
 		storyexitscene = fs.GetInt();
 		storyexitposition = new cfg.map.Vector2(fs);
@@ -619,7 +619,7 @@ public sealed class TeamSpeed : CfgObject
 		while(_lvmsg-- > 0) 
 		{
 			// Level entries are keyed by SpeedLvMsg.id. A duplicate id throws from Dictionary.Add.
-			cfg.ectype.SpeedLvMsg _v;  _v = new cfg.ectype.SpeedLvMsg(fs); lvmsg_id.Add(_v.id, _v);
+			cfg.ectype.SpeedLvMsg _v;  _v = new cfg.ectype.SpeedLvMsg(fs); lvmsg_id.Add(_v.id, _v); lvmsg.Add(_v);
 		}
 		
 		}
