@@ -314,6 +314,7 @@ public sealed class GuardTower : CfgObject
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new GuardTowerZone(fs);
+		    zones.Add(_v_);
 		    zones_zoneid.Add(_v_.zoneid, _v_);
 	    }
 	}
@@ -393,6 +394,7 @@ public sealed class GuardTowerZone : CfgObject
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new GuardTowerMonsterInfo(fs);
+		    monsterwaves.Add(_v_);
 		    monsterwaves_id.Add(_v_.id, _v_);
 	    }
 	}
@@ -589,6 +591,7 @@ public sealed class HeroSets : CfgObject
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new HeroEctypeMsg(fs);
+		    ectypemsg.Add(_v_);
 		    ectypemsg_id.Add(_v_.id, _v_);
 	    }
 	}
@@ -637,6 +640,7 @@ public sealed class KillMonster : Action
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new MissionKillMonster(fs);
+		    missions.Add(_v_);
 		    missions_monsterid.Add(_v_.monsterid, _v_);
 	    }
 	    this.slowmotion = fs.GetBool();
@@ -691,11 +695,13 @@ public sealed class Layout : CfgObject
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new Passage(fs);
+		    enters.Add(_v_);
 		    enters_id.Add(_v_.id, _v_);
 	    }
 	    for(int _n_ = fs.GetInt(); _n_ > 0; _n_--)
 	    {
 		    var _v_ = new Passage(fs);
+		    exits.Add(_v_);
 		    exits_id.Add(_v_.id, _v_);
 	    }
 	    // Each script entry is a type name followed by that Action's data, so any Action subtype
