@@ -45,7 +45,7 @@ public sealed class JadeEnhance : CfgObject
     public readonly int openlevel;
 
     /// <summary>
-    /// Entries are stored only in the map keyed by enhancetypeid. Dictionary.Add throws
+    /// Entries are stored in the list and in the map keyed by enhancetypeid. Dictionary.Add throws
     /// ArgumentException if two entries share an id.
     /// </summary>
     public JadeEnhance(DataStream fs)
@@ -54,6 +54,7 @@ public sealed class JadeEnhance : CfgObject
         while (len_enhancedata-- > 0)
         {
             JadeEnhanceData enhancedata = new JadeEnhanceData(fs);
+            this.enhancedata.Add(enhancedata);
             this.enhancedata_enhancetypeid.Add(enhancedata.enhancetypeid, enhancedata);
         }
         searchcost = new XuNiBi(fs);
