@@ -40,6 +40,7 @@ namespace cfg.map
             {
                 // The cast throws if the named type is not a Deployment subclass.
                 Deployment element = (Deployment) fs.GetObject(fs.GetString());
+                deployments.Add(element);
                 // Dictionary.Add throws ArgumentException on a repeated deploymentid, which stops
                 // the load.
                 deployments_deploymentid.Add(element.deploymentid, element);
