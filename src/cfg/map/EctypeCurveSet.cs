@@ -39,6 +39,7 @@ namespace cfg.map
             while(count8-- > 0)
             {
                 IndexedBezierCurve element = new IndexedBezierCurve(fs);
+                curves.Add(element);
                 // Add throws on a duplicate curve id within the set.
                 curves_id.Add(element.id, element);
             }
