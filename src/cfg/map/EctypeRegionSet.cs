@@ -39,6 +39,7 @@ namespace cfg.map
             while(count9-- > 0)
             {
                 IndexedPolygonRegion element = new IndexedPolygonRegion(fs);
+                regions.Add(element);
                 // Add throws on a duplicate region id within the set.
                 regions_id.Add(element.id, element);
             }
