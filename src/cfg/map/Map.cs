@@ -38,12 +38,12 @@ public sealed class LandScape : CfgObject
             int len = fs.GetInt();
             // Each controller is stored keyed by its own id. Dictionary.Add throws on a duplicate
             // id, which aborts loading this row. A zero or negative count reads nothing.
-            while(len-- > 0){cfg.map.Controller _v_;_v_ = new cfg.map.Controller(fs);controllers_id.Add(_v_.id, _v_);}
+            while(len-- > 0){cfg.map.Controller _v_;_v_ = new cfg.map.Controller(fs);controllers.Add(_v_);controllers_id.Add(_v_.id, _v_);}
         }
         {
             int len = fs.GetInt();
             // Entrances are keyed by id in the same way, so a duplicate entrance id also throws.
-            while(len-- > 0){cfg.map.LandscapeEntrance _v_;_v_ = new cfg.map.LandscapeEntrance(fs);entrances_id.Add(_v_.id, _v_);}
+            while(len-- > 0){cfg.map.LandscapeEntrance _v_;_v_ = new cfg.map.LandscapeEntrance(fs);entrances.Add(_v_);entrances_id.Add(_v_.id, _v_);}
         }
     }
     public override int GetTypeId()
@@ -1048,7 +1048,7 @@ public sealed class WorldMap : CfgObject
             int len = fs.GetInt();
             // Portals are keyed by their source region id, so two portals from the same region
             // make Add throw.
-            while(len-- > 0){cfg.map.Portal _v_;_v_ = new cfg.map.Portal(fs);portals_srcregionid.Add(_v_.srcregionid, _v_);}
+            while(len-- > 0){cfg.map.Portal _v_;_v_ = new cfg.map.Portal(fs);portals.Add(_v_);portals_srcregionid.Add(_v_.srcregionid, _v_);}
         }
     }
     public override int GetTypeId()
