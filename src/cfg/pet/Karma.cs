@@ -29,8 +29,9 @@ public sealed class Karma : CfgObject
         {int n = fs.GetInt();
         for (var i = 0 ; i < n ; i++) { KarmaProp _e;
             _e = new KarmaProp(fs);
-            // Entries go only into prop_level, keyed by level. A repeated level makes
+            // Entries go into prop and into prop_level, keyed by level. A repeated level makes
             // Dictionary.Add throw and stops the load.
+            prop.Add(_e);
             prop_level.Add(_e.level, _e);
         }}
     }
