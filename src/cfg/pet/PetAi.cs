@@ -23,8 +23,9 @@ public sealed class PetAi : CfgObject
         {int n = fs.GetInt();
         for (var i = 0 ; i < n ; i++) { cfg.pet.AICONTENT _e;
             _e = new cfg.pet.AICONTENT(fs);
-            // Only ai_skill is filled, keyed by skill; two entries with the same skill make Add
+            // Both ai and ai_skill are filled, ai_skill keyed by skill; two entries with the same skill make Add
             // throw.
+            ai.Add(_e);
             ai_skill.Add(_e.skill, _e);}}
     }
     
