@@ -18,6 +18,7 @@ public sealed class PetAwake : CfgObject
             // A string is read first and passed to GetObject to build the entry. The result must
             // be an AwakeInfo or the cast throws.
             _e = (cfg.pet.AwakeInfo)fs.GetObject(fs.GetString());
+            awakelvlup.Add(_e);
             // Keyed by awakeid; a repeated awakeid makes Add throw.
             awakelvlup_awakeid.Add(_e.awakeid, _e);
         }}
