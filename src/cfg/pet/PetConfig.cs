@@ -29,8 +29,9 @@ public sealed class PetConfig : CfgObject
         {int n = fs.GetInt();
         for (var i = 0 ; i < n ; i++) { cfg.pet.PetFollow _e;
             _e = new cfg.pet.PetFollow(fs);
-            // Only follow_petamount is filled, keyed by petamount; a repeated pet amount makes Add
+            // Both follow and follow_petamount are filled, the latter keyed by petamount; a repeated pet amount makes Add
             // throw.
+            follow.Add(_e);
             follow_petamount.Add(_e.petamount, _e);}}
     }
     
