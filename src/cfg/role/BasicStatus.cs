@@ -14,8 +14,9 @@ public sealed class BasicStatus : CfgObject
         {int n = fs.GetInt();
         for (var i = 0 ; i < n ; i++) { LevelStatusInfo _e;
             _e = new LevelStatusInfo(fs);
-            // Only levelstatusinfo_level is filled, keyed by level; a repeated level makes Add
+            // Both collections are filled; levelstatusinfo_level is keyed by level, and a repeated level makes Add
             // throw during the load.
+            levelstatusinfo.Add(_e);
             levelstatusinfo_level.Add(_e.level, _e);
         }}
     }
