@@ -57,7 +57,7 @@ public abstract class ModelActionBase :  CfgObject
         succactionfile = fs.GetString();
         effectid = fs.GetInt();
         {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { Action _e;  _e = (cfg.skill.Action)fs.GetObject(fs.GetString()); actions.Add(_e); }    }
-        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { Effect _e; _e = new Effect(fs); effects_id.Add(_e.id, _e); }    }
+        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { Effect _e; _e = new Effect(fs); effects.Add(_e); effects_id.Add(_e.id, _e); }    }
     }
 
 }
