@@ -142,9 +142,9 @@ public sealed class SkillAction : ModelActionBase
         // An end move time above endattackingtime means movement has no end.
         endmovetime = fs.GetFloat();
         relatetype = fs.GetInt();
-        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { AttackList _e; _e = new AttackList(fs); attacklists_id.Add(_e.id, _e); }    }
-        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { HitZone _e; _e = new HitZone(fs); hitzones_id.Add(_e.id, _e); }    }
-        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { BeAttackEffect _e; _e = new BeAttackEffect(fs); beattackeffects_id.Add(_e.id, _e); }    }
+        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { AttackList _e; _e = new AttackList(fs); attacklists.Add(_e); attacklists_id.Add(_e.id, _e); }    }
+        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { HitZone _e; _e = new HitZone(fs); hitzones.Add(_e); hitzones_id.Add(_e.id, _e); }    }
+        {int n = fs.GetInt(); for(var i = 0 ; i < n ; i++) { BeAttackEffect _e; _e = new BeAttackEffect(fs); beattackeffects.Add(_e); beattackeffects_id.Add(_e.id, _e); }    }
     }
 
     public override int GetTypeId() => TYPEID;
