@@ -28,12 +28,13 @@ chaptername = fs.GetString();
 introduction = fs.GetString();
 }
 { // map
-// Only bonus_awardid is filled; the bonus list stays empty.
+// Both bonus and bonus_awardid are filled.
 int _len1 = fs.GetInt();
 while(_len1-- > 0) { ChapterAward _v1;
 { // bean
 _v1 = new ChapterAward(fs);
 }
+bonus.Add(_v1);
 // Dictionary.Add throws on a duplicate awardid.
 bonus_awardid.Add(_v1.awardid, _v1);
 }
