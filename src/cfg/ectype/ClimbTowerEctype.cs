@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace cfg.ectype
 {
 /// <summary>
-/// Tower record; buffs and floors are stored in dictionaries by key.
+/// Tower record; buffs and floors are kept in lists and also stored in dictionaries by key.
 /// </summary>
 public sealed class ClimbTowerEctype : CfgObject
 {
@@ -43,12 +43,13 @@ revivetime = fs.GetInt();
 dailylimit = new cfg.cmd.condition.DayLimit(fs);
 }
 { // list
-// Only buffs_buffid is filled; the buffs list stays empty.
+// Both buffs and buffs_buffid are filled.
 int _len1 = fs.GetInt();
 while(_len1-- > 0) { Buff _e1;
 { // bean
 _e1 = new Buff(fs);
 }
+buffs.Add(_e1);
 // A duplicate buffid throws and stops loading.
 buffs_buffid.Add(_e1.buffid, _e1);
 }
@@ -59,7 +60,8 @@ while(_len1-- > 0) { FloorInfo _e1;
 { // bean
 _e1 = new FloorInfo(fs);
 }
-// A duplicate floor id throws; the floors list stays empty.
+floors.Add(_e1);
+// A duplicate floor id throws.
 floors_id.Add(_e1.id, _e1);
 }
 }
