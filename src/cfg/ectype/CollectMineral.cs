@@ -21,7 +21,8 @@ while(_len1-- > 0) { MissionCollectMineral _e1;
 { // bean
 _e1 = new MissionCollectMineral(fs);
 }
-// A duplicate mineralid throws; the missions list is never filled.
+missions.Add(_e1);
+// A duplicate mineralid throws.
 missions_mineralid.Add(_e1.mineralid, _e1);
 }
 }
