@@ -57,11 +57,11 @@ namespace PlotDirector
         {
             base.Sample(time, previousTime);
 
-            // The lower bound tests CurrentTime while the upper bound tests time. Only base.End
-            // runs here, so the rig is not snapped to the path end.
+            // The lower bound tests CurrentTime while the upper bound tests time; outside the range
+            // End snaps the rig to the path end.
             if (this.CurrentTime < 0f || time >= this.Duration)
             {
-                base.End();
+                this.End();
                 return;
             }
 
