@@ -25,9 +25,10 @@ namespace CinemaDirector
             else
             {
                 var effectGroup = ExtendedGameObject.GetComponenetInParents<EffectTrackGroup>(gameObject);
-                // This needs an EffectTrackGroup ancestor and a PlayAnimationItem in the cutscene,
-                // or it throws.
-                if (effectGroup == effectGroup.Cutscene.GetComponentInChildren<PlayAnimationItem>().m_EffectGroup)
+                // This needs an EffectTrackGroup ancestor, or it throws; without a PlayAnimationItem
+                // in the cutscene the effect does not run.
+                var _PlayAnimationItem = effectGroup.Cutscene.GetComponentInChildren<PlayAnimationItem>();
+                if (_PlayAnimationItem != null && effectGroup == _PlayAnimationItem.m_EffectGroup)
                 {
                     IsRunInCutscene = true;
                 }
