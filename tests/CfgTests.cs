@@ -125,4 +125,15 @@ public class CfgTests : IDisposable
         var e = Assert.Throws(error, () => cfg.CfgMgr.Load());
         Assert.Contains(message, e.Message);
     }
+
+    [Fact]
+    public void KeyedListsHoldEveryEntryInStreamOrder()
+    {
+        Put("/pet/petai.data", Data(1, 9, 2, 101, 1, 5, 102, 2, 0)); // pet 9: skills 101 and 102
+        cfg.CfgMgr.DataDir.Dir = dir;
+        cfg.CfgMgr.Load();
+        var pet = cfg.CfgMgr.petai[9];
+        Assert.Equal(new[] { 101, 102 }, pet.ai.ConvertAll(a => a.skill));
+        Assert.Same(pet.ai[1], pet.ai_skill[102]);
+    }
 }

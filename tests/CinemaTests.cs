@@ -344,4 +344,107 @@ public class CinemaTests
         Assert.True(weapon.AttackObj.activeSelf);
         Assert.Equal(45f, Mathf.Atan2(pos.y * sign, pos.z) * Mathf.Rad2Deg, 1);
     }
+
+    [Fact]
+    public void PreviewWithoutAnAnimationItemPutsTheAttackOnTheEnemyAndRunsNoEffect()
+    {
+        Start();
+        GameObject hero = Character("hero", RunTimeObjectType.SelfCharacters, Vector3.zero);
+        Character("target", RunTimeObjectType.TargetCharacters, new Vector3(0, 0, 5));
+        var zone = new GameObject("zone").AddComponent<HitZoneItem>();
+        zone.id = 1; zone.shape = HitZone.RECT; zone.xlength = 1; zone.zlength = 2; zone.topheight = 2;
+        HitZoneItem.HitZones[1] = zone;
+        var cutscene = new GameObject("preview").AddComponent<Cutscene>();
+        cutscene.Duration = 3;
+        var attack = Item<AttackItem>(Child<ActorItemTrack>(Group<ActionTrackGroup>(cutscene, hero), "attacks"), 0.1f, 1f);
+        attack.hitzoneid = 1;
+        attack.Init();
+        var shake = Item<CameraShakeItem>(Child<ActorItemTrack>(Group<EffectTrackGroup>(cutscene, hero), "effects"), 0.1f, 1f);
+        cutscene.Play();
+        cutscene.UpdateCutscene(0.2f);
+        cutscene.UpdateCutscene(0.2f);
+        Assert.False(shake.IsRunInCutscene);
+        Transform zones = CutsceneRunTimeObjects.GetGameObjectByType(RunTimeObjectType.HitZones).transform;
+        Assert.Equal(5f, zones.Find("Cube(Clone)").position.z, 3);
+    }
+
+    [Fact]
+    public void EffectsWithoutArtTriggerAndFollowTheirTargetWithoutThrowing()
+    {
+        Start();
+        GameObject hero = Character("hero", RunTimeObjectType.SelfCharacters, Vector3.zero);
+        Character("target", RunTimeObjectType.TargetCharacters, new Vector3(0, 0, 5));
+        var preview = new GameObject("fx").AddComponent<PlayEffectItem>();
+        preview.IsRunInCutscene = true;
+        preview.Trigger(hero);
+
+        var group = new GameObject("hit effects").AddComponent<EffectTrackGroup>();
+        EffectTrackGroup.EffectTrackGroups[2] = group;
+        var effect = Child<PlayEffectItem>(group, "fx");
+        effect.type = (int)PlayEffectItem.EffectInstanceType.FollowTarget;
+        effect.followdirection = true;
+        effect.Firetime = 0.1f;
+        effect.Duration = 1f;
+        var item = new GameObject("be attack").AddComponent<BeAttackEffectItem>();
+        item.defencereffectid = 2;
+        item.Init();
+        var hit = new BeAttackEffectInst(item);
+        for (int i = 0; i < 10; i++)
+        {
+            EngineLoop.Frame(0.05f);
+            hit.Update();
+        }
+    }
+
+    [Fact]
+    public void ReadOnlyEffectLeavesItsOwnersArtWhenDestroyed()
+    {
+        Start();
+        var owner = new GameObject("owner").AddComponent<PlayEffectItem>();
+        GameObject art = Prefab("fx_fire");
+        owner.RefreshEffectArtGO(art);
+        var readOnly = Child<PlayEffectItem>(new GameObject("runtime").AddComponent<RunTimeTrackGroup>(), "copy");
+        readOnly.Initialize();
+        readOnly.RefreshEffectArtGO(art);
+        Object.DestroyImmediate(readOnly.gameObject);
+        Assert.False(art == null);
+    }
+
+    [Fact]
+    public void ShakeWithoutAttenuationKeepsItsFullAmplitude()
+    {
+        EngineLoop.Reset();
+        var camera = new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        var shake = new GameObject("shake").AddComponent<CameraShakeItem>();
+        shake.IsRunInCutscene = true;
+        shake.type = 2; shake.maxrange = 10; shake.amplitude = 1; shake.frequency = 1; // amplitude attenuation 0
+        shake.UpdateTime(null, 0.25f, 0);
+        Assert.Equal(1f, camera.transform.position.x, 3);
+    }
+
+    [Fact]
+    public void SoundRolledOutByItsProbabilityStaysSilent()
+    {
+        Start();
+        GameObject hero = Character("hero", RunTimeObjectType.SelfCharacters, Vector3.zero);
+        var audio = Child<PlayAudioItem>(new GameObject("sounds").transform, "audio");
+        audio.IsRunInCutscene = true;
+        audio.probability = 0;
+        var clip = AudioClip.Create("hit", 22050, 1, 44100, false);
+        audio.Clips.Add(clip);
+        audio.AudioSource.clip = clip; // left from an earlier play
+        audio.Trigger(hero);
+        audio.UpdateTime(hero, 0.05f, 0.05f);
+        Assert.False(audio.AudioSource.isPlaying);
+    }
+
+    [Fact]
+    public void AddingAKeyKeepsTheCurvesOtherKeys()
+    {
+        var curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 5));
+        AnimationCurveHelper.AddKey(curve, new Keyframe(2, 7)); // after the last key
+        AnimationCurveHelper.AddKey(curve, new Keyframe(1, 9)); // at a key's time: nothing changes
+        Assert.Equal(new[] { 0f, 1f, 2f }, System.Array.ConvertAll(curve.keys, k => k.time));
+        Assert.Equal(new[] { 0f, 5f, 7f }, System.Array.ConvertAll(curve.keys, k => k.value));
+    }
 }

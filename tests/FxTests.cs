@@ -630,6 +630,33 @@ public class FxTests
 	}
 
 	[Fact]
+	public void PlayerControllerStopsOnAHeldTouchAndZoomsTheCameraWithAPinch()
+	{
+		EngineLoop.Reset();
+		Application.platform = RuntimePlatform.Android;
+		var cam = MainCamera(new Vector3(0, 5, -5));
+		Obj("CameraPoint", null, new Vector3(0, 5, -5));
+		var player = Obj("player");
+		player.AddComponent<CharacterController>();
+		var animator = player.AddComponent<Animator>();
+		player.AddComponent<PlayerController>();
+		EngineLoop.Frame();
+		Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(100, 100) } };
+		EngineLoop.Frame();
+		Input.touches = new[] { new Touch { phase = TouchPhase.Stationary, position = new Vector2(100, 100) } };
+		EngineLoop.Frame();
+		Assert.False(animator.GetBool("ToRun"));
+		Near(0f, player.transform.eulerAngles.y);
+		var still = new Touch { phase = TouchPhase.Stationary, position = new Vector2(300, 300) };
+		Input.touches = new[] { new Touch { phase = TouchPhase.Moved, position = new Vector2(500, 300), deltaPosition = new Vector2(50, 0) }, still };
+		EngineLoop.Frame();
+		Near(-4f, cam.transform.position.z); // spread: one step forward
+		Input.touches = new[] { new Touch { phase = TouchPhase.Moved, position = new Vector2(450, 300), deltaPosition = new Vector2(-50, 0) }, still };
+		EngineLoop.Frame();
+		Near(-5f, cam.transform.position.z); // close: one step back
+	}
+
+	[Fact]
 	public void AnimatorBenchSpawnsEachEffectAtItsDelayAndAgainAfterJump()
 	{
 		EngineLoop.Reset();

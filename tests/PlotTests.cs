@@ -123,6 +123,7 @@ return c";
         Near(0.05f, (float)(double)lua.DoString("return firstdt")[0]); // 0.1 s frame at PlayRate 0.5
 
         director.CutscenePause("story");
+        director.CutscenePause("story"); // a second pause keeps the play rate the first one saved
         float paused = director.GetCurrentTime("story");
         EngineLoop.Frames(3);
         Assert.Equal(PlotCutscene.PlayStateType.Pause, director.GetCurrentState("story"));
@@ -130,6 +131,7 @@ return c";
         Assert.Equal(cutscene.CurrentTime, paused);
 
         director.CutscenePlay("story");
+        Assert.Equal(0.5f, Time.timeScale);
         cutscene.JumpFunction(0.8f, PlotCutscene.PlayStateType.Play);
         RunUntil(() => cutscene.PlayState == PlotCutscene.PlayStateType.Pause);
         Assert.True(cutscene.CurrentTime >= 0.8f);
@@ -235,6 +237,7 @@ return c";
         var track = Node<PlotContainer>("Track", null, 0, 10);
         var a = Node<PlotElement>("A", track, 0, 1);
         var b = Node<PlotElement>("B", track, 2, 1);
+        Assert.Equal(-1, track.ParentId); // a root element has no parent container
         track.Sample(2.5f, 0);
         Assert.Equal((int)PlotElement.PlotElementState.Ended, a.CurrentState);
         Assert.Equal((int)PlotElement.PlotElementState.Looping, b.CurrentState);
@@ -262,6 +265,50 @@ return c";
         else PlotMathHelper.PathLinearInterp(time, nodes, out pos, out rot, out scale);
         Near(x, pos.x);
         Near(z, pos.z);
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void PathWithOneNodeIsThatNodeAtItsTime(bool bezier)
+    {
+        EngineLoop.Reset();
+        var owner = Node<PlotEventObjectPath>("Path", null);
+        var nodes = new List<PlotPathNode> { new PlotPathNode(0, 2, new Vector3(1, 0, 0), owner) };
+        Vector3 pos; Quaternion rot; Vector3 scale;
+        if (bezier) PlotMathHelper.PathBezierInterp(2f, nodes, out pos, out rot, out scale);
+        else PlotMathHelper.PathLinearInterp(2f, nodes, out pos, out rot, out scale);
+        Near(1f, pos.x);
+    }
+
+    [Fact]
+    public void ObjectCreatePlacesAPoolObjectFoundByNameAlone()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null);
+        var pool = new GameObject("ObjectPool");
+        pool.transform.parent = cutscene.transform;
+        var box = new GameObject("Box");
+        box.transform.parent = pool.transform;
+        var create = Node<PlotEventObjectCreate>("Create", cutscene);
+        create.ObjectName = "Box"; // IndexName left empty
+        create.Position = new Vector3(3, 0, 0);
+        create.Begin();
+        Near(3f, box.transform.position.x);
+    }
+
+    [Fact]
+    public void CameraShockSampledAtItsEndPutsTheCameraBack()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null, 0, 3);
+        new GameObject("ObjectPool").transform.parent = cutscene.transform;
+        var track = Node<PlotContainer>("Camera", cutscene, 0, 3);
+        var shock = Node<PlotEventCameraShock>("Shock", track, 0, 1);
+        shock.Sample(0.5f, 0);
+        Assert.NotEqual(0f, cutscene.currentCamera.transform.localPosition.x);
+        shock.Sample(1f, 0.5f);
+        Assert.Equal(Vector3.zero, cutscene.currentCamera.transform.localPosition);
     }
 
     [Fact]

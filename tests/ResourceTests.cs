@@ -67,8 +67,10 @@ public class ResourceTests
                     w.Write(entries[i + 1]);
     }
 
-    [Fact]
-    public void PatchUpdateV2AppliesAChainOfPackagesAtStart()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)] // the first package is no zip: the update stops and the game still starts
+    public void PatchUpdateV2AppliesAChainOfPackagesAtStart(bool broken)
     {
         string root = StartTests.GameFolder();
         string local = (string)typeof(UpdateManager2).GetField("_localDataRoot", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(UpdateManager2.Instance);
@@ -79,6 +81,7 @@ public class ResourceTests
         Directory.CreateDirectory(server);
         File.WriteAllText(Path.Combine(server, "version.lua"), "return {resource_version = 3, binary_version = 1}");
         Zip(Path.Combine(server, "pkg_1.zip"), "version.lua", "return {resource_version = 2}", "one.txt", "1");
+        if (broken) File.WriteAllText(Path.Combine(server, "pkg_1.zip"), "not a zip");
         Zip(Path.Combine(server, "pkg_2.zip"), "version.lua", "return {resource_version = 3}", "two.txt", "2");
         Directory.CreateDirectory(Path.Combine(root, "Game_Data", "Resources"));
         string url = new Uri(server + "/").AbsoluteUri;
@@ -89,6 +92,13 @@ public class ResourceTests
         new GameObject("Main").AddComponent<Main>();
         RunUntil(() => File.Exists(Path.Combine(root, "log.txt")));
 
+        if (broken)
+        {
+            Assert.True(File.Exists(Path.Combine(root, "log.txt")));
+            Assert.Equal(1, UpdateManager2.Instance.LocalResourceVersion);
+            Assert.False(File.Exists(Path.Combine(local, "one.txt")));
+            return;
+        }
         Assert.Equal("1", File.ReadAllText(Path.Combine(local, "one.txt")));
         Assert.Equal("2", File.ReadAllText(Path.Combine(local, "two.txt")));
         Assert.Contains("resource_version = 3", File.ReadAllText(Path.Combine(local, "localversion.lua")));

@@ -182,6 +182,7 @@ public class ServicesTests
         AudioSource d = Array.Find(UnityEngine.Object.FindObjectsOfType<AudioSource>(), s => s.isPlaying && s.clip.name == "d");
         Assert.Equal(new Vector3(1, 2, 3), d.transform.position);
         Assert.Equal(0.3f, d.volume);
+        Assert.Equal((1f, 15f), (d.minDistance, d.maxDistance)); // full volume within 1, fading out to 15
         Until(() => Plays("b"));     // b's evicted clip was destroyed: asked again, b loads again and plays
 
         // two new sounds in one frame: the source picked for g while it loads is not free, h gets another
@@ -269,6 +270,9 @@ public class ServicesTests
         EngineLoop.Frames(2);
         Assert.Equal(new Color(0.5f, 0, 0, 1), inst.GetColor("_RimColor"));
         Assert.Equal(2f, inst.GetFloat("_RimPower"), 3);    // 1 -> 3 halfway
+        EngineLoop.Frames(6);   // past the end: held at toColor and the end rim power
+        Assert.Equal(new Color(1, 0, 0, 1), inst.GetColor("_RimColor"));
+        Assert.Equal(3f, inst.GetFloat("_RimPower"), 3);
         Fn(mgr, "(...):SetEnable(false)").Call(cc);
         Assert.Equal(Color.black, inst.GetColor("_RimColor"));
         Assert.Equal(5f, inst.GetFloat("_RimPower"));

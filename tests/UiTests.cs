@@ -158,6 +158,44 @@ public class UiTests
         }
     }
 
+    [Fact]
+    public void GridWrapContentKeepsAPartialLastRowOnTheGrid()
+    {
+        Reset();
+        var list = ScrollContent(200f, out var scroll);
+        list.GetComponent<UIGrid>().maxPerLine = 3; // 10 items: the fourth row holds one
+        list.GetComponent<UIGrid>().cellWidth = 100f;
+        var ui = list.GetComponent<UIList>();
+        ui.m_prefabListItem = Item("item", list, -1);
+        var wrap = list.AddComponent<UIGridWrapContent>();
+        wrap.minIndex = -20;
+        list.SetActive(true);
+        for (int i = 0; i < 10; i++) ui.AddListItem();
+        EngineLoop.Frame();
+        for (int step = 0; step < 12; step++)
+        {
+            scroll.MoveRelative(new Vector3(0f, 50f, 0f));
+            for (int i = 0; i < 10; i++)
+            {
+                float row = ui.GetItemByIndex(i).transform.localPosition.y / 100f;
+                Assert.Equal(System.MathF.Round(row), row, 3);
+            }
+            Assert.Equal(10, Enumerable.Range(0, 10).Select(wrap.Index2RealIndex).Distinct().Count());
+        }
+    }
+
+    [Fact]
+    public void ListWithNothingCentredAndNoScrollViewAnswersNoItem()
+    {
+        Reset();
+        var go = Go("list", null, false);
+        go.AddComponent<UICenterOnChild>();
+        var list = go.AddComponent<UIList>();
+        go.SetActive(true);
+        Assert.Null(list.CenteredListItem);
+        Assert.Equal(int.MaxValue, list.GetMinCenterItemIndexVertical());
+    }
+
     [Theory]
     [InlineData(typeof(UIGridWrapContent))]
     [InlineData(typeof(UIWrapContentList))]
