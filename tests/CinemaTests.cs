@@ -7,7 +7,7 @@ using xml.cfg.skill;
 using Xunit;
 
 /// <summary>
-/// Skill action preview on the timeline (job 30) and hit reactions (job 31).
+/// Skill action preview on the timeline and hit reactions.
 /// </summary>
 public class CinemaTests
 {

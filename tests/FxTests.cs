@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>Jobs 40-50: effect, camera, spline and scene components run on objects built in code.</summary>
+/// <summary>Effect, camera, spline and scene components run on objects built in code.</summary>
 public class FxTests
 {
 	static GameObject Obj(string name, Transform parent = null, Vector3 pos = default(Vector3))
@@ -58,7 +58,7 @@ public class FxTests
 		return go.AddComponent<Camera>();
 	}
 
-	// ---- 40. Effect timing ----
+	// ---- Effect timing ----
 
 	[Fact]
 	public void DestroyAndBoltRemoveTheirObjectsAfterTheirLifetimes()
@@ -180,7 +180,7 @@ public class FxTests
 		Assert.Equal(1f, a.startDelay);
 	}
 
-	// ---- 41. Material, vertex-colour and UV animation ----
+	// ---- Material, vertex-colour and UV animation ----
 
 	[Fact]
 	public void RampsReachTheirEndValuesOverTheirTimes()
@@ -276,7 +276,7 @@ public class FxTests
 		Assert.Equal(Color.red, r.material.color);
 	}
 
-	// ---- 42. Face expressions ----
+	// ---- Face expressions ----
 
 	[Fact]
 	public void FaceExpressionCrossFadesBetweenAtlasCells()
@@ -327,7 +327,7 @@ public class FxTests
 		Assert.Same(jingya, faceRenderer.material.mainTexture);
 	}
 
-	// ---- 43. Render order ----
+	// ---- Render order ----
 
 	[Fact]
 	public void RenderQueueAndSortingOrderAreSetOnTheHierarchy()
@@ -353,7 +353,7 @@ public class FxTests
 		Assert.All(new[] { rt0, rt1 }, r => { Assert.Equal(3100, r.sharedMaterial.renderQueue); Assert.EndsWith("(Instance)", r.sharedMaterial.name); });
 	}
 
-	// ---- 44. Motion and facing ----
+	// ---- Motion and facing ----
 
 	[Fact]
 	public void RotatingFacingAndPinnedObjectsEndAtTheirTransforms()
@@ -410,7 +410,7 @@ public class FxTests
 		Assert.Equal(3f, on.transform.position.y);
 	}
 
-	// ---- 45. Cameras ----
+	// ---- Cameras ----
 
 	[Fact]
 	public void CameraFollowCullDistancesAndFrameRateAreSet()
@@ -453,7 +453,7 @@ public class FxTests
 		Assert.Equal(new[] { 0, 1, 2, 0, 1, 2 }, visits.Take(6));
 	}
 
-	// ---- 46. Full-screen camera effects ----
+	// ---- Full-screen camera effects ----
 
 	static Material Field(object o, string name)
 	{
@@ -482,7 +482,7 @@ public class FxTests
 		Assert.False(dark.enabled);
 	}
 
-	// ---- 47. Bezier splines and walkers ----
+	// ---- Bezier splines and walkers ----
 
 	static BezierSpline StraightSpline(Vector3 at)
 	{
@@ -527,7 +527,7 @@ public class FxTests
 		Near(Vector3.right, curve.GetDirection(0.5f));
 	}
 
-	// ---- 48. Scene animals ----
+	// ---- Scene animals ----
 
 	static AnimationClip Clip(string name) { return new AnimationClip { name = name, wrapMode = WrapMode.Loop }; }
 
@@ -590,7 +590,7 @@ public class FxTests
 		Assert.InRange(Math.Abs(animal.position.z), 0, 3.45f);
 	}
 
-	// ---- 49. Player controller and effect test benches ----
+	// ---- Player controller and effect test benches ----
 
 	[Fact]
 	public void PlayerControllerMovesAndTurnsFromKeysAndDragsTheCameraPoint()
@@ -701,7 +701,7 @@ public class FxTests
 		Near(from + new Vector3(0, 0, 10), second.position, 0.01f);
 	}
 
-	// ---- 50. Editor helpers ----
+	// ---- Editor helpers ----
 
 	[Fact]
 	public void ModelDeploymentDropsTheModelOntoGroundOnly()

@@ -7,7 +7,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Touch gestures, joysticks and their Lua hooks (issue 9).</summary>
+/// <summary>Touch gestures, joysticks and their Lua hooks.</summary>
 public class InputTests
 {
     static Touch T(TouchPhase phase, float x, float y, int id = 0)

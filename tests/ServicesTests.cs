@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Game services (issue 8): scenes and terrain, audio, effect pool, visual helpers.</summary>
+/// <summary>Game services: scenes and terrain, audio, effect pool, visual helpers.</summary>
 public class ServicesTests
 {
     static LuaScriptMgr NewVM()
