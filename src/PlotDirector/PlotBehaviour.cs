@@ -1,26 +1,39 @@
 using UnityEngine;
-using System;
-
 namespace PlotDirector
 {
-    /// <summary>
-    /// Plot事件类的特性
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Class)]
-    public class PlotBehaviourAttribute:Attribute
-    {
-        public string Label;
-        /// <summary>
-        /// Behaviours holds plain Type values; nothing here checks what they derive from.
-        /// </summary>
-        public Type[] Behaviours;  
-    }
-
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public class PlotBehaviourControlAttribute : Attribute
-    {
-        public Type BehaviourType;
-    }
-    
+	/// <summary>
+	/// Base lifecycle hooks for plot parts. All do nothing by default, and Check passes.
+	/// </summary>
+	public class PlotBehaviour : MonoBehaviour
+	{
+		public virtual void Load ()
+		{
+		}
+		public virtual void Begin ()
+		{
+		}
+		public virtual void Loop (float time,float deltaTime)
+		{
+		}
+		public virtual void End ()
+		{
+		}
+		
+		public virtual void Reset ()
+		{
+		}
+		
+		public virtual void Sample (float time,float previouTime)
+		{
+		}
+		public virtual void Pause ()
+		{
+		}
+		public virtual void Stop ()
+		{
+		}
+		public virtual bool Check(){
+			return true;
+		}
+	}
 }
