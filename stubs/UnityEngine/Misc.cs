@@ -160,14 +160,3 @@ namespace UnityEngine.Events
     // Only a using line in src names this namespace; a type keeps it in the assembly.
     public delegate void UnityAction<T0>(T0 arg0);
 }
-
-namespace UnityEditor
-{
-    // Only src's editor tools' using lines name this namespace; a type keeps it in the assembly.
-    public static partial class EditorApplication { }
-}
-
-namespace UnityEditor.Animations
-{
-    public partial class AnimatorController : UnityEngine.RuntimeAnimatorController { }
-}
