@@ -44,8 +44,8 @@ namespace Game.Platform
 
         public virtual string GetRelatedPath(string fullPath)
         {
-            string[] tmp = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
-            return tmp[tmp.Length - 1];
+            string[] parts = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
+            return parts[parts.Length - 1];
         }
 
         public virtual string GetExternalStorageDirectory() { return Application.persistentDataPath; }

@@ -47,14 +47,14 @@ namespace Game.Platform.Android
 
         public override string GetRelatedPath(string fullPath)
         {
-            string[] tmp;
+            string[] parts;
 
             // Keeps the text after the last "/Data/", so ".../files/Data/ui/a.bundle" gives
             // "ui/a.bundle". A path without "/Data/" comes back unchanged.
-            tmp = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
-            if (0 < tmp.Length)
+            parts = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
+            if (0 < parts.Length)
             {
-                fullPath = tmp[tmp.Length - 1];
+                fullPath = parts[parts.Length - 1];
             }
 
             return fullPath;
@@ -62,28 +62,24 @@ namespace Game.Platform.Android
 
         public override string GetPath(string relativePath)
         {
-			string fullpath = string.Format("{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
-			return fullpath;
+			return string.Format("{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
         }
 
         public override string GetBundlePath(string relativePath)
         {
             if (UpdateManager.Instance.resourcesHasUpdate.Contains(relativePath))
             {
-                string fullpath = string.Format("file://{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
-                return fullpath;
+                return string.Format("file://{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
             }
             else
             {
-                string fullpath = string.Format("{0}/Data/{1}", m_DataSource, StandardlizePath(relativePath));
-                return fullpath;
+                return string.Format("{0}/Data/{1}", m_DataSource, StandardlizePath(relativePath));
             }
         }
 
         public override string GetWritePath(string relativePath)
         {
-			string fullpath = string.Format("{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
-			return fullpath;
+			return string.Format("{0}/Data/{1}", m_DataPath, StandardlizePath(relativePath));
         }
 
         public override int GetSDKPlatform()
@@ -287,8 +283,8 @@ namespace Game.Platform.Android
         /// </summary>
         void ClearDataPath()
         {
-            string[] directions = Directory.GetDirectories(m_DataPath);
-            foreach (string d in directions)
+            string[] directories = Directory.GetDirectories(m_DataPath);
+            foreach (string d in directories)
             {
                 Directory.Delete(d,true);
             }
@@ -306,8 +302,8 @@ namespace Game.Platform.Android
         /// </summary>
         public override bool CheckVersion()
         {
-            string filepath = GetPath("hasupdate.txt");
-            bool needDelete = false;
+            string filepath = GetPath(UpdateManager.HasUpdateFileName);
+            bool checkNative = false;
             if (File.Exists(filepath))
             {
                 string curVersion = UpdateManager.Instance.GetCurVersion();
@@ -316,25 +312,24 @@ namespace Game.Platform.Android
                 {
                     // The installed package version is the first argument. It counts as newer only
                     // when the result is Greater.
-                    var ret = UpdateManager.Instance.CompareVersion(apkVersion, curVersion);
-                    if (ret == CompareResult.Greater)
+                    if (UpdateManager.Instance.CompareVersion(apkVersion, curVersion) == CompareResult.Greater)
                     {
                         ClearDataPath();
-                        needDelete = true;
+                        checkNative = true;
                     }
                 }
                 else if (curVersion == null && apkVersion != null)
                 {
                     ClearDataPath();
-                    needDelete = true;
+                    checkNative = true;
                 }
             }
             else
             {
                 // Without the marker nothing is deleted, but the native update check still runs.
-                needDelete = true;
+                checkNative = true;
             }
-            if (needDelete)
+            if (checkNative)
             {
                 m_bUpdate = true;
                 return ajo.Call<bool>("checkVersion");

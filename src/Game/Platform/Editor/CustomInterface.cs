@@ -29,14 +29,14 @@ namespace Game.Platform.Editor
 
         public override string GetRelatedPath(string fullPath)
         {
-            string[] tmp;
+            string[] parts;
 
             // Splitting on the folder name plus "/Data/" strips everything up to and including the
             // editor data folder.
-            tmp = fullPath.Split(new string[] { m_DataPath + "/Data/" }, StringSplitOptions.None);
-            if (0 < tmp.Length)
+            parts = fullPath.Split(new string[] { m_DataPath + "/Data/" }, StringSplitOptions.None);
+            if (0 < parts.Length)
             {
-                fullPath = tmp[tmp.Length - 1];
+                fullPath = parts[parts.Length - 1];
             }
 
             return fullPath;
@@ -50,20 +50,17 @@ namespace Game.Platform.Editor
         {
             // Goes two levels up from Assets. A dataPath of "/proj/Assets" gives
             // "/proj/Assets/../../GameWindows/Data/x".
-            string fullpath = string.Format("{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
-			return fullpath;
+            return string.Format("{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
         }
 
         public override string GetBundlePath(string relativePath)
         {
-            string fullpath = string.Format("file://{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
-            return fullpath;
+            return string.Format("file://{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
         }
 
         public override string GetWritePath(string relativePath)
         {
-			string fullpath = string.Format("{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
-            return fullpath;
+			return string.Format("{0}/../../{1}/Data/{2}", Application.dataPath, m_DataPath, StandardlizePath(relativePath));
         }
 
         public override void OpenUrl(string url)

@@ -20,14 +20,14 @@ namespace Game.Platform.Win
 
         public override string GetRelatedPath(string fullPath)
         {
-            string[] tmp;
+            string[] parts;
 
             // Keeps the text after the last "/Data/". A path without that marker is returned
             // unchanged.
-            tmp = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
-            if (0 < tmp.Length)
+            parts = fullPath.Split(new string[] { "/Data/" }, StringSplitOptions.None);
+            if (0 < parts.Length)
             {
-                fullPath = tmp[tmp.Length - 1];
+                fullPath = parts[parts.Length - 1];
             }
 
             return fullPath;
@@ -35,20 +35,17 @@ namespace Game.Platform.Win
 
         public override string GetPath(string relativePath)
         {
-			string fullpath = string.Format("{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
-			return fullpath;
+			return string.Format("{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
         }
 
         public override string GetBundlePath(string relativePath)
         {
-            string fullpath = string.Format("file://{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
-			return fullpath;
+            return string.Format("file://{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
         }
 
 		public override string GetWritePath(string relativePath)
 		{
-			string fullpath = string.Format("{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
-			return fullpath;
+			return string.Format("{0}/../Data/{1}", Application.dataPath, StandardlizePath(relativePath));
         }
 
         public override void OpenUrl(string url)
