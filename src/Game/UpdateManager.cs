@@ -27,7 +27,7 @@ namespace Game
         public static string ServerAppVersionFileName = SrcURL + "apk_version.txt";                     // 服务器app版本文件
         public static string ServerAppFileName = SrcURL + "ProjectZ.apk";                               // 服务器app文件
         public static int MaxRetryNum = 2;                                                              // 最大重试次数
-        private int _urlIndex2 = 3;                                                                     // 中转站更新地址索引
+        private int _maxUrlIndex = 3;                                                                   // 中转站更新地址索引
         private bool _loadOver = true;                                                                  // 加载纪录
         private bool _updateappdone = false;                                                            // 是否完成更新app
         private bool _downloaddone = false;                                                             // 资源是否下载完毕
@@ -76,9 +76,9 @@ namespace Game
         {
             // 读啊读,取啊取
             string path = Interface.Instance.GetPath(Md5FileName);
-            string textName = string.Format("file://{0}", path);
+            string url = string.Format("file://{0}", path);
 
-            using (WWW www = new WWW(textName))
+            using (WWW www = new WWW(url))
             {
                 yield return www;
 
@@ -94,7 +94,6 @@ namespace Game
                     string line;
                     string[] values;
                     FileInfo fileInfo;
-                    FileInfo fileInfo2;
                     do
                     {
                         line = reader.ReadLine();
@@ -111,10 +110,10 @@ namespace Game
                             }
                             else if (values.Length == 3)
                             {
-                                fileInfo2 = new FileInfo();
-                                fileInfo2.md5 = values[1];
-                                fileInfo2.size = int.Parse(values[2]);
-                                _oldMd5Table[values[0]] = fileInfo2;
+                                fileInfo = new FileInfo();
+                                fileInfo.md5 = values[1];
+                                fileInfo.size = int.Parse(values[2]);
+                                _oldMd5Table[values[0]] = fileInfo;
                             }
                         }
                     } while (line != null);
@@ -128,9 +127,9 @@ namespace Game
         {
             // 读啊读,取啊取
             string path = Interface.Instance.GetPath(HasUpdateFileName);
-            string textName = string.Format("file://{0}", path);
+            string url = string.Format("file://{0}", path);
 
-            using (WWW www = new WWW(textName))
+            using (WWW www = new WWW(url))
             {
                 yield return www;
 
@@ -157,10 +156,10 @@ namespace Game
 
         private IEnumerator LoadResVersion()
         {
-            var fname = Interface.Instance.GetPath(ResVersionFileName);
-            var bundlename = string.Format("file://{0}", fname);
+            var path = Interface.Instance.GetPath(ResVersionFileName);
+            var url = string.Format("file://{0}", path);
 
-            using (WWW www = new WWW(bundlename))
+            using (WWW www = new WWW(url))
             {
                 yield return www;
 
@@ -313,7 +312,6 @@ namespace Game
         private bool CheckResourceVersion()
         {
             string url = SrcURL + ResVersionFileName;
-            string suffix = "?version=" + DateTime.Now.Ticks;
             Debug.Log("url0 = " + url);
 
             _resVer = 0;
@@ -331,10 +329,10 @@ namespace Game
             }
 
             Debug.Log("_resVer = " + _resVer);
-            string ver = Interface.Instance.GetPath(ResVersionFileName);
-            if (File.Exists(ver))
+            string path = Interface.Instance.GetPath(ResVersionFileName);
+            if (File.Exists(path))
             {
-                string line = File.ReadAllText(ver);
+                string line = File.ReadAllText(path);
                 int.TryParse(line, out _localResVer);
                 Debug.Log("_localResVer = " + _localResVer);
                 if (_localResVer >= _resVer)
@@ -370,7 +368,6 @@ namespace Game
                     string line;
                     string[] values;
                     FileInfo fileInfo;
-                    FileInfo fileInfo2;
                     do
                     {
                         line = reader.ReadLine();
@@ -388,10 +385,10 @@ namespace Game
                             }
                             else if (values.Length == 2)
                             {
-                                fileInfo2 = new FileInfo();
-                                fileInfo2.md5 = values[1];
-                                fileInfo2.size = 0;
-                                _newMd5Table[values[0]] = fileInfo2;
+                                fileInfo = new FileInfo();
+                                fileInfo.md5 = values[1];
+                                fileInfo.size = 0;
+                                _newMd5Table[values[0]] = fileInfo;
                             }
                         }
                     } while (line != null);
@@ -417,7 +414,6 @@ namespace Game
                         string line;
                         string[] values;
                         FileInfo fileInfo;
-                        FileInfo fileInfo2;
 
                         do
                         {
@@ -436,10 +432,10 @@ namespace Game
                                 }
                                 else if (values.Length == 2)
                                 {
-                                    fileInfo2 = new FileInfo();
-                                    fileInfo2.md5 = values[1];
-                                    fileInfo2.size = 0;
-                                    _newMd5Table[values[0]] = fileInfo2;
+                                    fileInfo = new FileInfo();
+                                    fileInfo.md5 = values[1];
+                                    fileInfo.size = 0;
+                                    _newMd5Table[values[0]] = fileInfo;
                                 }
                             }
                         } while (line != null);
@@ -467,7 +463,6 @@ namespace Game
                             string line;
                             string[] values;
                             FileInfo fileInfo;
-                            FileInfo fileInfo2;
 
                             do
                             {
@@ -486,10 +481,10 @@ namespace Game
                                     }
                                     else if (values.Length == 2)
                                     {
-                                        fileInfo2 = new FileInfo();
-                                        fileInfo2.md5 = values[1];
-                                        fileInfo2.size = 0;
-                                        _newMd5Table[values[0]] = fileInfo2;
+                                        fileInfo = new FileInfo();
+                                        fileInfo.md5 = values[1];
+                                        fileInfo.size = 0;
+                                        _newMd5Table[values[0]] = fileInfo;
                                     }
                                 }
                             } while (line != null);
@@ -517,7 +512,6 @@ namespace Game
                                 string line;
                                 string[] values;
                                 FileInfo fileInfo;
-                                FileInfo fileInfo2;
 
                                 do
                                 {
@@ -536,10 +530,10 @@ namespace Game
                                         }
                                         else if (values.Length == 2)
                                         {
-                                            fileInfo2 = new FileInfo();
-                                            fileInfo2.md5 = values[1];
-                                            fileInfo2.size = 0;
-                                            _newMd5Table[values[0]] = fileInfo2;
+                                            fileInfo = new FileInfo();
+                                            fileInfo.md5 = values[1];
+                                            fileInfo.size = 0;
+                                            _newMd5Table[values[0]] = fileInfo;
                                         }
                                     }
                                 } while (line != null);
@@ -568,7 +562,6 @@ namespace Game
                                 string line;
                                 string[] values;
                                 FileInfo fileInfo;
-                                FileInfo fileInfo2;
 
                                 do
                                 {
@@ -587,10 +580,10 @@ namespace Game
                                         }
                                         else if (values.Length == 2)
                                         {
-                                            fileInfo2 = new FileInfo();
-                                            fileInfo2.md5 = values[1];
-                                            fileInfo2.size = 0;
-                                            _newMd5Table[values[0]] = fileInfo2;
+                                            fileInfo = new FileInfo();
+                                            fileInfo.md5 = values[1];
+                                            fileInfo.size = 0;
+                                            _newMd5Table[values[0]] = fileInfo;
                                         }
                                     }
                                 } while (line != null);
@@ -832,18 +825,18 @@ namespace Game
                 string suffix = "?version=" + _newMd5Table[_downloadList[_curIndex]].md5;
                 url += suffix;
 
-                string relativePath = Interface.Instance.GetPath(_downloadList[_curIndex]);
+                string path = Interface.Instance.GetPath(_downloadList[_curIndex]);
 
                 // 创建目录
-                string dir = Path.GetDirectoryName(relativePath);
+                string dir = Path.GetDirectoryName(path);
                 if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
 
                 Uri downloadUri = new Uri(url);
 
-                if (File.Exists(relativePath))
-                    File.Delete(relativePath);
-                client.DownloadFileAsync(downloadUri, relativePath);
+                if (File.Exists(path))
+                    File.Delete(path);
+                client.DownloadFileAsync(downloadUri, path);
             }
         }
 
@@ -888,7 +881,7 @@ namespace Game
                 Debug.Log("wc_DownloadFileCompleted... error = " + e.Error.Message + ", error=" + e.Error + ",index = " + _curIndex);
 
                 ++_urlIndex;
-                if (_urlIndex <= _urlIndex2)
+                if (_urlIndex <= _maxUrlIndex)
                 {
                     StartDownload();
                     return;
@@ -898,7 +891,6 @@ namespace Game
             }
             else
             {
-                string md5 = _newMd5Table[_downloadList[_curIndex]].md5;
                 _downloadedSize += _newMd5Table[_downloadList[_curIndex]].size;
                 resourcesHasUpdate.Add(_downloadList[_curIndex]);
             }
@@ -926,8 +918,7 @@ namespace Game
                 _downloaddone = true;
 
                 // 如果所有资源都下载成功了才更新本地版本记录
-                bool ok = DownloadAllSuccess();
-                if (ok)
+                if (DownloadAllSuccess())
                 {
                     SaveResourceVersion();
                     _localResVer = _resVer;
@@ -1016,13 +1007,13 @@ namespace Game
         // 保存资源版本
         private void SaveResourceVersion()
         {
-            string relativePath = Interface.Instance.GetPath(ResVersionFileName);
-            if (File.Exists(relativePath))
-                File.Delete(relativePath);
+            string path = Interface.Instance.GetPath(ResVersionFileName);
+            if (File.Exists(path))
+                File.Delete(path);
 
             try
             {
-                using (StreamWriter writer = new StreamWriter(new FileStream(relativePath, FileMode.Create)))
+                using (StreamWriter writer = new StreamWriter(new FileStream(path, FileMode.Create)))
                 {
                     writer.Write(_resVer);
                 }

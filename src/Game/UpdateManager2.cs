@@ -44,11 +44,11 @@ namespace Game
             Debug.Log("local data root:" + _localDataRoot);
         }
 
-        private void CheckUpdateError(string error)
+        private void CheckUpdateResult(string result)
         {
             if (null != EvtCheckUpdate)
             {
-                EvtCheckUpdate(error);
+                EvtCheckUpdate(result);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Game
                 var myUpdate = LuaScriptMgr.Instance.DoString(update)[0] as LuaTable;
                 if (null == myUpdate)
                 {
-                    CheckUpdateError("Lua.DoString udpate config file fail");
+                    CheckUpdateResult("Lua.DoString udpate config file fail");
                     return;
                 }
 
@@ -78,7 +78,7 @@ namespace Game
                 _updatePackageUrl = myUpdate["update_package_url"] as string;
                 if (string.IsNullOrEmpty(_versionInfoUrl) || string.IsNullOrEmpty(_updatePackageUrl))
                 {
-                    CheckUpdateError("versionInfoUrl or updatePackageUrl is empty");
+                    CheckUpdateResult("versionInfoUrl or updatePackageUrl is empty");
                     return;
                 }
                 Debug.Log(string.Format("versionInfoUrl:{0} updatePackgeUrl:{1}", _versionInfoUrl, _updatePackageUrl));
@@ -106,14 +106,14 @@ namespace Game
                 string versionLuaStr = _client.DownloadString(url);
                 if (string.IsNullOrEmpty(versionLuaStr))
                 {
-                    CheckUpdateError(string.Format("download versionInfoUrl:{0} fail", _versionInfoUrl));
+                    CheckUpdateResult(string.Format("download versionInfoUrl:{0} fail", _versionInfoUrl));
                     return;
                 }
 
                 var newestVersion = LuaScriptMgr.Instance.DoString(versionLuaStr)[0] as LuaTable;
                 if (null == newestVersion)
                 {
-                    CheckUpdateError("Lua.DoString versionLuaStr fail");
+                    CheckUpdateResult("Lua.DoString versionLuaStr fail");
                     return;
                 }
                 NewestResourceVersion = (int) (double) newestVersion["resource_version"];
@@ -123,17 +123,17 @@ namespace Game
 
                 if (LocalBinaryVersion < NewestBinaryVersion)
                 {
-                    CheckUpdateError("upgrade");
+                    CheckUpdateResult("upgrade");
                 }
                 else
                 {
-                    CheckUpdateError(LocalResourceVersion < NewestResourceVersion ? "update" : "ok");
+                    CheckUpdateResult(LocalResourceVersion < NewestResourceVersion ? "update" : "ok");
                 }
             }
             catch (Exception ex)
             {
                 Debug.LogError(ex);
-                CheckUpdateError("exception:" + ex);
+                CheckUpdateResult("exception:" + ex);
             }
         }
 
