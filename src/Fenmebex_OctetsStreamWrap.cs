@@ -258,7 +258,7 @@ public class Fenmebex_OctetsStreamWrap
 			Fenmebex.OctetsStream obj = (Fenmebex.OctetsStream)LuaScriptMgr.GetNetObjectSelf(L, 1, "Fenmebex.OctetsStream");
 			// lua_tonumber is read directly, because CheckTypes has already confirmed a number at
 			// index 2.
-			double arg0 = (double)LuaDLL.lua_tonumber(L, 2);
+			double arg0 = LuaDLL.lua_tonumber(L, 2);
 			Fenmebex.OctetsStream o = obj.Marshal(arg0);
 			LuaScriptMgr.PushObject(L, o);
 			return 1;

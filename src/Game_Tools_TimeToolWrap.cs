@@ -72,7 +72,7 @@ public class Game_Tools_TimeToolWrap {
         LuaScriptMgr.CheckArgsCount(L, 1);
         // Exactly one argument is allowed. The Lua number is passed on as a double without
         // rounding.
-        double arg0 = (double)LuaScriptMgr.GetNumber(L, 1);
+        double arg0 = LuaScriptMgr.GetNumber(L, 1);
         Game.Tools.TimeTool.SetServerTime(arg0);
         return 0;
     }

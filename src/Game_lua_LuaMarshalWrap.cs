@@ -64,7 +64,7 @@ public class Game_lua_LuaMarshalWrap {
         LuaScriptMgr.CheckArgsCount(L, 1);
         // The Lua array is copied into a new byte[], and the reversed result is pushed back as a
         // new Lua array.
-        byte[] arg0 = (byte[])LuaScriptMgr.GetArrayNumber<byte>(L, 1);
+        byte[] arg0 = LuaScriptMgr.GetArrayNumber<byte>(L, 1);
         byte[] o = Game.lua.LuaMarshal.Reverse(arg0);
         LuaScriptMgr.PushArray(L, o);
         return 1;
@@ -101,7 +101,7 @@ public class Game_lua_LuaMarshalWrap {
     static int MarshalDouble(System.IntPtr L)
     {
         LuaScriptMgr.CheckArgsCount(L, 1);
-        double arg0 = (double)LuaScriptMgr.GetNumber(L, 1);
+        double arg0 = LuaScriptMgr.GetNumber(L, 1);
         byte[] o = Game.lua.LuaMarshal.MarshalDouble(arg0);
         LuaScriptMgr.PushArray(L, o);
         return 1;
@@ -142,7 +142,7 @@ public class Game_lua_LuaMarshalWrap {
     static int Unmarshal(System.IntPtr L)
     {
         LuaScriptMgr.CheckArgsCount(L, 1);
-        byte[] arg0 = (byte[])LuaScriptMgr.GetArrayNumber<byte>(L, 1);
+        byte[] arg0 = LuaScriptMgr.GetArrayNumber<byte>(L, 1);
         // The long result goes back to Lua as a number, so values above 2^53 are not exact on the
         // Lua side.
         long o = Game.lua.LuaMarshal.Unmarshal(arg0);

@@ -71,7 +71,7 @@ public class Game_lua_LuaNetWorkWrap {
         LuaScriptMgr.CheckArgsCount(L, 2);
         int arg0 = (int)LuaScriptMgr.GetNumber(L, 1);
         // The second argument must be a Lua array of numbers, which is copied into a new byte[].
-        byte[] arg1 = (byte[])LuaScriptMgr.GetArrayNumber<byte>(L, 2);
+        byte[] arg1 = LuaScriptMgr.GetArrayNumber<byte>(L, 2);
         Game.lua.LuaNetWork.Receive(arg0, arg1);
         return 0;
     }

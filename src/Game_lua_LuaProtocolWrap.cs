@@ -80,7 +80,7 @@ public class Game_lua_LuaProtocolWrap {
         if (count == 2)
         {
             int arg0 = (int)LuaScriptMgr.GetNumber(L, 1);
-            byte[] arg1 = (byte[])LuaScriptMgr.GetArrayNumber<byte>(L, 2);
+            byte[] arg1 = LuaScriptMgr.GetArrayNumber<byte>(L, 2);
             Game.lua.LuaProtocol obj = Game.lua.LuaProtocol.Create(arg0, arg1);
             LuaScriptMgr.PushObject(L, obj);
             return 1;

@@ -27,15 +27,15 @@ public class LuaLinkCallbackWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateLuaLinkCallback(IntPtr L)
 	{
-		int num = LuaDLL.lua_gettop(L);
+		int count = LuaDLL.lua_gettop(L);
 		// New takes exactly three functions, in the order connected, aborted, disconnected; any
 		// other count raises a Lua error.
-		if (num == 3)
+		if (count == 3)
 		{
-			LuaFunction luaFunction = LuaScriptMgr.GetLuaFunction(L, 1);
-			LuaFunction luaFunction2 = LuaScriptMgr.GetLuaFunction(L, 2);
-			LuaFunction luaFunction3 = LuaScriptMgr.GetLuaFunction(L, 3);
-			LuaLinkCallback o = new LuaLinkCallback(luaFunction, luaFunction2, luaFunction3);
+			LuaFunction onConnect = LuaScriptMgr.GetLuaFunction(L, 1);
+			LuaFunction onAbort = LuaScriptMgr.GetLuaFunction(L, 2);
+			LuaFunction onDisconnect = LuaScriptMgr.GetLuaFunction(L, 3);
+			LuaLinkCallback o = new LuaLinkCallback(onConnect, onAbort, onDisconnect);
 			LuaScriptMgr.PushObject(L, o);
 			// The return value is how many results were pushed for Lua.
 			return 1;

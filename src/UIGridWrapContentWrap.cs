@@ -60,11 +60,11 @@ public class UIGridWrapContentWrap
 	static int get_cullContent(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
 		// A null here means slot 1 was nil, a plain table or a non-grid object; luaL_error does
 		// not return, so the access below only runs on a valid grid.
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -76,7 +76,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index cullContent on a nil value");
 		}
 
-		LuaScriptMgr.Push(L, o1.cullContent);
+		LuaScriptMgr.Push(L, obj.cullContent);
 		return 1;
 	}
 
@@ -84,9 +84,9 @@ public class UIGridWrapContentWrap
 	static int get_minIndex(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -96,7 +96,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index minIndex on a nil value");
 		}
 
-		LuaScriptMgr.Push(L, o1.minIndex);
+		LuaScriptMgr.Push(L, obj.minIndex);
 		return 1;
 	}
 
@@ -104,9 +104,9 @@ public class UIGridWrapContentWrap
 	static int get_maxIndex(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -116,7 +116,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index maxIndex on a nil value");
 		}
 
-		LuaScriptMgr.Push(L, o1.maxIndex);
+		LuaScriptMgr.Push(L, obj.maxIndex);
 		return 1;
 	}
 
@@ -124,9 +124,9 @@ public class UIGridWrapContentWrap
 	static int get_firstTime(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -136,7 +136,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index firstTime on a nil value");
 		}
 
-		LuaScriptMgr.Push(L, o1.firstTime);
+		LuaScriptMgr.Push(L, obj.firstTime);
 		return 1;
 	}
 
@@ -144,9 +144,9 @@ public class UIGridWrapContentWrap
 	static int get_onInitializeItem(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -156,7 +156,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index onInitializeItem on a nil value");
 		}
 
-		LuaScriptMgr.Push(L, o1.onInitializeItem);
+		LuaScriptMgr.Push(L, obj.onInitializeItem);
 		return 1;
 	}
 
@@ -164,9 +164,9 @@ public class UIGridWrapContentWrap
 	static int set_cullContent(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -178,7 +178,7 @@ public class UIGridWrapContentWrap
 
 		// Setters read the new value from slot 3 because uLua calls them with the object, the key
 		// and the value.
-		o1.cullContent = LuaScriptMgr.GetBoolean(L, 3);
+		obj.cullContent = LuaScriptMgr.GetBoolean(L, 3);
 		return 0;
 	}
 
@@ -186,9 +186,9 @@ public class UIGridWrapContentWrap
 	static int set_minIndex(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -199,7 +199,7 @@ public class UIGridWrapContentWrap
 		}
 
 		// The Lua number is truncated toward zero, so 2.9 is stored as 2.
-		o1.minIndex = (int)LuaScriptMgr.GetNumber(L, 3);
+		obj.minIndex = (int)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
@@ -207,9 +207,9 @@ public class UIGridWrapContentWrap
 	static int set_maxIndex(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -219,7 +219,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index maxIndex on a nil value");
 		}
 
-		o1.maxIndex = (int)LuaScriptMgr.GetNumber(L, 3);
+		obj.maxIndex = (int)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
@@ -227,9 +227,9 @@ public class UIGridWrapContentWrap
 	static int set_firstTime(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -239,7 +239,7 @@ public class UIGridWrapContentWrap
 				LuaDLL.luaL_error(L, "attempt to index firstTime on a nil value");
 		}
 
-		o1.firstTime = LuaScriptMgr.GetBoolean(L, 3);
+		obj.firstTime = LuaScriptMgr.GetBoolean(L, 3);
 		return 0;
 	}
 
@@ -247,9 +247,9 @@ public class UIGridWrapContentWrap
 	static int set_onInitializeItem(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UIGridWrapContent o1 = (UIGridWrapContent)o;
+		UIGridWrapContent obj = (UIGridWrapContent)o;
 
-		if (o1 == null)
+		if (obj == null)
 		{
 			LuaTypes types = LuaDLL.lua_type(L, 1);
 
@@ -265,14 +265,14 @@ public class UIGridWrapContentWrap
 		// object rather than wrapped.
 		if (funcType != LuaTypes.LUA_TFUNCTION)
 		{
-			o1.onInitializeItem = (UIGridWrapContent.OnInitializeItem)LuaScriptMgr.GetNetObject(L, 3, typeof(UIGridWrapContent.OnInitializeItem));
+			obj.onInitializeItem = (UIGridWrapContent.OnInitializeItem)LuaScriptMgr.GetNetObject(L, 3, typeof(UIGridWrapContent.OnInitializeItem));
 		}
 		else
 		{
 			LuaFunction func = LuaScriptMgr.ToLuaFunction(L, 3);
 			// The lambda keeps both func and the state L, so every item initialisation calls back
 			// into this Lua state with the three delegate arguments in order.
-			o1.onInitializeItem = (param0,param1,param2)=>
+			obj.onInitializeItem = (param0,param1,param2)=>
 			{
 				// The top is saved first so EndPCall can restore the stack after the call,
 				// whatever the Lua function returned.

@@ -422,10 +422,10 @@ public class UIListWrap
 		}
 		if (num == 3)
 		{
-			UIList uIList2 = (UIList)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIList");
-			int idx2 = (int)LuaScriptMgr.GetNumber(L, 2);
+			UIList uIList = (UIList)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIList");
+			int idx = (int)LuaScriptMgr.GetNumber(L, 2);
 			bool bEmit = LuaScriptMgr.GetBoolean(L, 3);
-			uIList2.SetSelectedIndex(idx2, bEmit);
+			uIList.SetSelectedIndex(idx, bEmit);
 			return 0;
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: UIList.SetSelectedIndex");
@@ -495,16 +495,16 @@ public class UIListWrap
 		if (num == 1)
 		{
 			UIList uIList = (UIList)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIList");
-			UIListItem va = uIList.AddListItem();
-			LuaScriptMgr.Push(L, va);
+			UIListItem item = uIList.AddListItem();
+			LuaScriptMgr.Push(L, item);
 			return 1;
 		}
 		if (num == 2)
 		{
-			UIList uIList2 = (UIList)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIList");
+			UIList uIList = (UIList)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIList");
 			GameObject gameObject = (GameObject)LuaScriptMgr.GetUnityObject(L, 2, typeof(GameObject));
-			UIListItem va2 = uIList2.AddListItem(gameObject);
-			LuaScriptMgr.Push(L, va2);
+			UIListItem item = uIList.AddListItem(gameObject);
+			LuaScriptMgr.Push(L, item);
 			return 1;
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: UIList.AddListItem");

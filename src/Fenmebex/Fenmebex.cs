@@ -4,7 +4,7 @@ using Object = UnityEngine.Object;
 
 namespace Fenmebex
 {
-	public delegate void UdpQueueOverflowHandler(long rolename, String msg);
+	public delegate void UdpQueueOverflowHandler(long roleId, String msg);
 	public delegate void LoggerExceptionHandler(String msg, System.Exception e);
 	/// <summary>
 	/// Inside this namespace an unqualified Action means this delegate, not System.Action.

@@ -19,29 +19,29 @@ namespace Fenmebex {
 		public Link Link => _link;
 
 		public void ProcessMsg() {
-			List<IProtocol> temp = null;
+			List<IProtocol> protocols = null;
 			lock(_protocolLock) {
 				if(_protocols.Count > 0) {
-					temp = _protocols;
+					protocols = _protocols;
 					_protocols = new List<IProtocol>();
 				}
 			}
-			if(temp != null) {
-				foreach(var msg in temp) {
+			if(protocols != null) {
+				foreach(var msg in protocols) {
 					msg.Process(null);
 				}
 			}
 
-			List<Action> temp1 = null;
+			List<Action> actions = null;
 			lock(_actionLock) {
 				if(_actions.Count > 0) {
-					temp1 = _actions;
+					actions = _actions;
 					_actions = new List<Action>();
 				}
 			}
 
-			if(temp1 != null) {
-				foreach(var action in temp1) {
+			if(actions != null) {
+				foreach(var action in actions) {
 					action();
 				}
 			}

@@ -55,18 +55,18 @@ namespace Game.lua
             byte[] password = MD5.Create().ComputeHash(Concat(userName.buffer, token.buffer));
             byte[] identity = userName.buffer;
 
-            byte[] clientInSecurityKey = GenerateKeyByPassword(identity, password, nonce.buffer);
+            byte[] clientOutputSecurityKey = GenerateKeyByPassword(identity, password, nonce.buffer);
             Fenmebex.Link link = Fenmebex.Session.Instance.Link;
             // The output key must be set before the input nonce is generated, matching the order
             // the server derives them.
-            link.SetOutputSecurityKey(clientInSecurityKey);
+            link.SetOutputSecurityKey(clientOutputSecurityKey);
 
             byte[] bytesOfClientInputSecurityNonce = new byte[16];
             new RNGCryptoServiceProvider().GetBytes(bytesOfClientInputSecurityNonce);
             Fenmebex.Octets clientInSecurityNonce = new Fenmebex.Octets(bytesOfClientInputSecurityNonce);
 
-            byte[] clientOutSecurityKey = GenerateKeyByPassword(identity, password, bytesOfClientInputSecurityNonce);
-            link.SetInputSecurityKey(clientOutSecurityKey);
+            byte[] clientInputSecurityKey = GenerateKeyByPassword(identity, password, bytesOfClientInputSecurityNonce);
+            link.SetInputSecurityKey(clientInputSecurityKey);
 
             return new LuaStringBuffer(clientInSecurityNonce.GetBytes());
         }
