@@ -363,12 +363,12 @@ namespace Game
         /// </summary>
         uint TryDownLoadMusic(string fname, AudioDownLoadHandler handler)
         {
-            string bundlePath2 = ResourceManager.GetBundlePath(fname);
+            string bundlePath = ResourceManager.GetBundlePath(fname);
             if (_lastDownLoadCoroutine != null)
             {
                 _lastDownLoadCoroutine.Dispose();
             }
-            _lastDownLoadCoroutine = new DownloadMusicCoroutine(bundlePath2, handler);
+            _lastDownLoadCoroutine = new DownloadMusicCoroutine(bundlePath, handler);
             _lastDownLoadCoroutine.Start();
             return _lastDownLoadCoroutine.GetCurID();
         }

@@ -55,7 +55,7 @@ namespace Game
         {
             Material m_Material;
             float m_fRawRimPower;
-            Color m_fRawColor = Color.white;
+            Color m_RawColor = Color.white;
             public TargetMaterial()
             {
             }
@@ -65,7 +65,7 @@ namespace Game
                 if (material != null)
                 {
                     m_Material = material;
-                    m_fRawColor = m_Material.GetColor("_RimColor");
+                    m_RawColor = m_Material.GetColor("_RimColor");
                     m_fRawRimPower = m_Material.GetFloat("_RimPower");
                 }
             }
@@ -74,7 +74,7 @@ namespace Game
             {
                 if (null != m_Material)
                 {
-                    m_Material.SetColor("_RimColor", m_fRawColor);
+                    m_Material.SetColor("_RimColor", m_RawColor);
                     m_Material.SetFloat("_RimPower", m_fRawRimPower);
                 }
             }
@@ -136,16 +136,16 @@ namespace Game
         /// </summary>
         public void RestoreInitialColor()
         {
-            SkinnedMeshRenderer[] tr = transform.GetComponentsInChildren<SkinnedMeshRenderer>(false);
-            for (int i = 0; i != tr.Length; i++)
+            SkinnedMeshRenderer[] renderers = transform.GetComponentsInChildren<SkinnedMeshRenderer>(false);
+            for (int i = 0; i != renderers.Length; i++)
             {
-                if ("Object01" == tr[i].transform.name)
+                if ("Object01" == renderers[i].transform.name)
                 {
                     continue;
                 }
-                for (int j = 0; j != tr[i].materials.Length; j++)
+                for (int j = 0; j != renderers[i].materials.Length; j++)
                 {
-                    Material material = tr[i].materials[j];
+                    Material material = renderers[i].materials[j];
                     if (material.HasProperty("_RimColor"))
                     {
                         initialColor = material.GetColor("_RimColor");
@@ -166,16 +166,16 @@ namespace Game
             if (m_listTargetMaterial == null)
             {
                 m_listTargetMaterial = new List<TargetMaterial>();
-                SkinnedMeshRenderer[] tr = transform.GetComponentsInChildren<SkinnedMeshRenderer>(false);
-                if (tr != null)
+                SkinnedMeshRenderer[] renderers = transform.GetComponentsInChildren<SkinnedMeshRenderer>(false);
+                if (renderers != null)
                 {
-                    for (int i = 0; i != tr.Length; i++)
+                    for (int i = 0; i != renderers.Length; i++)
                     {
-                        if (tr[i] != null && tr[i].materials != null)
+                        if (renderers[i] != null && renderers[i].materials != null)
                         {
-                            for (int j = 0; j != tr[i].materials.Length; j++)
+                            for (int j = 0; j != renderers[i].materials.Length; j++)
                             {
-                                Material material = tr[i].materials[j];
+                                Material material = renderers[i].materials[j];
                                 if (material != null && material.HasProperty("_RimColor") && material.HasProperty("_RimPower"))
                                 {
                                     TargetMaterial newTarget = new TargetMaterial();
@@ -269,7 +269,7 @@ namespace Game
         {
             if (m_listTargetMaterial != null)
             {
-                Color toColor = Color.Lerp(fromColor, this.toColor, _Percentage);
+                Color color = Color.Lerp(fromColor, toColor, _Percentage);
                 // Linear blend. Example: power 1 to 3 at 0.25 gives 1.5.
                 float fRimPower = _RimPower * (1 - _Percentage) + _RimPowerEnd * _Percentage;
                 for (int i = 0; i != m_listTargetMaterial.Count; i++)
@@ -277,7 +277,7 @@ namespace Game
                     TargetMaterial target = m_listTargetMaterial[i];
                     if (target != null)
                     {
-                        target.SetRimColor(toColor);
+                        target.SetRimColor(color);
                         target.SetRimPower(fRimPower);
                     }
                 }

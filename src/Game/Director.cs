@@ -111,10 +111,10 @@ namespace Game
         public PlotCutscene.PlayStateType GetCurrentState(string name)
         {
             LuaFunction fun = directorTool["GetCutsceneState"] as LuaFunction;
-            var time = fun.Call()[0];
+            var state = fun.Call()[0];
             // Lua state codes are 1 for Play and 2 for Pause; anything else, including nil, is
             // treated as Stop.
-            var result = time == null ? 0 : (int)(double)time;
+            var result = state == null ? 0 : (int)(double)state;
             if (result == 1)
             {
                 return PlotCutscene.PlayStateType.Play;
@@ -168,11 +168,11 @@ namespace Game
             {
                 // Constructing with the component type runs LuaCutscene.OnEnable right away, so
                 // the script loads before the dictionary entry is made.
-                var lcutscene = new GameObject(name, new System.Type[]{typeof(LuaCutscene)});
-                lcutscene.transform.parent = Director.Instance.gameObject.transform;
-                LuaCutscene lu = lcutscene.GetComponent<LuaCutscene>();
-                cutsceneDict.Add(lu.Title, lu);
-                return lu;
+                var go = new GameObject(name, new System.Type[]{typeof(LuaCutscene)});
+                go.transform.parent = Director.Instance.gameObject.transform;
+                LuaCutscene cutscene = go.GetComponent<LuaCutscene>();
+                cutsceneDict.Add(cutscene.Title, cutscene);
+                return cutscene;
             }
 
             public LuaCutscene Get(string name)

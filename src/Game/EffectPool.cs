@@ -74,8 +74,8 @@ namespace Game
         {
             if (CachedEffectOBJ.ContainsKey(EffectPath))
             {
-                EffectPoolItem _pool = CachedEffectOBJ.Get(EffectPath);
-                _pool.DestroyEffectPool();
+                EffectPoolItem oldPool = CachedEffectOBJ.Get(EffectPath);
+                oldPool.DestroyEffectPool();
                 CachedEffectOBJ.Remove(EffectPath);
             }
 
@@ -101,11 +101,11 @@ namespace Game
                 }
             }
 
-            EffectPoolItem _pool1 = new EffectPoolItem();
-            _pool1.Add1Effect(go);
+            EffectPoolItem newPool = new EffectPoolItem();
+            newPool.Add1Effect(go);
             // This is safe from duplicate-key errors only because any existing entry for
             // EffectPath was removed above.
-            CachedEffectOBJ.Add(EffectPath, _pool1);
+            CachedEffectOBJ.Add(EffectPath, newPool);
         }
 
         static public void HideAllCachedEffect()

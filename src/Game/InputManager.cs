@@ -398,8 +398,8 @@ namespace Game
         private Vector2 GetPoint(string str)
         {
             Vector2 t_Dir = Vector2.zero;
-            int normalLength = "RStick:".Length;
-            string coord = str.Substring(normalLength);
+            int prefixLength = "RStick:".Length;
+            string coord = str.Substring(prefixLength);
 
             if (string.IsNullOrEmpty(coord))
                 return t_Dir;

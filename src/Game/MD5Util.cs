@@ -41,8 +41,7 @@ namespace Game
         public static string ComputeHash(byte[] bytes)
         {
             byte[] bs = _md5.ComputeHash(bytes);
-            string r = GetHexString(bs);
-            return r;
+            return GetHexString(bs);
         }
 
         public static string ComputeHash(string text)
@@ -50,15 +49,13 @@ namespace Game
             // Encoding.Unicode is UTF-16 little-endian, so this hash differs from the hash of the
             // same text encoded as UTF-8.
             byte[] bytes = Encoding.Unicode.GetBytes(text);
-            string r = ComputeHash(bytes);
-            return r;
+            return ComputeHash(bytes);
         }
 
         public static string ComputeHash(Stream sm)
         {
             byte[] bs = _md5.ComputeHash(sm);
-            string r = GetHexString(bs);
-            return r;
+            return GetHexString(bs);
         }
 
         public static string ComputeFileHash(string filename)
@@ -72,8 +69,7 @@ namespace Game
 
                     fs.Read(bytes, 0, len);
 
-                    string hash = ComputeHash(bytes);
-                    return hash;
+                    return ComputeHash(bytes);
                 }
             }
             catch (Exception ex)

@@ -138,7 +138,7 @@ namespace Game
             {
                 // The handler only sets a flag, so the scene loads on the next Update after the
                 // bundle task finishes.
-                ResourceManager.Instance.AddTask(m_SceneFile, LoadDenpendenciesFinishedEventHandler, 128);
+                ResourceManager.Instance.AddTask(m_SceneFile, LoadDenpendenciesFinishedEventHandler, (int)ResourceLoadType.LoadBundleFromWWW);
                 Release();
             }
         }

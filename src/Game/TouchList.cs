@@ -76,38 +76,38 @@ namespace Game
         {
             // Every known touch is first marked Canceled. Any finger missing from this frame's
             // array stays Canceled and is removed by the next UpdateEnd.
-            foreach (var variable in m_TouchInfos)
-                variable.Phase = TouchPhase.Canceled;
+            foreach (var known in m_TouchInfos)
+                known.Phase = TouchPhase.Canceled;
 
-            foreach (var variable in touchs)
+            foreach (var touch in touchs)
             {
-                TouchInfo info = GetTouch(variable.fingerId);
+                TouchInfo info = GetTouch(touch.fingerId);
                 if (info != null)
                 {
                     // A reused finger id that starts a new press resets the whole record. Clear
                     // zeroes FingerId, so it is set again right after.
-                    if(variable.phase == TouchPhase.Began)
+                    if(touch.phase == TouchPhase.Began)
                     {
                         info.Clear();
-                        info.FingerId = variable.fingerId;
-                        info.StartPos = variable.position;
+                        info.FingerId = touch.fingerId;
+                        info.StartPos = touch.position;
                         info.StartTime = Time.time;
                     }
                     // Phase is set before Pos. Began clears the trace, then Pos records the first
                     // point.
-                    info.Phase = variable.phase;
-                    info.Pos = variable.position;
+                    info.Phase = touch.phase;
+                    info.Pos = touch.position;
                     continue;
                 }
 
                 info = new TouchInfo();
-                info.FingerId = variable.fingerId;
+                info.FingerId = touch.fingerId;
                 // This keeps the same order for a new touch, so its start position becomes the
                 // first trace point.
-                info.Phase = variable.phase;
-                info.StartPos = variable.position;
+                info.Phase = touch.phase;
+                info.StartPos = touch.position;
                 info.StartTime = Time.time;
-                info.Pos = variable.position;
+                info.Pos = touch.position;
                 m_TouchInfos.Add(info);
             }
         }
@@ -137,10 +137,10 @@ namespace Game
         public TouchInfo GetTouch(int id)
         {
             // Returns the first entry with a matching id, or null if there is none.
-            foreach (var variable in m_TouchInfos)
+            foreach (var info in m_TouchInfos)
             {
-                if (variable.FingerId == id)
-                    return variable;
+                if (info.FingerId == id)
+                    return info;
             }
 
             return null;
@@ -165,9 +165,9 @@ namespace Game
 		{
 			// If no id matches, index ends equal to Count, so nothing is removed.
 			int index = 0;
-			foreach (var variable in m_TouchInfos)
+			foreach (var info in m_TouchInfos)
 			{
-				if (variable.FingerId == id)
+				if (info.FingerId == id)
 					break;
 				index++;
 			}
