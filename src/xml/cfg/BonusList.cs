@@ -22,7 +22,7 @@ public class BonusList:XmlMarshaller
 		Write(_w, "frienddegree", frienddegree);
 		// The bonus is written through the XmlMarshaller overload, so a null bonus goes to that
 		// overload as null.
-		Write(_w, "bonus", this.bonus as XmlMarshaller);
+		Write(_w, "bonus", this.bonus);
 	}
 	
 	public override void Read(XmlNode _node)

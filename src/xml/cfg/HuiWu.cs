@@ -122,7 +122,7 @@ public class HuiWu:XmlMarshaller
 		// Write order differs from field declaration order (specialranks and specialpositions come
 		// before enrollopen), while Read matches by name, so reading is unaffected by the order.
 		Write(_w, "ectypeid", ectypeid);
-		Write(_w, "requirelevel", this.requirelevel as XmlMarshaller);
+		Write(_w, "requirelevel", this.requirelevel);
 		Write(_w, "areaid", areaid);
 		Write(_w, "ectypetime", ectypetime);
 		Write(_w, "preselect1num", preselect1num);
@@ -133,22 +133,22 @@ public class HuiWu:XmlMarshaller
 		// shape Read expects.
 		Write(_w, "specialranks", specialranks);
 		Write(_w, "specialpositions", specialpositions);
-		Write(_w, "enrollopen", this.enrollopen as XmlMarshaller);
-		Write(_w, "enrollend", this.enrollend as XmlMarshaller);
-		Write(_w, "preselectopen1", this.preselectopen1 as XmlMarshaller);
-		Write(_w, "preselectend1", this.preselectend1 as XmlMarshaller);
-		Write(_w, "preselectopen2", this.preselectopen2 as XmlMarshaller);
-		Write(_w, "preselectend2", this.preselectend2 as XmlMarshaller);
-		Write(_w, "battleopen", this.battleopen as XmlMarshaller);
+		Write(_w, "enrollopen", this.enrollopen);
+		Write(_w, "enrollend", this.enrollend);
+		Write(_w, "preselectopen1", this.preselectopen1);
+		Write(_w, "preselectend1", this.preselectend1);
+		Write(_w, "preselectopen2", this.preselectopen2);
+		Write(_w, "preselectend2", this.preselectend2);
+		Write(_w, "battleopen", this.battleopen);
 		Write(_w, "battletime", battletime);
-		Write(_w, "daiylyworshiptimes", this.daiylyworshiptimes as XmlMarshaller);
-		Write(_w, "dailyworshipaward", this.dailyworshipaward as XmlMarshaller);
-		Write(_w, "guessaward", this.guessaward as XmlMarshaller);
-		Write(_w, "enrollaward", this.enrollaward as XmlMarshaller);
-		Write(_w, "preselectaward", this.preselectaward as XmlMarshaller);
+		Write(_w, "daiylyworshiptimes", this.daiylyworshiptimes);
+		Write(_w, "dailyworshipaward", this.dailyworshipaward);
+		Write(_w, "guessaward", this.guessaward);
+		Write(_w, "enrollaward", this.enrollaward);
+		Write(_w, "preselectaward", this.preselectaward);
 		Write(_w, "battleaward", battleaward);
 		Write(_w, "continuitytimes", continuitytimes);
-		Write(_w, "continuityaward", this.continuityaward as XmlMarshaller);
+		Write(_w, "continuityaward", this.continuityaward);
 	}
 	
 	public override void Read(XmlNode _node)
@@ -163,7 +163,7 @@ public class HuiWu:XmlMarshaller
 					ectypeid = ReadInt(_n);
 				break;
 				case ("requirelevel"):
-					requirelevel = ReadObject<MinLevel>(_n,"xml.cfg.cmd.condition.MinLevel") as MinLevel;
+					requirelevel = ReadObject<MinLevel>(_n,"xml.cfg.cmd.condition.MinLevel");
 				break;
 				case ("areaid"):
 					areaid = ReadInt(_n);
@@ -193,25 +193,25 @@ public class HuiWu:XmlMarshaller
 					GetChilds(_n).ForEach(_3=>{specialpositions.Add(ReadInt(_3));});
 				break;
 				case ("enrollopen"):
-					enrollopen = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					enrollopen = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("enrollend"):
-					enrollend = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					enrollend = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("preselectopen1"):
-					preselectopen1 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					preselectopen1 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("preselectend1"):
-					preselectend1 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					preselectend1 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("preselectopen2"):
-					preselectopen2 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					preselectopen2 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("preselectend2"):
-					preselectend2 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					preselectend2 = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("battleopen"):
-					battleopen = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime") as WeekTime;
+					battleopen = ReadObject<WeekTime>(_n,"xml.cfg.common.WeekTime");
 				break;
 				case ("battletime"):
 					// Each child of battletime adds one BattleTimeControler, kept in document
@@ -219,19 +219,19 @@ public class HuiWu:XmlMarshaller
 					GetChilds(_n).ForEach(_3=>{battletime.Add(ReadObject<BattleTimeControler>(_3,"xml.cfg.huiwu.BattleTimeControler"));});
 				break;
 				case ("daiylyworshiptimes"):
-					daiylyworshiptimes = ReadObject<DayLimit>(_n,"xml.cfg.cmd.condition.DayLimit") as DayLimit;
+					daiylyworshiptimes = ReadObject<DayLimit>(_n,"xml.cfg.cmd.condition.DayLimit");
 				break;
 				case ("dailyworshipaward"):
-					dailyworshipaward = ReadObject<RandomBonus>(_n,"xml.cfg.cmd.action.RandomBonus") as RandomBonus;
+					dailyworshipaward = ReadObject<RandomBonus>(_n,"xml.cfg.cmd.action.RandomBonus");
 				break;
 				case ("guessaward"):
-					guessaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus") as MultiBonus;
+					guessaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus");
 				break;
 				case ("enrollaward"):
-					enrollaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus") as MultiBonus;
+					enrollaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus");
 				break;
 				case ("preselectaward"):
-					preselectaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus") as MultiBonus;
+					preselectaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus");
 				break;
 				case ("battleaward"):
 					// Each child of battleaward adds one rankAward, kept in document order.
@@ -241,7 +241,7 @@ public class HuiWu:XmlMarshaller
 					continuitytimes = ReadInt(_n);
 				break;
 				case ("continuityaward"):
-					continuityaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus") as MultiBonus;
+					continuityaward = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus");
 				break;
 			}
 		}

@@ -56,17 +56,17 @@ public abstract class ItemBasic:XmlMarshaller
 		Write(_w, "level", level);
 		Write(_w, "quality", quality);	if (!Enums.EItemColor.Contains(quality)) throw new Exception("EItemColor.quality="+quality+" isn't valid enum value");
 		Write(_w, "prize", prize);
-		Write(_w, "gender", this.gender as XmlMarshaller);
-		Write(_w, "professionlimit", this.professionlimit as XmlMarshaller);
-		Write(_w, "bindtype", this.bindtype as XmlMarshaller);
+		Write(_w, "gender", this.gender);
+		Write(_w, "professionlimit", this.professionlimit);
+		Write(_w, "bindtype", this.bindtype);
 		// introduction is written after bindtype, ahead of levellimit, which differs from
 		// declaration order; Read matches by name, so this does not affect reading.
 		Write(_w, "introduction", introduction);
-		Write(_w, "levellimit", this.levellimit as XmlMarshaller);
+		Write(_w, "levellimit", this.levellimit);
 		Write(_w, "maxpile", maxpile);
 		Write(_w, "batch", batch);
 		Write(_w, "cansell", cansell);
-		Write(_w, "daylimit", this.daylimit as XmlMarshaller);
+		Write(_w, "daylimit", this.daylimit);
 	}
 	
 	public override void Read(XmlNode _node)
@@ -105,8 +105,6 @@ public abstract class ItemBasic:XmlMarshaller
 					prize = ReadInt(_n);
 				break;
 				case ("gender"):
-					// Without the "as" cast used in other files, these reads rely on ReadObject<T>
-					// returning T directly.
 					gender = ReadObject<Gender>(_n,"xml.cfg.cmd.condition.Gender");
 				break;
 				case ("professionlimit"):

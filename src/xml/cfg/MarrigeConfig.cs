@@ -33,7 +33,7 @@ public class MarrigeConfig:XmlMarshaller
 		Write(_w, "requirelevel", requirelevel);
 		Write(_w, "giftpackid", giftpackid);
 		Write(_w, "giftcurrency", giftcurrency);
-		Write(_w, "divorceprice", this.divorceprice as XmlMarshaller);
+		Write(_w, "divorceprice", this.divorceprice);
 		Write(_w, "marrigetextlength", marrigetextlength);
 		Write(_w, "divorcetextlength", divorcetextlength);
 		Write(_w, "divorceitemid", divorceitemid);
@@ -61,9 +61,7 @@ public class MarrigeConfig:XmlMarshaller
 					GetChilds(_n).ForEach(_3=>{giftcurrency.Add(ReadObject<cmd.action.Currencys>(_3,"xml.cfg.cmd.action.Currencys"));});
 				break;
 				case ("divorceprice"):
-					// The "as" cast gives null instead of throwing if ReadObject returns some
-					// other type.
-					divorceprice = ReadObject<cmd.condition.YuanBao>(_n,"xml.cfg.cmd.condition.YuanBao") as cmd.condition.YuanBao;
+					divorceprice = ReadObject<cmd.condition.YuanBao>(_n,"xml.cfg.cmd.condition.YuanBao");
 				break;
 				case ("marrigetextlength"):
 					marrigetextlength = ReadInt(_n);

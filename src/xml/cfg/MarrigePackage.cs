@@ -20,7 +20,7 @@ public class MarrigePackage:XmlMarshaller
 	public override void Write(TextWriter _w )
 	{
 		Write(_w, "marrigepackid", marrigepackid);
-		Write(_w, "marrigepackprice", this.marrigepackprice as XmlMarshaller);
+		Write(_w, "marrigepackprice", this.marrigepackprice);
 	}
 	
 	public override void Read(XmlNode _node)

@@ -23,7 +23,7 @@ public class rankAward:XmlMarshaller
 	public override void Write(TextWriter _w )
 	{
 		Write(_w, "rank", rank);
-		Write(_w, "award", this.award as XmlMarshaller);
+		Write(_w, "award", this.award);
 	}
 	
 	public override void Read(XmlNode _node)
@@ -37,7 +37,7 @@ public class rankAward:XmlMarshaller
 				break;
 				case ("award"):
 					// A missing award element leaves award null.
-					award = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus") as MultiBonus;
+					award = ReadObject<MultiBonus>(_n,"xml.cfg.cmd.action.MultiBonus");
 				break;
 			}
 		}

@@ -39,14 +39,13 @@ public class MultiPlayerEctype:XmlMarshaller
 	/// </summary>
 	public override void Write(TextWriter _1)
 	{
-		// The cast selects the object overload of Write; requirelevel and viptimes stay null if
-		// their elements were absent.
-		XmlMarshaller.Write(_1,"requirelevel",(XmlMarshaller)requirelevel);
+		// requirelevel and viptimes stay null if their elements were absent.
+		XmlMarshaller.Write(_1,"requirelevel",requirelevel);
 		XmlMarshaller.Write(_1,"fightforce",fightforce);
 		XmlMarshaller.Write(_1,"opentime",opentime);
 		XmlMarshaller.Write(_1,"signuptime",signuptime);
 		XmlMarshaller.Write(_1,"dailytimes",dailytimes);
-		XmlMarshaller.Write(_1,"viptimes",(XmlMarshaller)viptimes);
+		XmlMarshaller.Write(_1,"viptimes",viptimes);
 		XmlMarshaller.Write(_1,"showbonusid",showbonusid);
 		XmlMarshaller.Write(_1,"openbroadcast",openbroadcast);
 		XmlMarshaller.Write(_1,"entertime",entertime);

@@ -52,7 +52,7 @@ public class PersonalBoss:XmlMarshaller
 		XmlMarshaller.Write(_1,"monsterreftime",monsterreftime);
 		// Null object fields such as viplimit, openlevel, bonus and daylimit go through the object
 		// overload; a missing element leaves them null after Read.
-		XmlMarshaller.Write(_1,"viplimit",(XmlMarshaller)viplimit);
+		XmlMarshaller.Write(_1,"viplimit",viplimit);
 		XmlMarshaller.Write(_1,"name",name);
 		XmlMarshaller.Write(_1,"showbonusitemid",showbonusitemid);
 		XmlMarshaller.Write(_1,"bossid",bossid);
@@ -67,10 +67,10 @@ public class PersonalBoss:XmlMarshaller
 		XmlMarshaller.Write(_1,"bosstalk",bosstalk);
 		XmlMarshaller.Write(_1,"introduction",introduction);
 		XmlMarshaller.Write(_1,"mainregionid",mainregionid);
-		XmlMarshaller.Write(_1,"openlevel",(XmlMarshaller)openlevel);
+		XmlMarshaller.Write(_1,"openlevel",openlevel);
 		XmlMarshaller.Write(_1,"monsters",monsters);
-		XmlMarshaller.Write(_1,"bonus",(XmlMarshaller)bonus);
-		XmlMarshaller.Write(_1,"daylimit",(XmlMarshaller)daylimit);
+		XmlMarshaller.Write(_1,"bonus",bonus);
+		XmlMarshaller.Write(_1,"daylimit",daylimit);
 	}
 	
 	public override void Read(XmlNode _1)

@@ -24,7 +24,7 @@ public class PlaySkill:Action
 		XmlMarshaller.Write(_1,"skillid",skillid);
 		// position is null unless a position element was read, and it is written through the
 		// object overload.
-		XmlMarshaller.Write(_1,"position",(XmlMarshaller)position);
+		XmlMarshaller.Write(_1,"position",position);
 	}
 	
 	public override void Read(XmlNode _1)

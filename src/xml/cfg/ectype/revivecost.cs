@@ -15,7 +15,7 @@ public class ReviveCost:XmlMarshaller
 	
 	public override void Write(TextWriter _1)
 	{
-		XmlMarshaller.Write(_1,"cost",(XmlMarshaller)cost);
+		XmlMarshaller.Write(_1,"cost",cost);
 	}
 	
 	public override void Read(XmlNode _1)

@@ -27,9 +27,9 @@ public class ReviveInfo:XmlMarshaller
 		// leaves a partial record on the writer.
 		if(!Enums.ReviveType.Contains(type)){throw new Exception("ReviveType.type="+type+" isn't valid enum value");}
 		XmlMarshaller.Write(_1,"maxcount",maxcount);
-		XmlMarshaller.Write(_1,"position",(XmlMarshaller)position);
+		XmlMarshaller.Write(_1,"position",position);
 		XmlMarshaller.Write(_1,"time",time);
-		XmlMarshaller.Write(_1,"cost",(XmlMarshaller)cost);
+		XmlMarshaller.Write(_1,"cost",cost);
 	}
 	
 	public override void Read(XmlNode _1)

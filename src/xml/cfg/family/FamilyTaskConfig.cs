@@ -46,12 +46,11 @@ namespace xml.cfg.family
          Write(writer, "openlevel", this.openlevel);
          Write(writer, "nextliblevel", this.nextliblevel);
          Write(writer, "circletaskamount", this.circletaskamount);
-         // The cast picks the object overload of Write for these nested records.
-         Write(writer, "daycirclelimit", (XmlMarshaller)this.daycirclelimit);
+         Write(writer, "daycirclelimit", this.daycirclelimit);
          Write(writer, "weekbonus", this.weekbonus);
          Write(writer, "weekalert", this.weekalert);
          Write(writer, "refreshtime", this.refreshtime);
-         Write(writer, "completecost", (XmlMarshaller)this.completecost);
+         Write(writer, "completecost", this.completecost);
          Write<float>(writer, "taskbonusrate", this.taskbonusrate);
          Write<float>(writer, "circlebonusrate", this.circlebonusrate);
          Write(writer, "npcid", this.npcid);

@@ -29,7 +29,7 @@ namespace xml.cfg.family
          Write(writer, "gold", this.gold);
          // exbonus is written before specbonuslist, which is the reverse of the declaration order.
          // Read accepts either order.
-         Write(writer, "exbonus", (XmlMarshaller)this.exbonus);
+         Write(writer, "exbonus", this.exbonus);
          Write<xml.cfg.family.SpecBonus>(writer, "specbonuslist", this.specbonuslist);
       }
 

@@ -23,12 +23,12 @@ namespace xml.cfg.family
       {
          Write(writer, "prayid", this.prayid);
          Write(writer, "prayname", this.prayname);
-         Write(writer, "familycontribution", (XmlMarshaller)this.familycontribution);
-         Write(writer, "familycapital", (XmlMarshaller)this.familycapital);
-         Write(writer, "daylimit", (XmlMarshaller)this.daylimit);
+         Write(writer, "familycontribution", this.familycontribution);
+         Write(writer, "familycapital", this.familycapital);
+         Write(writer, "daylimit", this.daylimit);
          // The cost is written as its base XmlMarshaller, the same way as the other nested
          // objects.
-         Write(writer, "cost", (XmlMarshaller)this.cost);
+         Write(writer, "cost", this.cost);
       }
 
       public override void Read(XmlNode node)

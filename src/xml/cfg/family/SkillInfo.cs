@@ -14,9 +14,8 @@ namespace xml.cfg.family
       public xml.cfg.cmd.condition.FamilyMoney requirefamilycapital;
       public override void Write(TextWriter writer)
       {
-         // Both are cast to XmlMarshaller to select the object overload of Write.
-         Write(writer, "property", (XmlMarshaller)this.property);
-         Write(writer, "requirefamilycapital", (XmlMarshaller)this.requirefamilycapital);
+         Write(writer, "property", this.property);
+         Write(writer, "requirefamilycapital", this.requirefamilycapital);
       }
 
       public override void Read(XmlNode node)

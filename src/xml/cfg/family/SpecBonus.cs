@@ -16,7 +16,7 @@ namespace xml.cfg.family
       {
          // Written in declaration order, though Read accepts either order.
          Write(writer, "requiretaskamount", this.requiretaskamount);
-         Write(writer, "bonus", (XmlMarshaller)this.bonus);
+         Write(writer, "bonus", this.bonus);
       }
 
       public override void Read(XmlNode node)

@@ -69,10 +69,8 @@ public class NPCDeployment : Deployment {
 		base.Write(writer);
 		XmlMarshaller.Write(writer, "npcid", npcid);
 		XmlMarshaller.Write(writer, "defaulton", defaulton);
-		// The cast to XmlMarshaller selects the nested-object overload of Write. Without it the
-		// call would bind by the field's own type.
-		XmlMarshaller.Write(writer, "position", (XmlMarshaller) position);
-		XmlMarshaller.Write(writer, "orientation", (XmlMarshaller) orientation);
+		XmlMarshaller.Write(writer, "position", position);
+		XmlMarshaller.Write(writer, "orientation", orientation);
 	}
 	public override void Read(System.Xml.XmlNode node) {
 		base.Read(node);
@@ -146,8 +144,8 @@ public class Portal : XmlMarshaller {
 		XmlMarshaller.Write(writer, "dstworldmapid", dstworldmapid);
 		// Nested vectors are written through the XmlMarshaller overload. A null reference here is
 		// passed on as is.
-		XmlMarshaller.Write(writer, "dstregion", (XmlMarshaller) dstregion);
-		XmlMarshaller.Write(writer, "effectpos", (XmlMarshaller) effectpos);
+		XmlMarshaller.Write(writer, "dstregion", dstregion);
+		XmlMarshaller.Write(writer, "effectpos", effectpos);
 		XmlMarshaller.Write(writer, "rotation", rotation);
 	}
 	public override void Read(System.Xml.XmlNode node) {
@@ -215,7 +213,7 @@ public class SFXDeployment : Deployment {
 	public override void Write(TextWriter writer) {
 		base.Write(writer);
 		XmlMarshaller.Write(writer, "sfxid", sfxid);
-		XmlMarshaller.Write(writer, "location", (XmlMarshaller) location);
+		XmlMarshaller.Write(writer, "location", location);
 	}
 	public override void Read(System.Xml.XmlNode node) {
 		base.Read(node);
@@ -355,7 +353,7 @@ public class SceneObjDeployment : Deployment {
 	public override void Write(TextWriter writer) {
 		base.Write(writer);
 		XmlMarshaller.Write(writer, "objid", objid);
-		XmlMarshaller.Write(writer, "location", (XmlMarshaller) location);
+		XmlMarshaller.Write(writer, "location", location);
 	}
 	public override void Read(System.Xml.XmlNode node) {
 		base.Read(node);
@@ -415,9 +413,9 @@ public class Transport : XmlMarshaller {
     public xml.cfg.cmd.condition.OneItem requireitemid;
     public xml.cfg.cmd.condition.VipLimitsLite daylimit;
 	public override void Write(TextWriter writer) {
-		XmlMarshaller.Write(writer, "minlvl", (XmlMarshaller) minlvl);
-		XmlMarshaller.Write(writer, "requireitemid", (XmlMarshaller) requireitemid);
-		XmlMarshaller.Write(writer, "daylimit", (XmlMarshaller) daylimit);
+		XmlMarshaller.Write(writer, "minlvl", minlvl);
+		XmlMarshaller.Write(writer, "requireitemid", requireitemid);
+		XmlMarshaller.Write(writer, "daylimit", daylimit);
 	}
 	public override void Read(System.Xml.XmlNode node) {
 		// Any condition missing from the XML stays null after Read.

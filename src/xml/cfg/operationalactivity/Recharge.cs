@@ -41,7 +41,7 @@ namespace xml.cfg.operationalactivity
                     case "gradeexchage":
                         // Each child of the gradeexchage element becomes one entry; an empty
                         // element leaves the list empty.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.gradeexchage.Add(XmlMarshaller.ReadObject<RechargeGradeExchage>(item, "xml.cfg.operationalactivity.RechargeGradeExchage"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.gradeexchage.Add(XmlMarshaller.ReadObject<RechargeGradeExchage>(item, "xml.cfg.operationalactivity.RechargeGradeExchage")));
                         break;
                 }
             }

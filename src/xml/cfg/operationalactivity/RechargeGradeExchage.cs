@@ -26,7 +26,7 @@ namespace xml.cfg.operationalactivity
             Write(w, "id", this.id);
             Write(w, "dailylimit", this.dailylimit);
             Write(w, "needgrade", this.needgrade);
-            Write(w, "bonus", (XmlMarshaller)this.bonus);
+            Write(w, "bonus", this.bonus);
         }
 
         public override void Read(XmlNode n)

@@ -21,7 +21,7 @@ namespace xml.cfg.operationalactivity
         {
             Write(w, "id", this.id);
             Write(w, "needgrade", this.needgrade);
-            Write(w, "bonus", (XmlMarshaller)this.bonus);
+            Write(w, "bonus", this.bonus);
         }
 
         public override void Read(XmlNode n)

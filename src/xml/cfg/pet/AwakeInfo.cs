@@ -25,7 +25,7 @@ namespace xml.cfg.pet
             Write(w, "awakeid", this.awakeid);
             Write(w, "requirepetlevel", this.requirepetlevel);
             Write(w, "petfragmentcost", this.petfragmentcost);
-            Write(w, "requirexunibi", (XmlMarshaller)this.requirexunibi);
+            Write(w, "requirexunibi", this.requirexunibi);
             Write(w, "displaytext", this.displaytext);
         }
 

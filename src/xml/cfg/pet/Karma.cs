@@ -48,13 +48,13 @@ namespace xml.cfg.pet
                         break;
                     case "petkeys":
                         // Pet keys are appended in XML order; duplicates are kept.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.petkeys.Add(XmlMarshaller.ReadInt(item))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.petkeys.Add(XmlMarshaller.ReadInt(item)));
                         break;
                     case "carmatype":
                         this.carmatype = XmlMarshaller.ReadString(child);
                         break;
                     case "prop":
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.prop.Add(XmlMarshaller.ReadObject<KarmaProp>(item, "xml.cfg.pet.KarmaProp"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.prop.Add(XmlMarshaller.ReadObject<KarmaProp>(item, "xml.cfg.pet.KarmaProp")));
                         break;
                 }
             }

@@ -36,7 +36,7 @@ namespace xml.cfg.pet
                     case "karmadata":
                         // Each child becomes one property entry; an absent element leaves the list
                         // empty.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.karmadata.Add(XmlMarshaller.ReadObject<EquipPropertyData>(item, "xml.cfg.equip.EquipPropertyData"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.karmadata.Add(XmlMarshaller.ReadObject<EquipPropertyData>(item, "xml.cfg.equip.EquipPropertyData")));
                         break;
                 }
             }

@@ -43,7 +43,7 @@ namespace xml.cfg.pet
                         break;
                     case "ai":
                         // Entries are kept in file order.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.ai.Add(XmlMarshaller.ReadObject<AICONTENT>(item, "xml.cfg.pet.AICONTENT"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.ai.Add(XmlMarshaller.ReadObject<AICONTENT>(item, "xml.cfg.pet.AICONTENT")));
                         break;
                 }
             }

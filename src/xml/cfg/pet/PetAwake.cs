@@ -40,7 +40,7 @@ namespace xml.cfg.pet
                     case "awakelvlup":
                         // The concrete subclass is resolved within the xml.cfg.pet namespace, so a
                         // new awakening type must live there.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.awakelvlup.Add(XmlMarshaller.ReadDynamicObject<AwakeInfo>(item, "xml.cfg.pet"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.awakelvlup.Add(XmlMarshaller.ReadDynamicObject<AwakeInfo>(item, "xml.cfg.pet")));
                         break;
                 }
             }

@@ -68,8 +68,8 @@ namespace xml.cfg.pet
             if (!PetType.Contains(this.pettype))
                 throw new Exception("PetType.pettype=" + this.pettype + " isn't valid enum value");
             Write(w, "feature", this.feature);
-            Write(w, "matureratelist", (XmlMarshaller)this.matureratelist);
-            Write(w, "attr", (XmlMarshaller)this.attr);
+            Write(w, "matureratelist", this.matureratelist);
+            Write(w, "attr", this.attr);
         }
 
         public override void Read(XmlNode n)
@@ -101,7 +101,7 @@ namespace xml.cfg.pet
                         break;
                     case "fashionpath":
                         // Appended, so reading into a used instance accumulates entries.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.fashionpath.Add(XmlMarshaller.ReadInt(item))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.fashionpath.Add(XmlMarshaller.ReadInt(item)));
                         break;
                     case "bindtype":
                         this.bindtype = XmlMarshaller.ReadString(child);
@@ -116,7 +116,7 @@ namespace xml.cfg.pet
                         this.fragmentid = XmlMarshaller.ReadInt(child);
                         break;
                     case "battletalk":
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.battletalk.Add(XmlMarshaller.ReadString(item))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.battletalk.Add(XmlMarshaller.ReadString(item)));
                         break;
                     case "pettype":
                         this.pettype = XmlMarshaller.ReadString(child);

@@ -28,7 +28,7 @@ namespace xml.cfg.pet
         public override void Write(TextWriter w)
         {
             Write<int>(w, "petslotopenlevel", this.petslotopenlevel);
-            Write(w, "equipcd", (XmlMarshaller)this.equipcd);
+            Write(w, "equipcd", this.equipcd);
             Write(w, "deadcd", this.deadcd);
             Write(w, "attackcd", this.attackcd);
             Write(w, "follownearradius", this.follownearradius);
@@ -48,7 +48,7 @@ namespace xml.cfg.pet
                     case "petslotopenlevel":
                         // Slot unlock levels are kept in file order, so index i refers to the i-th
                         // slot.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.petslotopenlevel.Add(XmlMarshaller.ReadInt(item))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.petslotopenlevel.Add(XmlMarshaller.ReadInt(item)));
                         break;
                     case "equipcd":
                         // Left null if equipcd is absent.
@@ -70,7 +70,7 @@ namespace xml.cfg.pet
                         this.guardradius = XmlMarshaller.ReadFloat(child);
                         break;
                     case "follow":
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.follow.Add(XmlMarshaller.ReadObject<PetFollow>(item, "xml.cfg.pet.PetFollow"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.follow.Add(XmlMarshaller.ReadObject<PetFollow>(item, "xml.cfg.pet.PetFollow")));
                         break;
                 }
             }

@@ -35,7 +35,7 @@ namespace xml.cfg.pet
                     case "followlist":
                         // followlist is kept in XML order; its length is not checked against
                         // petamount.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.followlist.Add(XmlMarshaller.ReadObject<FollowInfo>(item, "xml.cfg.pet.FollowInfo"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.followlist.Add(XmlMarshaller.ReadObject<FollowInfo>(item, "xml.cfg.pet.FollowInfo")));
                         break;
                 }
             }

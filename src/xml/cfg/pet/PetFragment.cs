@@ -45,9 +45,9 @@ namespace xml.cfg.pet
             if (!EItemColor.Contains(this.quality))
                 throw new Exception("EItemColor.quality=" + this.quality + " isn't valid enum value");
             Write(w, "prize", this.prize);
-            Write(w, "professionlimit", (XmlMarshaller)this.professionlimit);
+            Write(w, "professionlimit", this.professionlimit);
             // Unlike PetBasicStatus, bindtype here is an object, not a checked string.
-            Write(w, "bindtype", (XmlMarshaller)this.bindtype);
+            Write(w, "bindtype", this.bindtype);
             Write(w, "introduction", this.introduction);
             Write(w, "maxpile", this.maxpile);
             Write(w, "cansell", this.cansell);

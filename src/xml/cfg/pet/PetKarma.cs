@@ -34,7 +34,7 @@ namespace xml.cfg.pet
                         break;
                     case "petkarmas":
                         // Each child becomes a Karma; duplicates are kept.
-                        XmlMarshaller.GetChilds(child).ForEach((Action<XmlNode>)(item => this.petkarmas.Add(XmlMarshaller.ReadObject<Karma>(item, "xml.cfg.pet.Karma"))));
+                        XmlMarshaller.GetChilds(child).ForEach(item => this.petkarmas.Add(XmlMarshaller.ReadObject<Karma>(item, "xml.cfg.pet.Karma")));
                         break;
                 }
             }

@@ -96,8 +96,8 @@ namespace xml.cfg.skill
         public override void Write(TextWriter writer)
         {
             Write(writer, "requirelvl", this.requirelvl);
-            Write(writer, "requirecurrency1", (XmlMarshaller)(this.requirecurrency1));;
-            Write(writer, "requirecurrency2", (XmlMarshaller)(this.requirecurrency2));;
+            Write(writer, "requirecurrency1", this.requirecurrency1);;
+            Write(writer, "requirecurrency2", this.requirecurrency2);;
         }
 
         public override void Read(XmlNode element)

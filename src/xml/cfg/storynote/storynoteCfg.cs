@@ -20,8 +20,8 @@ namespace xml.cfg.storynote
         public override void Write(TextWriter writer)
         {
             Write(writer, "noteid", this.noteid);
-            Write(writer, "requireitemlist", (XmlMarshaller)(this.requireitemlist));;
-            Write(writer, "addproperty", (XmlMarshaller)(this.addproperty));;
+            Write(writer, "requireitemlist", this.requireitemlist);;
+            Write(writer, "addproperty", this.addproperty);;
         }
 
         public override void Read(XmlNode element)
@@ -66,7 +66,7 @@ namespace xml.cfg.storynote
         {
             Write(writer, "chapterid", this.chapterid);
             Write(writer, "chaptername", this.chaptername);
-            Write(writer, "openlevel", (XmlMarshaller)(this.openlevel));;
+            Write(writer, "openlevel", this.openlevel);;
             Write(writer, "chapterbgicon", this.chapterbgicon);
             Write(writer, "noteinfo", this.noteinfo);;
         }

@@ -172,10 +172,10 @@ namespace xml.cfg.talisman
             if (!Enums.EItemColor.Contains(this.quality)){ throw new Exception("EItemColor.quality=" + this.quality + " isn't valid enum value"); }
             Write(writer, "icon", this.icon);
             Write(writer, "modelpath", this.modelpath);
-            Write(writer, "bindtype", (XmlMarshaller)(this.bindtype));;
+            Write(writer, "bindtype", this.bindtype);;
             Write(writer, "qualityexp", this.qualityexp);
-            Write(writer, "maturerate", (XmlMarshaller)(this.maturerate));;
-            Write(writer, "attr", (XmlMarshaller)(this.attr));;
+            Write(writer, "maturerate", this.maturerate);;
+            Write(writer, "attr", this.attr);;
             Write(writer, "specialattackrate", this.specialattackrate);
             Write(writer, "uisize", this.uisize);
             Write(writer, "uipositionx", this.uipositionx);

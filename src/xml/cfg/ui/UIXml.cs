@@ -165,9 +165,9 @@ public class Transform : XmlMarshaller { // 信息结构
   public override void Write(TextWriter _writer) {
     // The fields are reference types and stay null until Read assigns them, so Write on a fresh
     // instance passes null here.
-    XmlMarshaller.Write(_writer, "position", (XmlMarshaller)this.position);
-    XmlMarshaller.Write(_writer, "eularangles", (XmlMarshaller)this.eularangles);
-    XmlMarshaller.Write(_writer, "scale", (XmlMarshaller)this.scale);
+    XmlMarshaller.Write(_writer, "position", this.position);
+    XmlMarshaller.Write(_writer, "eularangles", this.eularangles);
+    XmlMarshaller.Write(_writer, "scale", this.scale);
   }
 
   private static Dictionary<string, int> __tagNames;
@@ -397,8 +397,8 @@ public class uiarea : XmlMarshaller { // 区域
     if (!Enums.UIMainAreaType.Contains(areatype)) {
       throw new System.Exception("UIMainAreaType.areatype=" + areatype + " isn't valid enum value");
     }
-    XmlMarshaller.Write(_writer, "posleftbuttom", (XmlMarshaller)this.posleftbuttom);
-    XmlMarshaller.Write(_writer, "posrightup", (XmlMarshaller)this.posrightup);
+    XmlMarshaller.Write(_writer, "posleftbuttom", this.posleftbuttom);
+    XmlMarshaller.Write(_writer, "posrightup", this.posrightup);
   }
 
   private static Dictionary<string, int> __tagNames;
