@@ -3,7 +3,7 @@ using UnityEngine;
 namespace PlotDirector
 {
     /// <summary>
-    /// ObjectName is only stored here. Nothing shown here reads it.
+    /// ObjectName is only stored here. Nothing reads it.
     /// </summary>
     public class EventBaseObjectLoad : PlotElement
     {

@@ -17,10 +17,10 @@ namespace PlotDirector
         /// in this class.
         /// </summary>
         [PlotVariable]
-        public AudioModeType AudioMode = 0;
+        public AudioModeType AudioMode = AudioModeType.Sound2D;
 
         [PlotVariable]
-        public LoadModeType LoadMode = 0;
+        public LoadModeType LoadMode = LoadModeType.Delay;
 
         [PlotVariable]
         public bool Looping = false;
@@ -41,7 +41,7 @@ namespace PlotDirector
         public Vector3 Position = Vector3.zero;
 
         [PlotVariable]
-        public VolumeControlType VolumeControl = 0;
+        public VolumeControlType VolumeControl = VolumeControlType.Default;
 
         [PlotVariable]
         public float VolumeValue = 1f;

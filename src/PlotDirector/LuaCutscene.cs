@@ -63,7 +63,7 @@ namespace PlotDirector
 
             // Set even when the script returned no table, so Update will still try to start a
             // cutscene whose Lua functions are all null.
-            CurrentState = 2;
+            CurrentState = (int)PlotElementState.Loaded;
         }
 
         public void StartFunction()
@@ -84,7 +84,7 @@ namespace PlotDirector
             {
                 OnStart();
             }
-            CurrentState = 3;
+            CurrentState = (int)PlotElementState.Started;
         }
 
         /// <summary>
@@ -97,13 +97,13 @@ namespace PlotDirector
             {
                 CurrentTime += deltaTime * PlayRate;
                 luaLoopFunction.Call(luaCutscene, deltaTime * PlayRate);
-                CurrentState = 4;
+                CurrentState = (int)PlotElementState.Looping;
             }
             else
             {
                 CurrentTime += deltaTime * jumpRate;
                 luaLoopFunction.Call(luaCutscene, deltaTime * jumpRate);
-                CurrentState = 4;
+                CurrentState = (int)PlotElementState.Looping;
 
                 // Once the jump target is passed, the stored state is restored and timeScale drops
                 // back to PlayRate. CurrentTime may overshoot the target by up to one scaled
@@ -129,19 +129,19 @@ namespace PlotDirector
             }
             // timeScale is global, so ending always restores normal speed for the whole game.
             Time.timeScale = 1f;
-            CurrentState = 5;
+            CurrentState = (int)PlotElementState.Ended;
         }
 
         public void DestroyFunction()
         {
             // Ensures EndFunction and its OnEnd callback run once before destruction if the scene
             // never reached state 5.
-            if (CurrentState < 5)
+            if (CurrentState < (int)PlotElementState.Ended)
             {
                 EndFunction();
             }
             luaDestroyFunction.Call(luaCutscene);
-            CurrentState = 6;
+            CurrentState = (int)PlotElementState.Destroyed;
 
             Destroy(gameObject);
         }
@@ -201,7 +201,7 @@ namespace PlotDirector
                 StartFadeInOut(CutsceneFadeInOutTime);
             }
             yield return new WaitForSeconds(time);
-            if (CurrentState < 3)
+            if (CurrentState < (int)PlotElementState.Started)
             {
                 StartFunction();
             }
@@ -213,14 +213,14 @@ namespace PlotDirector
             if (PlayState == PlayStateType.Play)
             {
                 Debug.Log("<color=yellow>-------------</color>" + CurrentState);
-                if (CurrentState < 3)
+                if (CurrentState < (int)PlotElementState.Started)
                 {
                     Debug.Log("asdadasdas");
                     // Update runs every frame until the wait ends, so one coroutine is queued per
                     // frame and each starts its own fade-in check.
                     StartCoroutine(StartWaitTime(CutsceneFadeInOutTime));
                 }
-                else if (CurrentTime >= 0 && CurrentTime <= Duration && CurrentState >= 3 && CurrentState < 5)
+                else if (CurrentTime >= 0 && CurrentTime <= Duration && CurrentState >= (int)PlotElementState.Started && CurrentState < (int)PlotElementState.Ended)
                 {
                     // Unscaled delta is used because timeScale is changed for playback rate and
                     // jumps; the rate is applied in LoopFunction instead.
@@ -234,14 +234,14 @@ namespace PlotDirector
                     StartFadeInOut(CutsceneFadeInOutTime);
                     CutsceneFadeInOutTime = -1f;
                 }
-                else if (CurrentTime >= Duration && CurrentState < 5)
+                else if (CurrentTime >= Duration && CurrentState < (int)PlotElementState.Ended)
                 {
                     EndFunction();
                 }
 
                 // Ending and destruction happen in the same frame, so the cutscene object does not
                 // survive playing to the end.
-                if (CurrentState == 5)
+                if (CurrentState == (int)PlotElementState.Ended)
                 {
                     DestroyFunction();
                 }
@@ -260,7 +260,7 @@ namespace PlotDirector
             {
                 // Past the started state, the Lua script is reloaded so replaying begins from a
                 // fresh table.
-                if (CurrentState > 3)
+                if (CurrentState > (int)PlotElementState.Started)
                 {
                     ResetFunction();
                 }
@@ -282,7 +282,7 @@ namespace PlotDirector
             PlayState = PlayStateType.Stop;
             // Stopping destroys the object, so a stopped cutscene cannot be played again through
             // this instance.
-            if (CurrentState < 6)
+            if (CurrentState < (int)PlotElementState.Destroyed)
             {
                 DestroyFunction();
             }

@@ -32,9 +32,8 @@ namespace PlotDirector
 		
 		public static PlotAudioSource Create (GameObject parent, string objectName)
 		{
-			PlotAudioSource as_ = new GameObject (objectName) { transform = { parent = parent.transform } }
+			return new GameObject (objectName) { transform = { parent = parent.transform } }
 				.AddComponent<PlotAudioSource> ();
-			return as_;
 		}
 		
 		AudioClip audioClip;	//音效
@@ -57,9 +56,8 @@ namespace PlotDirector
 			} else if (mode == LoadMode.Delay) {
 				Game.ResourceManager.Instance.AddTask (path, (obj) => {
 					audioClip = obj as AudioClip;
-					// 128 is passed to AddTask as given.
 					StartPlay (audioClip);
-				},128);
+				},(int)Game.ResourceLoadType.LoadBundleFromWWW);
 			} else {
 				
 				PlayBackMusic (path);

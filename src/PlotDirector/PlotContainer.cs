@@ -35,7 +35,7 @@ namespace PlotDirector
 			Rebind ();
 			foreach (PlotElement plotElement in Elements) {
 				plotElement.Load ();
-				plotElement.CurrentState = 2;
+				plotElement.CurrentState = (int)PlotElementState.Loaded;
 				plotElement.CurrentTime = 0;
 			}
 			foreach (PlotContainer con  in Containers) {
@@ -61,17 +61,17 @@ namespace PlotDirector
 			base.Loop (time, deltaTime);
 			//停止Element
 			foreach (PlotElement ele  in Elements) {
-				if (time >= ele.EndTime && ele.CurrentState >= 3 && ele.CurrentState < 5) {
+				if (time >= ele.EndTime && ele.CurrentState >= (int)PlotElementState.Started && ele.CurrentState < (int)PlotElementState.Ended) {
 					ele.End ();
 				}
 			}
 			//loop Element
 			foreach (PlotElement ele  in Elements) {
 
-				if (time >= ele.StartTime && ele.CurrentState < 3) {
+				if (time >= ele.StartTime && ele.CurrentState < (int)PlotElementState.Started) {
 					ele.Begin ();
 				}
-				if (time >= ele.StartTime && time <= ele.EndTime && ele.CurrentState >= 3 && ele.CurrentState < 5) {
+				if (time >= ele.StartTime && time <= ele.EndTime && ele.CurrentState >= (int)PlotElementState.Started && ele.CurrentState < (int)PlotElementState.Ended) {
 					// Elements receive time local to their own StartTime.
 					ele.Loop (time - ele.StartTime, deltaTime);
 				}
@@ -87,7 +87,7 @@ namespace PlotDirector
 		{			
 			base.End ();
 			foreach (PlotElement ele  in Elements) {
-				if (ele.CurrentState < 5) {
+				if (ele.CurrentState < (int)PlotElementState.Ended) {
 					ele.End ();
 				}
 			}

@@ -37,7 +37,7 @@ namespace PlotDirector
 			Sample,
 		}
 
-		// Only Play lets CutsceneUpdate advance time; Sample is never set in the shown code.
+		// Only Play lets CutsceneUpdate advance time; nothing sets Sample.
 		public PlayModeType PlayMode;
 		
 		/// <summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace PlotDirector
 {
     /// <summary>
-    /// Data for creating or destroying a character; no playback logic is shown. CharacterType
+    /// Data for creating or destroying a character; it has no playback logic. CharacterType
     /// defaults to 8.
     /// </summary>
     public class PlotEventActorCreateDestroy

@@ -55,39 +55,39 @@ namespace PlotDirector
 
         private void SetParameter(Transform trans, float ctime)
         {
-            Func<float, float> func;
-            Func<float, float> func2;
-            Func<float, float> func3;
+            Func<float, float> shockX;
+            Func<float, float> shockY;
+            Func<float, float> shockZ;
             if (this.Mode == PlotEventCameraShock.ShockMode.Exp)
             {
-                func = delegate (float time)
+                shockX = delegate (float time)
                 {
                     // With Amplify=1, Omega=10 and Beta=1 on X, a time of 0.5 gives sin(5)*e^-0.5,
                     // which is about -0.58.
                     return this.Amplify.x * Mathf.Sin(this.Omega.x * time - this.Delay.x) * Mathf.Exp(-this.Beta.x * time);
                 };
-                func2 = delegate (float time)
+                shockY = delegate (float time)
                 {
                     return this.Amplify.y * Mathf.Sin(this.Omega.y * time - this.Delay.y) * Mathf.Exp(-this.Beta.y * time);
                 };
-                func3 = delegate (float time)
+                shockZ = delegate (float time)
                 {
                     return this.Amplify.z * Mathf.Sin(this.Omega.z * time - this.Delay.z) * Mathf.Exp(-this.Beta.z * time);
                 };
             }
             else
             {
-                func = delegate (float time)
+                shockX = delegate (float time)
                 {
                     // The Line envelope is 1 - beta*t/Duration and falls to 0 at the element's end
                     // when beta=1. A zero Duration divides by zero.
                     return this.Amplify.x * Mathf.Sin(this.Omega.x * time - this.Delay.x) * (1f - this.Beta.x * time / base.Duration);
                 };
-                func2 = delegate (float time)
+                shockY = delegate (float time)
                 {
                     return this.Amplify.y * Mathf.Sin(this.Omega.y * time - this.Delay.y) * (1f - this.Beta.y * time / base.Duration);
                 };
-                func3 = delegate (float time)
+                shockZ = delegate (float time)
                 {
                     return this.Amplify.z * Mathf.Sin(this.Omega.z * time - this.Delay.z) * (1f - this.Beta.z * time / base.Duration);
                 };
@@ -99,9 +99,9 @@ namespace PlotDirector
                 // centred on the parent.
                 trans.localPosition = new Vector3
                 {
-                    x = (this.Xallow ? func(ctime) : trans.localPosition.x),
-                    y = (this.Yallow ? func2(ctime) : trans.localPosition.y),
-                    z = (this.Zallow ? func3(ctime) : trans.localPosition.z)
+                    x = (this.Xallow ? shockX(ctime) : trans.localPosition.x),
+                    y = (this.Yallow ? shockY(ctime) : trans.localPosition.y),
+                    z = (this.Zallow ? shockZ(ctime) : trans.localPosition.z)
                 };
             }
         }

@@ -87,7 +87,7 @@ namespace PlotDirector
                 float y = Screen.height * 0.85f;
                 // Font size scales with screen width. For example, a width of 800 gives 16. The
                 // FontSize field is not used here.
-                GUI.Label(new Rect(x, y, Screen.width, Screen.height * 0.15f), TalkContent, new GUIStyle("Label") { fontSize = (int)(Screen.width / 50) });
+                GUI.Label(new Rect(x, y, Screen.width, Screen.height * 0.15f), TalkContent, new GUIStyle("Label") { fontSize = Screen.width / 50 });
 
                 GUILayout.Space(5);
                 GUILayout.EndVertical();

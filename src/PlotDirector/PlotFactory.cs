@@ -39,8 +39,7 @@ namespace PlotDirector
         /// <returns></returns>
         public virtual TM Copy<TM>(TM source) where TM : PlotElement
         {
-            TM e = Object.Instantiate(source) as TM;
-            return e;
+            return Object.Instantiate(source);
         }
 
         /// <summary>

@@ -30,15 +30,15 @@ namespace PlotDirector
                 // "Root", then "A/B" under it.
                 if (fullname.Contains("/"))
                 {
-                    string name1 = fullname.Substring(0, fullname.IndexOf("/", System.StringComparison.Ordinal));
-                    string name2 = fullname.Substring(fullname.IndexOf("/", System.StringComparison.Ordinal) + 1);
-                    GameObject parent = GameObject.Find(name1);
+                    string rootName = fullname.Substring(0, fullname.IndexOf("/", System.StringComparison.Ordinal));
+                    string childPath = fullname.Substring(fullname.IndexOf("/", System.StringComparison.Ordinal) + 1);
+                    GameObject parent = GameObject.Find(rootName);
                     if (parent != null)
                     {
-                        Transform go = parent.transform.Find(name2);
-                        if (go != null)
+                        Transform child = parent.transform.Find(childPath);
+                        if (child != null)
                         {
-                            return go.gameObject;
+                            return child.gameObject;
                         }
                     }
                 }
@@ -60,16 +60,16 @@ namespace PlotDirector
                 return string.Empty;
             }
 
-            string parent = gameObject.name;
+            string fullName = gameObject.name;
             Transform transform = gameObject.transform;
             // Walks up to the scene root, building a name such as "Root/A/B". Null input gives an
             // empty string.
             while (transform.parent != null)
             {
                 transform = transform.parent;
-                parent = transform.name + "/" + parent;
+                fullName = transform.name + "/" + fullName;
             }
-            return parent;
+            return fullName;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace PlotDirector
                 // name must be a key in the Model bucket or the dictionary indexer throws. An
                 // empty or null name does nothing.
                 PlotAssets.AssetInfo info = PlotAssets.Instance.plotAssets[PlotAssets.AssetInfo.AssetType.Model][name];
-                Game.ResourceManager.Instance.AddTask(info.Path, action, 128);
+                Game.ResourceManager.Instance.AddTask(info.Path, action, (int)Game.ResourceLoadType.LoadBundleFromWWW);
             }
 
         }

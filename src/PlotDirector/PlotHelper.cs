@@ -18,8 +18,7 @@ namespace PlotDirector
         {
             // Returns every active PlotCutscene in the loaded scenes, or an empty array when there
             // are none.
-            PlotCutscene[] cutsceneArray = (PlotCutscene[])Object.FindObjectsOfType(typeof(PlotCutscene));
-            return cutsceneArray;
+            return (PlotCutscene[])Object.FindObjectsOfType(typeof(PlotCutscene));
         }
 
         /// <summary>

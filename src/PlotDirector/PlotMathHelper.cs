@@ -53,12 +53,12 @@ namespace PlotDirector
                 // = 0.5.
                 float t = (time - paths[index - 1].NodeTime) / (paths[index].NodeTime - paths[index - 1].NodeTime);
 
-                float t1 = t * t;
-                float t2 = t1 * t;
-                float t3 = 1 - t;
+                float tSquared = t * t;
+                float tCubed = tSquared * t;
+                float oneMinusT = 1 - t;
 
-                float t4 = t3 * t3;
-                float t5 = t4 * t3; 
+                float oneMinusTSquared = oneMinusT * oneMinusT;
+                float oneMinusTCubed = oneMinusTSquared * oneMinusT; 
 
                 Vector3 startpos = paths[index - 1].Trans.position;
                 Vector3 startout = paths[index - 1].OutTangent;
@@ -68,7 +68,7 @@ namespace PlotDirector
                 // This is a cubic Bezier with weights (1-t)^3, 3t(1-t)^2, 3t^2(1-t) and t^3. The
                 // tangents are used as absolute control points. At t = 0.5 the weights are 0.125,
                 // 0.375, 0.375 and 0.125.
-                position = startpos * t5 + startout * (3 * t* t4) + endin * (3 * t1 * t3) + endpos * t2;
+                position = startpos * oneMinusTCubed + startout * (3 * t* oneMinusTSquared) + endin * (3 * tSquared * oneMinusT) + endpos * tCubed;
                                            
                 // Rotation and scale follow plain t, not the curve weights.
                 rotation = Quaternion.Slerp(paths[index - 1].Trans.rotation, paths[index].Trans.rotation, t);

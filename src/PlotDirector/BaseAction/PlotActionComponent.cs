@@ -8,7 +8,7 @@ namespace PlotDirector.BaseAction
     public class PlotActionComponent : PlotActionBase, PlotActionComponentBase
     {
         /// <summary>
-        /// This enum is private and no shown member reads it. ActionInvoke returns its argument
+        /// This enum is private and no member reads it. ActionInvoke returns its argument
         /// unchanged.
         /// </summary>
         private enum ActionModeType

@@ -4,7 +4,7 @@ using PlotDirector.PlotEvent;
 namespace PlotDirector.Components{
 	public class ComponentFollowing : ComponentBase, IPlotActionLateUpdate {
 		/// <summary>
-		/// Nothing in the shown code assigns this, so LateUpdate does nothing until a target is
+		/// Nothing assigns this, so LateUpdate does nothing until a target is
 		/// set.
 		/// </summary>
 		GameObject _followTarget;

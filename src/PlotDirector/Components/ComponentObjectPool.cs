@@ -188,19 +188,19 @@ namespace PlotDirector.Components{
 				}
 				return go;
 			}else{
-				var q = name.Substring(0,name.IndexOf("/",StringComparison.Ordinal));
-				var h = name.Substring(name.IndexOf("/",StringComparison.Ordinal)+1);
-				var go2 = GetObject(q);
-				if(go2==null){
+				var rootName = name.Substring(0,name.IndexOf("/",StringComparison.Ordinal));
+				var childPath = name.Substring(name.IndexOf("/",StringComparison.Ordinal)+1);
+				var root = GetObject(rootName);
+				if(root==null){
 					Debug.LogError("找不到物体："+name);
 					return null;
 				}
-				var go3 = go2.transform.Find(h);
-				if(go3==null){
+				var child = root.transform.Find(childPath);
+				if(child==null){
 					Debug.LogError("找不到物体："+name);
 					return null;
 				}else{
-					return go3.gameObject;
+					return child.gameObject;
 				}
 			}
 		}

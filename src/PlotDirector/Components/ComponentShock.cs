@@ -86,13 +86,11 @@ namespace PlotDirector.Components{
 
             // Each axis is A*sin(omega*t - delay)*e^(-beta*t). With the X defaults (A=1, omega=10,
             // beta=1), t=0.5 gives sin(5)*e^-0.5, about -0.58.
-            var exp = new Vector3 {
+            return new Vector3 {
                 x = amplify.x * Mathf.Sin(omega.x * time - delay.x) * Mathf.Exp(-beta.x * time),
                 y = amplify.y * Mathf.Sin(omega.y * time - delay.y) * Mathf.Exp(-beta.y * time),
                 z = amplify.z * Mathf.Sin(omega.z * time - delay.z) * Mathf.Exp(-beta.z * time)
             };
-
-            return exp;
         }
 
         private Vector3 LineFormula(float time){
@@ -100,13 +98,11 @@ namespace PlotDirector.Components{
             // The envelope is 1 - beta*t/duration. With beta=1 it reaches zero at the end of the
             // element and would go negative beyond it. With beta>1 it changes sign before the end.
             // A zero duration divides by zero.
-            var exp = new Vector3 {
+            return new Vector3 {
                 x = amplify.x * Mathf.Sin(omega.x * time - delay.x) * (1.0f - beta.x * time / duration),
                 y = amplify.y * Mathf.Sin(omega.y * time - delay.y) * (1.0f - beta.y * time / duration),
                 z = amplify.z * Mathf.Sin(omega.z * time - delay.z) * (1.0f - beta.z * time / duration)
             };
-
-            return exp;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace xml.cfg.ectype
 		public int regionid;
 		public int score;
 		/// <summary>
-		/// The map goes from one int to another; the meaning of key and value is not shown here.
+		/// The map goes from one int to another; nothing here tells what key and value mean.
 		/// </summary>
 		public readonly Dictionary<int, int> monsters = new Dictionary<int, int>();
 		public int requirelevel;

@@ -14,7 +14,7 @@ namespace xml.cfg.item
     public class ItemDress: ItemBasic
     {
         /// <summary>
-        /// Declared in every config class here but never read or assigned in the code shown.
+        /// Declared in every config class here but never read or assigned.
         /// </summary>
         private static Dictionary<string, int> keyMap;
 
