@@ -499,12 +499,12 @@ public class ActionSettings
                 AddActionInfo(allskills, TalismanModelName, skillid);
             }
         }
-        StringBuilder sb = new StringBuilder();
-        sb.AppendLine("========================校验动作==========================");
+        StringBuilder actionReport = new StringBuilder();
+        actionReport.AppendLine("========================校验动作==========================");
 
-        StringBuilder sb2 = new StringBuilder();
-        sb2.AppendLine();
-        sb2.AppendLine("========================校验打击点==========================");
+        StringBuilder hitPointReport = new StringBuilder();
+        hitPointReport.AppendLine();
+        hitPointReport.AppendLine("========================校验打击点==========================");
         foreach (var item in allskills)
         {
 
@@ -535,30 +535,30 @@ public class ActionSettings
                 // A missing action is reported once, and its hit-point comparison is skipped.
                 if (!exist)
                 {
-                    sb.AppendLine(String.Format("skillid:{0}    modelname:{1}   没有动作文件：{2}", skillid, item.Key, skilldmg.actionname));
+                    actionReport.AppendLine(String.Format("skillid:{0}    modelname:{1}   没有动作文件：{2}", skillid, item.Key, skilldmg.actionname));
                     continue;
                 }
 
                 //比较动作和打击点数目
                 if (action.GetAttacks().Count != skilldmg.hitpoints.Count)
                 {
-                    sb2.AppendLine(String.Format("打击点个数不一致：skillid:{0} modelname:{1} 动作：{2} 【skilldmg:{3}】【动作:{4}】  ", skillid, item.Key, skilldmg.actionname, skilldmg.hitpoints.Count, action.GetAttacks().Count));
+                    hitPointReport.AppendLine(String.Format("打击点个数不一致：skillid:{0} modelname:{1} 动作：{2} 【skilldmg:{3}】【动作:{4}】  ", skillid, item.Key, skilldmg.actionname, skilldmg.hitpoints.Count, action.GetAttacks().Count));
                 }
             }
         }
 
-        StringBuilder sb4 = new StringBuilder();
-        sb4.AppendLine();
-        sb4.AppendLine("========================校验资源路径==========================");
+        StringBuilder repeatReport = new StringBuilder();
+        repeatReport.AppendLine();
+        repeatReport.AppendLine("========================校验资源路径==========================");
         // These are the duplicates from the most recent asset scan, not from this call.
         foreach (var item in repeatPathName)
         {
-            sb4.AppendLine(item);
+            repeatReport.AppendLine(item);
         }
 
-        StringBuilder sb3 = new StringBuilder();
-        sb3.AppendLine();
-        sb3.AppendLine("========================Model.csv中已经不存在的配置==========================");
+        StringBuilder orphanReport = new StringBuilder();
+        orphanReport.AppendLine();
+        orphanReport.AppendLine("========================Model.csv中已经不存在的配置==========================");
         // Searches subfolders too. An action file whose name minus ".xml" matches no loaded host
         // is reported as orphaned.
         DirectoryInfo TheFolder = new DirectoryInfo(ActionSettings.ModelActionConfigDir);
@@ -567,13 +567,13 @@ public class ActionSettings
         {
             if (GetActionHost(item.Name.Replace(".xml", String.Empty)) == null)
             {
-                sb3.AppendLine(String.Format("模型{0} 在 Model.csv已经不存在,请确认后删除！", item.Name));
+                orphanReport.AppendLine(String.Format("模型{0} 在 Model.csv已经不存在,请确认后删除！", item.Name));
             }
         }
          
         // Sections come out as actions, hit points, duplicate assets, then orphaned files, not in
         // the order they were built.
-        return sb.ToString() + sb2.ToString() + sb4.ToString() + sb3.ToString();
+        return actionReport.ToString() + hitPointReport.ToString() + repeatReport.ToString() + orphanReport.ToString();
     }
 
     /// <summary>
@@ -643,15 +643,14 @@ public class ActionSettings
     {
         // For example, "Assets\Sfx\Hit.prefab" becomes "assets/sfx/hit.prefab".
         string standardPath = path.Replace(@"\", "/");
-        var lowerPath = standardPath.ToLower();
-        return lowerPath;
+        return standardPath.ToLower();
     }
 
     /// <summary>
     /// Files in a folder are indexed before its subfolders, so for a repeated name the shallower
     /// file keeps the entry and later ones are reported.
     /// </summary>
-    public static void GetAssetsInSubFolderRecursively(string srcFolder, string searchPattern, ref Dictionary<string, string> fileName2Path, ref List<string> sb)
+    public static void GetAssetsInSubFolderRecursively(string srcFolder, string searchPattern, ref Dictionary<string, string> fileName2Path, ref List<string> repeatList)
     {
         string standPath = StandardlizePath(srcFolder);
 
@@ -682,9 +681,9 @@ public class ActionSettings
                 Debug.LogError(repeatStr);
                 // Every repeat is logged, but each message is listed once; a name found three
                 // times gives two log lines and one list entry.
-                if (!sb.Contains(repeatStr))
+                if (!repeatList.Contains(repeatStr))
                 {
-                    sb.Add(repeatStr);
+                    repeatList.Add(repeatStr);
                 }
             }
         }
@@ -692,7 +691,7 @@ public class ActionSettings
         string[] folders = Directory.GetDirectories(standPath);
         foreach (var folder in folders)
         {
-            GetAssetsInSubFolderRecursively(folder, searchPattern, ref fileName2Path, ref sb);
+            GetAssetsInSubFolderRecursively(folder, searchPattern, ref fileName2Path, ref repeatList);
         }
     }
 

@@ -68,7 +68,7 @@ public class ParticleEffectInst
 			else if(IsDead() == false && _effectGo != null)
 			{
 				UpdateTransform();
-				if(this.playeffectitem.type == 7)//在地上就可以跟着方向转
+				if(this.playeffectitem.type == (int)PlayEffectItem.EffectInstanceType.FollowTarget)//在地上就可以跟着方向转
 				{
 					UpdateRotation();
 				}
@@ -95,7 +95,7 @@ public class ParticleEffectInst
 	{
 		// Only types 6 and 7 turn. They use the bone's rotation, or the attacker's when no bone is
 		// found, times WorldEularAngles.
-		if (playeffectitem.type == 6 || playeffectitem.type == 7) 
+		if (playeffectitem.type == (int)PlayEffectItem.EffectInstanceType.StandTarget || playeffectitem.type == (int)PlayEffectItem.EffectInstanceType.FollowTarget) 
 		{
 			GameObject bindTransform = GetBindTransform(playeffectitem.targetbindtype);
 			if (bindTransform == null) {				
@@ -112,9 +112,9 @@ public class ParticleEffectInst
 	{
 		switch(playeffectitem.type)
 		{
-		case 6:
+		case (int)PlayEffectItem.EffectInstanceType.StandTarget:
 			break;
-		case 7:
+		case (int)PlayEffectItem.EffectInstanceType.FollowTarget:
 			if(playeffectitem.followdirection == true)//在地上才需要跟着方向转
 			{
 				Vector3 targetpos;
@@ -136,7 +136,7 @@ public class ParticleEffectInst
 
 	private void ApplyOffset(ref Vector3 vecPos)
 	{
-		if(playeffectitem.type == 6 || playeffectitem.type == 7)
+		if(playeffectitem.type == (int)PlayEffectItem.EffectInstanceType.StandTarget || playeffectitem.type == (int)PlayEffectItem.EffectInstanceType.FollowTarget)
 		{
 			GameObject bindTransform = GetBindTransform(playeffectitem.targetbindtype);
 			Quaternion realQuat = bindTransform == null ? attacker.transform.rotation : bindTransform.transform.rotation;
@@ -167,7 +167,7 @@ public class ParticleEffectInst
 				pos.x = beattacker.transform.position.x;
 				// Example: a body height of 2 places the effect 1.4 above the victim's position;
 				// Head uses 1.3, giving 2.6.
-				pos.y =beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * 0.7f;
+				pos.y =beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * xml.cfg.skill.TraceObject.BODY_CORRECT;
 				pos.z= beattacker.transform.position.z;
 				bfindBindPos = true;
 				break;
@@ -177,7 +177,7 @@ public class ParticleEffectInst
 				break;
 			case (int)PlayEffectItem.EffectInstanceBindType.Head:
 				pos.x = beattacker.transform.position.x;
-				pos.y = beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * 1.3f;
+				pos.y = beattacker.transform.position.y + hostmono.m_Host.Model.bodyheight * xml.cfg.skill.TraceObject.HEAD_CORRECT;
 				pos.z = beattacker.transform.position.z;
 				bfindBindPos = true;
 				break;
@@ -221,8 +221,8 @@ public class ParticleEffectInst
 		Vector3 borntarget = Vector3.zero;
 		switch(playeffectitem.type)
 		{
-		case 6:
-		case 7:
+		case (int)PlayEffectItem.EffectInstanceType.StandTarget:
+		case (int)PlayEffectItem.EffectInstanceType.FollowTarget:
 			if(GetBindPos(playeffectitem.targetbindtype, out borntarget) == false) {
 				// Falls back to 0.7 above the victim's position.
 				borntarget = beattacker.transform.position + new Vector3(0f,0.7f,0f);
@@ -270,7 +270,7 @@ public class ParticleEffectInst
             if (_effectGo != null)
                 GameObject.DestroyImmediate(_effectGo, true);
 
-            _effectGo = GameObject.Instantiate (playeffectitem._arteffectGo) as GameObject;
+            _effectGo = GameObject.Instantiate (playeffectitem._arteffectGo);
 
             // Add to Manager
             CutsceneRunTimeObjects.AddRunTimeObject(

@@ -80,7 +80,7 @@ namespace CinemaDirector
             var _PlayAnimationItem = cutscene.GetComponentInChildren<PlayAnimationItem>();
             // Relate type 1 anchors the zone on the actor; otherwise it sits on the runtime enemy
             // and still faces the actor's forward, and with no enemy it is left where it was.
-            if(_PlayAnimationItem != null && _PlayAnimationItem.relatetype == 1)
+            if(_PlayAnimationItem != null && _PlayAnimationItem.relatetype == xml.cfg.skill.SkillAction.RELATE_SELF)
             {
                 m_HitObject.Update(actor.transform.position, actor.transform.forward);
             }

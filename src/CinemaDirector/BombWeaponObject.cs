@@ -62,7 +62,6 @@ namespace CinemaDirector
         public void Start(Vector3 bornPos, bool faceRight, Vector3 targetPos, float fireTime)
         {
             m_BornTime = Time.time - fireTime + BombData.timeline;
-            var _TempPos = bornPos;
             m_fFlyAngle = BombData.Angle;
             m_toTargetPos = targetPos;
             m_bOnGround = false;
@@ -137,15 +136,15 @@ namespace CinemaDirector
         {
             if (!m_bOnGround)
             {
-                float f = (Time.time - m_BornTime);
+                float elapsed = (Time.time - m_BornTime);
                 // Degrees to radians.
-                float f3 = 0.01745329f * m_fFlyAngle;
-                float fH = BombData.Velocity * Mathf.Cos(f3);
-                float fV = BombData.Velocity * Mathf.Sin(f3);
+                float angleRad = 0.01745329f * m_fFlyAngle;
+                float fH = BombData.Velocity * Mathf.Cos(angleRad);
+                float fV = BombData.Velocity * Mathf.Sin(angleRad);
                 // The horizontal travel goes along world z only, with no facing applied, and the
                 // vertical travel along y: position = v·t + ½·a·t².
-                float offsetX = fH * f + 0.5f * BombData.Hacc * f * f;
-                float offsetY = fV * f + 0.5f * BombData.Vacc * f * f;
+                float offsetX = fH * elapsed + 0.5f * BombData.Hacc * elapsed * elapsed;
+                float offsetY = fV * elapsed + 0.5f * BombData.Vacc * elapsed * elapsed;
 
 
                 Vector3 pos = m_vecStartPos + new Vector3(0, offsetY, offsetX);
@@ -159,8 +158,8 @@ namespace CinemaDirector
                     m_fLastBounceTime = Time.time;
                     // The speed at impact, with its vertical part reversed and scaled by
                     // BounceCoe; a BounceCoe of 0.5 turns a downward 4 into an upward 2.
-                    m_fLastBounceHSpeeed = fH + f * BombData.Hacc ;
-                    m_fLastBounceVSpeed = -(fV + f * BombData.Vacc ) * BombData.BounceCoe;
+                    m_fLastBounceHSpeeed = fH + elapsed * BombData.Hacc ;
+                    m_fLastBounceVSpeed = -(fV + elapsed * BombData.Vacc ) * BombData.BounceCoe;
                     m_vLastBouncePos = pos;
                 }
                 m_vecPos = pos;
@@ -171,19 +170,19 @@ namespace CinemaDirector
                 // upward.
                 if (m_fLastBounceVSpeed > BounceMinSpeed)
                 {
-                    float f2 = Time.time - m_fLastBounceTime;
+                    float bounceElapsed = Time.time - m_fLastBounceTime;
                     float offsetHX = 0;
-                    float fH = m_fLastBounceHSpeeed + BombData.HBounceacc * f2;
+                    float fH = m_fLastBounceHSpeeed + BombData.HBounceacc * bounceElapsed;
                     //反弹完全停止的情况下，HVelocity置场
                     if (fH * m_fLastBounceHSpeeed > 0)
-                        offsetHX = m_fLastBounceHSpeeed * f2 + 0.5f * BombData.HBounceacc * f2 * f2;
+                        offsetHX = m_fLastBounceHSpeeed * bounceElapsed + 0.5f * BombData.HBounceacc * bounceElapsed * bounceElapsed;
                     else
                     {
                         m_fLastBounceHSpeeed = 0;
                         fH = 0;
                     }
-                    float fV = m_fLastBounceVSpeed + BombData.VBounceacc * f2;
-                    float offsetY = m_fLastBounceVSpeed * f2 + 0.5f * BombData.VBounceacc * f2 * f2;
+                    float fV = m_fLastBounceVSpeed + BombData.VBounceacc * bounceElapsed;
+                    float offsetY = m_fLastBounceVSpeed * bounceElapsed + 0.5f * BombData.VBounceacc * bounceElapsed * bounceElapsed;
 
                     Vector3 pos = m_vLastBouncePos +
                                   new Vector3(0, offsetY, offsetHX);

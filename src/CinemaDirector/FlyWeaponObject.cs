@@ -22,7 +22,7 @@ namespace CinemaDirector
 
             // Every fly weapon builds its own sphere and registers it with the runtime objects
             // under HitZones.
-            var flyAtt = (UnityEngine.Object)Resources.Load(string.Format("models/Sphere"), typeof(GameObject));
+            var flyAtt = Resources.Load(string.Format("models/Sphere"), typeof(GameObject));
             AttackObj = (GameObject)GameObject.Instantiate(flyAtt);
             CutsceneRunTimeObjects.AddRunTimeObject(AttackObj, RunTimeObjectType.HitZones);
             AttackObj.tag = "WeaponCollider";
@@ -108,12 +108,12 @@ namespace CinemaDirector
 
         private void UpdatePos()
         {
-            float f = (Time.time - m_fStartTime);
-            float f3 = 0.01745329f * m_fFlyAngle;
-            float fH = m_flyWeaponData.Velocity*Mathf.Cos(f3);
-            float fV = m_flyWeaponData.Velocity * Mathf.Sin(f3);
-            float offsetX = fH*f + 0.5f*m_flyWeaponData.Hacc*f*f;
-            float offsetY = fV*f + 0.5f*m_flyWeaponData.Vacc*f*f;
+            float elapsed = (Time.time - m_fStartTime);
+            float angleRad = 0.01745329f * m_fFlyAngle;
+            float fH = m_flyWeaponData.Velocity*Mathf.Cos(angleRad);
+            float fV = m_flyWeaponData.Velocity * Mathf.Sin(angleRad);
+            float offsetX = fH*elapsed + 0.5f*m_flyWeaponData.Hacc*elapsed*elapsed;
+            float offsetY = fV*elapsed + 0.5f*m_flyWeaponData.Vacc*elapsed*elapsed;
 
             // Travel goes along world z only, whatever FaceRight is.
             Vector3 pos = m_vecStartPos + new Vector3(0, offsetY, offsetX);
@@ -134,21 +134,21 @@ namespace CinemaDirector
                 Vector3 disXZ = m_toTargetPos - vecPos;
                 disXZ.y = 0f;
                 disXZ.Normalize();
-                float num = -180;
-                float num2 = 180;
+                float minAngle = -180;
+                float maxAngle = 180;
                 // Vector3.Angle returns 0 to 180, so it is negated for a target below.
                 m_fFlyAngle = Vector3.Angle(d, disXZ);
                 if (d.y < 0f)
                     m_fFlyAngle = -m_fFlyAngle;
-                if (m_fFlyAngle > num2)
+                if (m_fFlyAngle > maxAngle)
                 {
-                    m_fFlyAngle = num2;
+                    m_fFlyAngle = maxAngle;
                 }
                 else
                 {
-                    if (m_fFlyAngle < num)
+                    if (m_fFlyAngle < minAngle)
                     {
-                        m_fFlyAngle = num;
+                        m_fFlyAngle = minAngle;
                     }
                 }
 

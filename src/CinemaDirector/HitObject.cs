@@ -43,13 +43,13 @@ namespace CinemaDirector
             // null hit zone throws here.
             switch (m_HitZone.shape)
             {
-                case 0:
+                case xml.cfg.skill.HitZone.RECT:
                     UpdateCube(position, forward);
                     break;
-                case 1:
+                case xml.cfg.skill.HitZone.CYLINDER:
                     UpdateCylinder(position, forward);
                     break;
-                case 2:
+                case xml.cfg.skill.HitZone.TRIANGLE:
                     UpdateTriangle(position, forward);
                     break;
             }
@@ -69,19 +69,18 @@ namespace CinemaDirector
         {
             if (m_HitObject == null)
             {
-                var obj = (UnityEngine.Object)Resources.Load(string.Format("models/Cube"), typeof(GameObject));
+                var obj = Resources.Load(string.Format("models/Cube"), typeof(GameObject));
                 CreateHitObject(obj);
             }
             m_HitObject.SetActive(true);
-            Vector3 vecCurPos = position;
             Vector3 worldPos = new Vector3(position.x, position.y, position.z);
             float height = 2.0f;
 
             // The centre is placed halfway between the bottom and top heights; a zero or inverted
             // span falls back to a height of 2.
-            float dTop = worldPos.y + m_HitZone.bottomheight;
-            float dBottom = worldPos.y + m_HitZone.topheight;
-            worldPos.y = (dTop + dBottom) / 2.0f;
+            float dBottom = worldPos.y + m_HitZone.bottomheight;
+            float dTop = worldPos.y + m_HitZone.topheight;
+            worldPos.y = (dBottom + dTop) / 2.0f;
             height = m_HitZone.topheight - m_HitZone.bottomheight;
             if (height <= 0f) height = 2.0f;
             m_HitObject.transform.position = worldPos;
@@ -99,17 +98,16 @@ namespace CinemaDirector
             {
                 // The model is chosen once from the rounded angle, so a later change to yangle
                 // keeps the old model until the object is recreated.
-                var obj = (UnityEngine.Object)Resources.Load(string.Format("models/cylinder{0}",m_HitZone.GetYangle()), typeof(GameObject));
+                var obj = Resources.Load(string.Format("models/cylinder{0}",m_HitZone.GetYangle()), typeof(GameObject));
                 CreateHitObject(obj);
             }
             m_HitObject.SetActive(true);
-            Vector3 vecCurPos = position;
             Vector3 worldPos = new Vector3(position.x, position.y, position.z);
             float height = 2.0f;
 
-            float dTop = worldPos.y + m_HitZone.bottomheight;
-            float dBottom = worldPos.y + m_HitZone.topheight;
-            worldPos.y = (dTop + dBottom) / 2.0f;
+            float dBottom = worldPos.y + m_HitZone.bottomheight;
+            float dTop = worldPos.y + m_HitZone.topheight;
+            worldPos.y = (dBottom + dTop) / 2.0f;
             height = m_HitZone.topheight - m_HitZone.bottomheight;
             if (height <= 0f) height = 2.0f;
             m_HitObject.transform.position = worldPos;
@@ -123,18 +121,17 @@ namespace CinemaDirector
         {
             if (m_HitObject == null)
             {
-                var obj = (UnityEngine.Object)Resources.Load(string.Format("models/triangle"), typeof(GameObject));
+                var obj = Resources.Load(string.Format("models/triangle"), typeof(GameObject));
                 CreateHitObject(obj);
             }
             m_HitObject.SetActive(true);
 
-            Vector3 vecCurPos = position;
             Vector3 worldPos = new Vector3(position.x, position.y, position.z);
             float height = 2.0f;
 
-            float dTop = worldPos.y + m_HitZone.bottomheight;
-            float dBottom = worldPos.y + m_HitZone.topheight;
-            worldPos.y = (dTop + dBottom) / 2.0f;
+            float dBottom = worldPos.y + m_HitZone.bottomheight;
+            float dTop = worldPos.y + m_HitZone.topheight;
+            worldPos.y = (dBottom + dTop) / 2.0f;
             height = m_HitZone.topheight - m_HitZone.bottomheight;
             if (height <= 0f) height = 2.0f;
             m_HitObject.transform.position = worldPos;

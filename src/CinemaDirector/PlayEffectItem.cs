@@ -300,11 +300,11 @@ namespace CinemaDirector
             {
                 switch (spawnObject.spawntype)
                 {
-                    case 0:
+                    case SpawnObject.SPAWNTYPE_FLYWEAPON:
                         _tracePosObj = new FlyWeaponObject(spawnObject as xml.cfg.skill.FlyWeapon);
                         _tracePosObj.Start(_bornPos, _faceRight, _traceTargetPos, Firetime);
                         break;
-                    case 1:
+                    case SpawnObject.SPAWNTYPE_BOMB:
                         _tracePosObj = new BombWeaponObject(spawnObject as xml.cfg.skill.Bomb);
                         _tracePosObj.Start(_bornPos, _faceRight, _traceTargetPos, Firetime);
                         break;
@@ -611,7 +611,7 @@ namespace CinemaDirector
                         pos.x = actor.transform.position.x;
                         // For example, a body height of 2 puts Body 1.4 above the root and Head
                         // 2.6 above it.
-                        pos.y = actor.transform.position.y + actionHostMono.m_Host.Model.bodyheight * 0.7f;
+                        pos.y = actor.transform.position.y + actionHostMono.m_Host.Model.bodyheight * TraceObject.BODY_CORRECT;
                         pos.z = actor.transform.position.z;
                         foundPos = true;
                         break;
@@ -621,7 +621,7 @@ namespace CinemaDirector
                         break;
                     case (int)EffectInstanceBindType.Head:
                         pos.x = actor.transform.position.x;
-                        pos.y = actor.transform.position.y + actionHostMono.m_Host.Model.bodyheight * 1.3f;
+                        pos.y = actor.transform.position.y + actionHostMono.m_Host.Model.bodyheight * TraceObject.HEAD_CORRECT;
                         pos.z = actor.transform.position.z;
                         foundPos = true;
                         break;
@@ -871,7 +871,7 @@ namespace CinemaDirector
                 {
                     GameObject.DestroyImmediate(_effectGo, true);
                 }
-                _effectGo = GameObject.Instantiate(_arteffectGo) as GameObject;
+                _effectGo = GameObject.Instantiate(_arteffectGo);
                 CutsceneRunTimeObjects.AddRunTimeObject(_effectGo, RunTimeObjectType.Effects);
                 _effectGo.SetActive(true);
 

@@ -38,18 +38,18 @@ namespace SkillConfig
             SkillActions = new List<SkillAction>();
 
             //初始化常规动作
-            ModelActions absms = new ModelActions();
+            ModelActions actions = new ModelActions();
             if (File.Exists(FileName))
             {
-                absms.LoadAConfig(FileName);
+                actions.LoadAConfig(FileName);
 
                 // A base model name not found in the model table leaves BaseModel null, which ends
                 // the inheritance chain.
-                if (CfgMgr.model.ContainsKey(absms.basemodelname))
-                    BaseModel = CfgMgr.model[absms.basemodelname];
+                if (CfgMgr.model.ContainsKey(actions.basemodelname))
+                    BaseModel = CfgMgr.model[actions.basemodelname];
             }
-            ModelActions.AddRange(absms.actions.Values);
-            SkillActions.AddRange(absms.skillactions.Values);
+            ModelActions.AddRange(actions.actions.Values);
+            SkillActions.AddRange(actions.skillactions.Values);
 
             // For these model types the weapon is the default weapon of the first profession whose
             // model shares this model's path.
