@@ -30,13 +30,13 @@ public sealed class UIEventListenerHelper
     public static ListOnClickEventHandler SetListClick(UIList list, LuaFunction func)
     {
 
-        ListOnClickEventHandler listedragevent = delegate(UIListItem uiListItem)
+        ListOnClickEventHandler listclickevent = delegate(UIListItem uiListItem)
         {
             func.Call(uiListItem);
         };
 
-        list.RegisterListOnClickEventHandler(listedragevent);
-        return listedragevent;
+        list.RegisterListOnClickEventHandler(listclickevent);
+        return listclickevent;
     }
 
     /// <summary>
@@ -45,12 +45,12 @@ public sealed class UIEventListenerHelper
     public static ListOnPressEventHandler SetListPress(UIList list, LuaFunction func)
     {
 
-        ListOnPressEventHandler listedragevent = delegate(UIListItem uiListItem ,bool press)
+        ListOnPressEventHandler listpressevent = delegate(UIListItem uiListItem ,bool press)
         {
             func.Call(uiListItem, press);
         };
-        list.RegisterListOnPressEventHandler(listedragevent);
-        return listedragevent;
+        list.RegisterListOnPressEventHandler(listpressevent);
+        return listpressevent;
     }
 
     /// <summary>
@@ -59,12 +59,12 @@ public sealed class UIEventListenerHelper
     public static ListOnSelectEventHandler SetListSelect(UIList list, LuaFunction func)
     {
 
-        ListOnSelectEventHandler listedragevent = delegate(UIListItem uiListItem)
+        ListOnSelectEventHandler listselectevent = delegate(UIListItem uiListItem)
         {
             func.Call(uiListItem);
         };
-        list.RegisterListOnSelectEventHandler(listedragevent);
-        return listedragevent;
+        list.RegisterListOnSelectEventHandler(listselectevent);
+        return listselectevent;
     }
 
     /// <summary>
@@ -73,12 +73,12 @@ public sealed class UIEventListenerHelper
     public static ListOnUnSelectEventHandler SetListUnSelect(UIList list, LuaFunction func)
     {
 
-        ListOnUnSelectEventHandler listedragevent = delegate(UIListItem uiListItem)
+        ListOnUnSelectEventHandler listunselectevent = delegate(UIListItem uiListItem)
         {
             func.Call(uiListItem);
         };
-        list.RegisterListOnUnSelectEventHandler(listedragevent);
-        return listedragevent;
+        list.RegisterListOnUnSelectEventHandler(listunselectevent);
+        return listunselectevent;
     }
 
 
@@ -396,12 +396,12 @@ public sealed class UIEventListenerHelper
     /// </summary>
     public static UIEventListener.BoolDelegate AddSelect(Component com, LuaFunction func)
     {
-        UIEventListener.BoolDelegate hover = delegate(GameObject sender, bool ishover)
+        UIEventListener.BoolDelegate select = delegate(GameObject sender, bool isselected)
         {
-            func.Call(sender, ishover);
+            func.Call(sender, isselected);
         };
-        UIEventListener.Get(com.gameObject).onSelect += hover;
-        return hover;
+        UIEventListener.Get(com.gameObject).onSelect += select;
+        return select;
     }
 
     public static void DelSelect(Component com, UIEventListener.BoolDelegate dele)
@@ -416,12 +416,12 @@ public sealed class UIEventListenerHelper
     /// </summary>
     public static UIEventListener.BoolDelegate SetSelect(Component com, LuaFunction func)
     {
-        UIEventListener.BoolDelegate hover = delegate(GameObject sender, bool ishover)
+        UIEventListener.BoolDelegate select = delegate(GameObject sender, bool isselected)
         {
-            func.Call(sender, ishover);
+            func.Call(sender, isselected);
         };
-        UIEventListener.Get(com.gameObject).onSelect = hover;
-        return hover;
+        UIEventListener.Get(com.gameObject).onSelect = select;
+        return select;
     }
 
     /// <summary>

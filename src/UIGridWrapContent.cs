@@ -180,10 +180,10 @@ public class UIGridWrapContent : MonoBehaviour
 			{
 				// Requires maxPerLine > 0. With maxPerLine 4, i = 6 gives row 1 and column 2, so
 				// the item goes to (2 * cellWidth, -cellHeight). Rows step down in negative y.
-				int id = i / mGrid.maxPerLine;  // 这里都是从0开始算的
-				int ix = i % mGrid.maxPerLine;
+				int row = i / mGrid.maxPerLine;  // 这里都是从0开始算的
+				int col = i % mGrid.maxPerLine;
 
-                t.localPosition = new Vector3(ix * mGrid.cellWidth, -id * mGrid.cellHeight, 0f);
+                t.localPosition = new Vector3(col * mGrid.cellWidth, -row * mGrid.cellHeight, 0f);
             }
 			
 			// Update each element

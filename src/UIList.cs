@@ -304,7 +304,7 @@ public class UIList :UIWidgetContainer
         }
         // The prefab is kept inactive by Init, so the clone is activated explicitly after its
         // transform is reset under the list.
-        GameObject goItem = (GameObject)GameObject.Instantiate(prefab);
+        GameObject goItem = GameObject.Instantiate(prefab);
         goItem.transform.parent = this.transform;
         goItem.transform.localPosition = Vector3.zero;
         goItem.transform.localScale = Vector3.one;

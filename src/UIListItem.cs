@@ -43,7 +43,7 @@ public class UIListItem : UIWidgetContainer
     private UIButton m_uiButton;
     private UIList m_uiList;
 
-    private Dictionary<string, int> fieldSuffixs = new Dictionary<string, int>();
+    private Dictionary<string, int> fieldPrefixes = new Dictionary<string, int>();
     private Dictionary<string, UIRichLabel> m_UIRichLabels = new Dictionary<string, UIRichLabel>();
     private Dictionary<string, UILabel> m_UILabels = new Dictionary<string, UILabel>();
     private Dictionary<string, UIButton> m_UIButtons = new Dictionary<string, UIButton>();
@@ -267,7 +267,7 @@ public class UIListItem : UIWidgetContainer
                 m_strTexture = strTexture;
                 // The load finishes later. A result is applied only if the item still wants that
                 // texture name.
-                Game.ResourceManager.Instance.AddTask(string.Format("texture/t_{0}.bundle", strTexture.ToLower()), (UnityEngine.Object o) => { if (m_strTexture == strTexture) OnLoadTextureFinished(o); }, 128);
+                Game.ResourceManager.Instance.AddTask(string.Format("texture/t_{0}.bundle", strTexture.ToLower()), (UnityEngine.Object o) => { if (m_strTexture == strTexture) OnLoadTextureFinished(o); }, (int)ResourceLoadType.LoadBundleFromWWW);
             }
         }
     }
@@ -319,16 +319,16 @@ public class UIListItem : UIWidgetContainer
     {
         // Dictionary.Add throws on a key that already exists. A second call to Init on the same
         // item therefore fails here, and its child lookups are not rebuilt.
-        fieldSuffixs.Add(UILabel, 1);
-        fieldSuffixs.Add(UIRichLabel, 1);
-        fieldSuffixs.Add(UIButton, 1);
-        fieldSuffixs.Add(UISprite, 1);
-        fieldSuffixs.Add(UITexture, 1);
-        fieldSuffixs.Add(UISlider, 1);
-        fieldSuffixs.Add(UIProgressBar, 1);
-        fieldSuffixs.Add(ParticleSystem, 1);
-        fieldSuffixs.Add(UIList, 2);
-        fieldSuffixs.Add(UIGroup, 1);
+        fieldPrefixes.Add(UILabel, 1);
+        fieldPrefixes.Add(UIRichLabel, 1);
+        fieldPrefixes.Add(UIButton, 1);
+        fieldPrefixes.Add(UISprite, 1);
+        fieldPrefixes.Add(UITexture, 1);
+        fieldPrefixes.Add(UISlider, 1);
+        fieldPrefixes.Add(UIProgressBar, 1);
+        fieldPrefixes.Add(ParticleSystem, 1);
+        fieldPrefixes.Add(UIList, 2);
+        fieldPrefixes.Add(UIGroup, 1);
         ExportFields(transform);
     }
 
@@ -341,23 +341,23 @@ public class UIListItem : UIWidgetContainer
             bool skip = false;
 
             // Child names are split at the first underscore; the part before it must exactly match
-            // a key in fieldSuffixs. A name like "UILabel_Title" registers as a label under its
+            // a key in fieldPrefixes. A name like "UILabel_Title" registers as a label under its
             // full name. A name with no underscore, or one starting with an underscore (pos 0), is
             // never registered but is still searched.
             int pos = name.IndexOf("_");
             if (pos > 0)
             {
-                string suffix = name.Substring(0, pos);
-                if (fieldSuffixs.ContainsKey(suffix))
+                string prefix = name.Substring(0, pos);
+                if (fieldPrefixes.ContainsKey(prefix))
                 {
                     // Marker 2 (only UIList) stops the descent into that child. Widgets inside a
                     // nested list belong to that list's own items and must not be collected here.
-                    if (fieldSuffixs[suffix] == 2)
+                    if (fieldPrefixes[prefix] == 2)
                         skip = true;
 
                     // A child is registered only when it carries the matching component. A name
                     // prefix with no matching component is silently ignored.
-                    SetField(suffix, name, child);
+                    SetField(prefix, name, child);
                 }
             }
 
@@ -366,9 +366,9 @@ public class UIListItem : UIWidgetContainer
         }
     }
 
-    void SetField(string suffix, string name, Transform child)
+    void SetField(string prefix, string name, Transform child)
     {
-        switch (suffix)
+        switch (prefix)
         {
             case UILabel:
                 UILabel label = child.GetComponent<UILabel>();

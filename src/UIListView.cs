@@ -159,7 +159,7 @@ public class UIListView : MonoBehaviour {
     {
         if (uiList.Count < maxCount)
         {
-            UIListItem item = uiList.AddListItem();
+            uiList.AddListItem();
             ResetAllItem();
         }
         itemCount += 1;

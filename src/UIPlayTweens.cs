@@ -181,8 +181,8 @@ public class UIPlayTweens : MonoBehaviour
                 UIPlayTweenData mUIPlayTweenData = m_UIPlayTweenDatas[i];
                 if (mUIPlayTweenData.mTweens == null) continue;
 
-                bool mUIPlayTweendisHovered = true;
-                bool mUIPlayTweenKeep = true;
+                bool isFinished = true;
+                bool properDirection = true;
 
                 if (mUIPlayTweenData.tweenTarget != null && mUIPlayTweenData.mTweens != null)
                 {
@@ -196,20 +196,20 @@ public class UIPlayTweens : MonoBehaviour
                             // later frame.
                             if (mUIPlayTweenTweener.enabled)
                             {
-                                mUIPlayTweendisHovered = false;
+                                isFinished = false;
                                 break;
                             }
                             else if (mUIPlayTweenTweener.direction != (AnimationOrTween.Direction)disableWhenFinished)
                             {
-                                mUIPlayTweenKeep = false;
+                                properDirection = false;
                             }
                         }
                     }
                 }
 
-                if (mUIPlayTweendisHovered)
+                if (isFinished)
                 {
-                    if (mUIPlayTweenKeep)
+                    if (properDirection)
                     {
                         NGUITools.SetActive(mUIPlayTweenData.tweenTarget, false);
                     }

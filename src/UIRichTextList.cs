@@ -105,7 +105,7 @@ public class UIRichTextList : MonoBehaviour
 
                 // Every link except type 7 gets a link background sprite, padded by 6 wide and 5
                 // high around the text.
-                if ((m_nType & (uint)UI_TextParseType.UTPT_URL) > 0 && m_nCallbackType != 7)
+                if ((m_nType & (uint)UI_TextParseType.UTPT_URL) > 0 && m_nCallbackType != (byte)UI_URL_ID_TYPE.UUIT_voice)
                 {
                     var Width = GetRenderWidth() + 6;
                     var Heigh = GetRenderHeight() + 5;
@@ -774,7 +774,7 @@ public class UIRichTextList : MonoBehaviour
         if ((e.GetParseType() & (uint)UIRichTextList.UI_TextParseType.UTPT_VOICE) > 0)
         {
             // Voice elements always report callback type 7, whatever their url type is.
-            urlData.type = 7;
+            urlData.type = (byte)UI_URL_ID_TYPE.UUIT_voice;
         }
         else
         {
@@ -1125,19 +1125,19 @@ public class UIRichTextList : MonoBehaviour
 
     public void GotoLastLine()
     {
-        int index = 0;
+        int height = 0;
         for (var i = m_listChildren.Count - 1; i >= 0; --i) {
             // This walks up from the newest line, summing heights until the panel overflows. The
             // line after that becomes the first one shown. If everything fits, the start stays
             // where it was.
-            if (index + m_listChildren[i].GetMaxHeight() > GetHeight()) {
+            if (height + m_listChildren[i].GetMaxHeight() > GetHeight()) {
                 m_nStartLine = i + 1;
                 // GetPreChildrenMaxHeight returns 0 when the index is past the end.
                 m_nStartY = GetPreChildrenMaxHeight(i + 1);
                 break;
             }
 
-            index += m_listChildren[i].GetMaxHeight();
+            height += m_listChildren[i].GetMaxHeight();
         }
         SetScrollValue(m_nStartY);
         m_hasChanged = true;
@@ -1176,7 +1176,7 @@ public class UIRichTextList : MonoBehaviour
 
     public int GetLineNum()
     {
-        return (int)m_listChildren.Count;
+        return m_listChildren.Count;
     }
 
     public void SetUseChatFont(bool bUseChatFont)
@@ -1305,7 +1305,6 @@ public class UIRichTextList : MonoBehaviour
 
             } else {
                 callLen = szCalLen.Length;
-                var temp_str = szCalLen;
                 Debug.Log("while05");
                 e.SetText(szCalLen);
                 e.SetWidth(w);
@@ -1423,12 +1422,12 @@ public class UIRichTextList : MonoBehaviour
 		}
         else if (strData == "colort")
         {
-            uint n1 = 0;
+            uint color = 0;
             if (strValue.Length > 0)
             {
                 try
                 {
-                    n1 = Convert.ToUInt32(strValue, 16);
+                    color = Convert.ToUInt32(strValue, 16);
                 }
                 catch (Exception err)
                 {
@@ -1444,25 +1443,25 @@ public class UIRichTextList : MonoBehaviour
                 // "colort" stores the current colour in the temp slot before replacing it, and its
                 // closing tag restores it. Nesting two colort tags loses the outer saved colour.
                 e.SetColorTemp(e.GetColor());
-                e.SetColor(n1);
+                e.SetColor(color);
             }
             nType = (int)UI_TextParseType.UTPT_COLOR;
         }
         else if (strData == "edge")
         {
-            uint c1 = 0;
+            uint edgeColor = 0;
             if (strValue.Length > 0)
             {
                 try
                 {
-                    c1 = Convert.ToUInt32(strValue, 16);
+                    edgeColor = Convert.ToUInt32(strValue, 16);
                 }
                 catch (Exception err)
                 {
                     Debug.Log(err.ToString());
                 }
             }
-            e.SetColorEdge(c1);
+            e.SetColorEdge(edgeColor);
             nType = (int)UI_TextParseType.UTPT_COLOREDGE;
         }
         else if (strData == "url")
@@ -1531,7 +1530,7 @@ public class UIRichTextList : MonoBehaviour
                 string strType = strValue.Substring(0, 1);
                 // For line tags, the first digit is the line type and the remaining hex is the
                 // line colour.
-                string strLineType = strValue.Substring(1, strValue.Length - 1);
+                string strLineColor = strValue.Substring(1, strValue.Length - 1);
                 byte nType1 = 0;
                 try
                 {
@@ -1542,18 +1541,18 @@ public class UIRichTextList : MonoBehaviour
                     Debug.Log(err.ToString());
                 }
                 e.SetLineType(nType1);
-                if (strLineType.Length > 0)
+                if (strLineColor.Length > 0)
                 {
-                    uint nLineType = 0;
+                    uint nLineColor = 0;
                     try
                     {
-                        nLineType = Convert.ToUInt32(strLineType, 16);
+                        nLineColor = Convert.ToUInt32(strLineColor, 16);
                     }
                     catch(Exception err)
                     {
                         Debug.Log(err.ToString());
                     }
-                    e.SetColorLine(nLineType);
+                    e.SetColorLine(nLineColor);
                 }
             }	
         }
@@ -1676,7 +1675,7 @@ public class UIRichTextList : MonoBehaviour
         }
         for (int i = 0; i < m_listChildren.Count; ++i)
         {
-            if (i == (int)index) {
+            if (i == index) {
                 return m_listChildren[i].GetMaxHeight();
             }
         }
@@ -1691,7 +1690,7 @@ public class UIRichTextList : MonoBehaviour
         }
         for (int i = 0; i < m_listChildren.Count; ++i)
         {
-            if (i < (int)index) {
+            if (i < index) {
                 height += m_listChildren[i].GetMaxHeight();
             }
         }

@@ -57,13 +57,13 @@ public static class UITools
 	public static int GetIndexInList(GameObject go)
 	{
 		// Stays -1 when neither go nor any ancestor has a UIListItem.
-		int num = -1;
+		int index = -1;
 		UIListItem item = FindInParents<UIListItem>(go);
 		if (item != null)
 		{
-			num = item.Index;
+			index = item.Index;
 		}
-		return num;
+		return index;
 	}
 
 	public static int GetIndexInList(Component com)
@@ -95,48 +95,48 @@ public static class UITools
 				// gives a zero box at the origin.
 				return new Bounds(trans.position, Vector3.zero);
 			}
-			Vector3 vector = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue);
-			Vector3 vector2 = new Vector3(float.MinValue, float.MinValue, float.MinValue);
-			int num = 0;
+			Vector3 min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue);
+			Vector3 max = new Vector3(float.MinValue, float.MinValue, float.MinValue);
+			int index = 0;
 			int count = list.Count;
 			bool found = false;
-			while (num < count)
+			while (index < count)
 			{
-				UIWidget wid = list[num];
+				UIWidget wid = list[index];
 				if (wid.enabled)
 				{
 					found = true;
 					Vector3[] worldCorners = wid.worldCorners;
 					for (int j = 0; j < 4; j++)
 					{
-						Vector3 vector3 = worldCorners[j];
-						if (vector3.x > vector2.x)
+						Vector3 corner = worldCorners[j];
+						if (corner.x > max.x)
 						{
-							vector2.x = vector3.x;
+							max.x = corner.x;
 						}
-						if (vector3.y > vector2.y)
+						if (corner.y > max.y)
 						{
-							vector2.y = vector3.y;
+							max.y = corner.y;
 						}
-						if (vector3.z > vector2.z)
+						if (corner.z > max.z)
 						{
-							vector2.z = vector3.z;
+							max.z = corner.z;
 						}
-						if (vector3.x < vector.x)
+						if (corner.x < min.x)
 						{
-							vector.x = vector3.x;
+							min.x = corner.x;
 						}
-						if (vector3.y < vector.y)
+						if (corner.y < min.y)
 						{
-							vector.y = vector3.y;
+							min.y = corner.y;
 						}
-						if (vector3.z < vector.z)
+						if (corner.z < min.z)
 						{
-							vector.z = vector3.z;
+							min.z = corner.z;
 						}
 					}
 				}
-				num++;
+				index++;
 			}
 			if (!found)
 			{
@@ -145,8 +145,8 @@ public static class UITools
 			// A zero box at the min corner that encapsulates the max corner gives the exact
 			// extent. For example, min (0,0,0) and max (2,4,0) give centre (1,2,0) and size
 			// (2,4,0).
-			Bounds result = new Bounds(vector, Vector3.zero);
-			result.Encapsulate(vector2);
+			Bounds result = new Bounds(min, Vector3.zero);
+			result.Encapsulate(max);
 			return result;
 		}
 		return new Bounds(Vector3.zero, Vector3.zero);

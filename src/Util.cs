@@ -9,17 +9,17 @@ public class Util : MonoBehaviour
     {
         // Dots in the module name become folders, so "ui.login" resolves to
         // "scripts/ui/login.lua".
-        string godlPath = name.Replace('.', '/') + ".lua";
+        string relativePath = name.Replace('.', '/') + ".lua";
         try
         {
-            string finalPath = Game.ResourceManager.GetPath("scripts/" + godlPath);
+            string finalPath = Game.ResourceManager.GetPath("scripts/" + relativePath);
 
             Debug.Log("loader lua  file:" + finalPath);
             return finalPath;
         }
         catch (System.Exception)
         {
-            Debug.Log("Load Lua File Failed:" + godlPath);
+            Debug.Log("Load Lua File Failed:" + relativePath);
         }
         // Returns null when path resolution throws.
         return null;
