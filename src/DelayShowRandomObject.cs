@@ -21,12 +21,12 @@ public class DelayShowRandomObject
 		m_EffectTransform = EffectTransform;
         // The clone is created here. With the parameterless constructor it stays null, so
         // SetActive and Destroy skip it.
-        m_Go = GameObject.Instantiate(EffectTransform.gameObject)as GameObject;
+        m_Go = GameObject.Instantiate(EffectTransform.gameObject);
 	}
 
 	public void InitPosition(Vector3 pos)
 	{
-        m_Go.transform.parent = m_EffectTransform.parent as Transform;
+        m_Go.transform.parent = m_EffectTransform.parent;
 		m_Go.transform.localScale = m_EffectTransform.localScale;
 		m_Go.transform.localEulerAngles = m_EffectTransform.localEulerAngles;
 		m_Go.transform.localPosition = pos;

@@ -12,8 +12,8 @@ public class DissolveShaderAni : MonoBehaviour {
 	
 	float tSpeed = 0;
 	float dSpeed = 0;
-	float tt = 0;
-	float dt = 0;
+	float transparentProgress = 0;
+	float dissolveProgress = 0;
 	
 	private bool _isUpdateTransparent = false;
 	private bool _isUpdateDissolve = false;
@@ -39,18 +39,18 @@ public class DissolveShaderAni : MonoBehaviour {
 	void Update () {
 		if(_isUpdateTransparent)
 		{
-			tt += Time.deltaTime * tSpeed;
-			transparentF = Mathf.Lerp(transparentStart, transparentEnd, (float)tt);
+			transparentProgress += Time.deltaTime * tSpeed;
+			transparentF = Mathf.Lerp(transparentStart, transparentEnd, (float)transparentProgress);
 			_material.SetFloat("_Transparent", transparentF);
 			// Lerp clamps t, so the final step writes exactly the end value before stopping.
-			_isUpdateTransparent = tt >= 1? false:true;
+			_isUpdateTransparent = transparentProgress >= 1? false:true;
 		}
 		if(_isUpdateDissolve)
 		{
-			dt += Time.deltaTime * dSpeed;
-			dissolveF = Mathf.Lerp(dissolveStart, dissolveEnd, (float)dt);
+			dissolveProgress += Time.deltaTime * dSpeed;
+			dissolveF = Mathf.Lerp(dissolveStart, dissolveEnd, (float)dissolveProgress);
 			_material.SetFloat("_DissolveWidth", dissolveF);
-			_isUpdateDissolve = dt >= 1f? false:true;
+			_isUpdateDissolve = dissolveProgress >= 1f? false:true;
 		}
 		if(!_isUpdateTransparent && !_isUpdateDissolve)
 		{

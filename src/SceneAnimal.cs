@@ -82,7 +82,7 @@ public class SceneAnimal : MonoBehaviour {
 		limitZ = m_transform.localScale.z/2;
 		
 		if(animalType == AnimalType.Ground){
-			m_animal = Instantiate(animal,m_transform.position, animal.rotation)as Transform;
+			m_animal = Instantiate(animal,m_transform.position, animal.rotation);
 			m_animation = m_animal.gameObject.AddComponent<Animation>();
 			// The run clip is added only when exactly one is given, and Update plays
 			// RunAnimation[0] by name.
@@ -114,7 +114,7 @@ public class SceneAnimal : MonoBehaviour {
 			flySpline = new GameObject[flyNum];
 			m_splineWalker = new SplineWalker[flyNum];
 			for(int i = 0; i < flyNum; i ++){
-				flyAnimal[i] = Instantiate(animal,m_transform.position, animal.rotation)as Transform;
+				flyAnimal[i] = Instantiate(animal,m_transform.position, animal.rotation);
 				AnimalAnimation m_Animation = flyAnimal[i].gameObject.AddComponent<AnimalAnimation>();
 				m_Animation.runClip = RunAnimation;
 				flySpline[i] = new GameObject();

@@ -32,7 +32,7 @@ public class SplineDecorator : MonoBehaviour {
 		for (int f = 0; f < frequency; f++) {
 			for (int i = 0; i < items.Length; i++, p++) {
 				
-				Transform item = Instantiate(items[i]) as Transform;
+				Transform item = Instantiate(items[i]);
 
 				Vector3 position = spline.GetPoint(p * stepSize);
 				

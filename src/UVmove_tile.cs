@@ -28,8 +28,8 @@ public class UVmove_tile : MonoBehaviour
     {
         // Offset grows with total time: speed 0.5 gives offset 5.0 after 10 seconds. Repeat wrap
         // makes that show as a steady scroll.
-        var speedU = Time.time * m_SpeedU;
-        var speedV = Time.time * m_SpeedV;
+        var offsetU = Time.time * m_SpeedU;
+        var offsetV = Time.time * m_SpeedV;
 
         if (GetComponent<Renderer>())
         {
@@ -42,7 +42,7 @@ public class UVmove_tile : MonoBehaviour
                 _Material.mainTexture.wrapMode = TextureWrapMode.Repeat;
             }
 
-            _Material.mainTextureOffset = new Vector2(speedU, speedV);
+            _Material.mainTextureOffset = new Vector2(offsetU, offsetV);
         }
     }
 }

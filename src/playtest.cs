@@ -62,7 +62,7 @@ public class playtest : MonoBehaviour {
 					GameObject.Destroy(gfx.gameObject);
 				
 				if (gfx1 != null) {
-					gfx = Instantiate(gfx1, pos, this.transform.rotation) as Transform;
+					gfx = Instantiate(gfx1, pos, this.transform.rotation);
 
 				}
 				m_fHasPlayed = true;

@@ -71,7 +71,7 @@ public class playtest_animator : MonoBehaviour {
 						// Any earlier instance from this entry is destroyed before respawning.
 						if(delayeffect.effectInstance != null)
 							GameObject.Destroy(delayeffect.effectInstance.gameObject);
-						delayeffect.effectInstance = Instantiate(t, pos, this.transform.rotation) as Transform;
+						delayeffect.effectInstance = Instantiate(t, pos, this.transform.rotation);
 
 						if(delayeffect.bindbone != null)
 						{
