@@ -5,7 +5,6 @@ public static class LuaBinder
 {
     public static void Bind(IntPtr L)
     {
-        // Each part adds the line of its wrap here when that wrap comes into the build.
         BuglyAgentWrap.Register(L);
         Game_Tools_TimeToolWrap.Register(L);
         Game_SceneMgrWrap.Register(L);

@@ -4,7 +4,7 @@ namespace UnityEngine
     public partial class AssetBundle
     {
         /// <summary>The first asset registered in the bundle; when it holds none, the sound it was read
-        /// from (ExtServices.cs), else null.</summary>
+        /// from (AssetBundleSound.cs), else null.</summary>
         public Object mainAsset
         {
             get
