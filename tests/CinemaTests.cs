@@ -116,7 +116,7 @@ public class CinemaTests
         skill.actions.Add(new Attack { timeline = 1f, id = 1, hitzoneid = 1, beattackeffectid = 1 });
         skill.actions.Add(new FlyWeapon { timeline = 0.5f, id = 1, life = 1f, tracecurveid = 77, effectid = 1, bulletradius = 0.5f });
         var effect = new Effect { id = 1 };
-        effect.actions.Add(new ParticleEffect { timeline = 0.2f, path = "fx_fire", life = 1f, type = 6, targetbindtype = 1 });
+        effect.actions.Add(new ParticleEffect { timeline = 0.2f, path = "fx_fire", life = 1f, type = (int)PlayEffectItem.EffectInstanceType.StandTarget, targetbindtype = (int)PlayEffectItem.EffectInstanceBindType.Head });
         effect.actions.Add(new ShakeScreen { timeline = 0.5f, life = 1f, maxrange = 10, amplitude = 1, amplitudeattenuation = 1, frequency = 2 });
         skill.effects.Add(effect);
         skill.hitzones.Add(new HitZone { id = 1, shape = HitZone.RECT, xlength = 1, zlength = 2, topheight = 2 });
@@ -308,7 +308,6 @@ public class CinemaTests
         BeAttackEffectManager.Instance.Add(item);
         Transform fx = CutsceneRunTimeObjects.GetGameObjectByType(RunTimeObjectType.Effects).transform;
         float start = Time.time;
-        System.Action until = null;
         GameObject spawned = null;
         while (Time.time < start + 2f)
         {

@@ -30,8 +30,8 @@ public class ResourceTests
         File.WriteAllBytes(Path.Combine(root, "Data", "texture", "t_a.bundle"), new byte[] { 1, 2, 3 });
 
         UnityEngine.Object first = null, second = null, third = null;
-        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => first = o, 128);
-        uint id = ResourceManager.Instance.AddTask("texture/t_a.bundle", o => second = o, 128);
+        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => first = o, (int)ResourceLoadType.LoadBundleFromWWW);
+        uint id = ResourceManager.Instance.AddTask("texture/t_a.bundle", o => second = o, (int)ResourceLoadType.LoadBundleFromWWW);
         Assert.True(ResourceManager.Instance.IsLoading(id));
         RunUntil(() => { ResourceManager.Instance.Update(); return second != null; });
         Assert.IsType<AssetBundle>(first);
@@ -39,7 +39,7 @@ public class ResourceTests
         Assert.False(ResourceManager.Instance.IsLoading(id));
 
         ResourceManager.Instance.CleanupMemoryNow();
-        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => third = o, 128);
+        ResourceManager.Instance.AddTask("texture/t_a.bundle", o => third = o, (int)ResourceLoadType.LoadBundleFromWWW);
         RunUntil(() => { ResourceManager.Instance.Update(); return third != null; });
         Assert.NotSame(first, third);
     }

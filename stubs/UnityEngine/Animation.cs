@@ -222,7 +222,7 @@ namespace UnityEngine
         public void SetInteger(string name, int value) { SetP(name, value); }
         public void SetTrigger(string name) { SetP(name, true); }
 
-        Layer L(int layer) { while (m_layers.Count <= Math.Max(0, layer)) m_layers.Add(new Layer()); return m_layers[Math.Max(0, layer)]; }
+        Layer LayerAt(int layer) { while (m_layers.Count <= Math.Max(0, layer)) m_layers.Add(new Layer()); return m_layers[Math.Max(0, layer)]; }
         public string GetLayerName(int layer) { return layer == 0 ? "Base Layer" : "Layer " + layer; }
 
         float LengthOf(string state)
@@ -240,7 +240,7 @@ namespace UnityEngine
         public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity)
         {
             string s = stateName; int dot = s.LastIndexOf('.');
-            var l = L(layer);
+            var l = LayerAt(layer);
             l.state = dot >= 0 ? s.Substring(dot + 1) : s; l.hash = StringToHash(s);
             m_stateNames[l.hash] = l.state;
             l.time = float.IsNegativeInfinity(normalizedTime) ? 0 : normalizedTime * LengthOf(l.state);
@@ -248,11 +248,11 @@ namespace UnityEngine
         public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            var l = L(layerIndex); float len = LengthOf(l.state);
+            var l = LayerAt(layerIndex); float len = LengthOf(l.state);
             return new AnimatorStateInfo { m_name = StringToHash(l.state ?? ""), m_path = StringToHash(l.state == null ? "" : GetLayerName(layerIndex) + "." + l.state), m_norm = len > 0 ? l.time / len : 0, m_len = len, m_speed = speed, m_loop = LoopOf(l.state) };
         }
         /// <summary>The current state's name on a layer (null before any Play/CrossFade).</summary>
-        public string GetCurrentStateName(int layer) { return L(layer).state; }
+        public string GetCurrentStateName(int layer) { return LayerAt(layer).state; }
         public void Update(float deltaTime) { Tick(deltaTime); }
         public void Rebind() { foreach (var l in m_layers) { l.time = 0; } }
         public void StartPlayback() { }

@@ -83,7 +83,7 @@ namespace UnityEngine
         public string url { get; }
         public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
 
-        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url) : this(url, null, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
@@ -179,7 +179,7 @@ namespace UnityEngine.SceneManagement
 
     public partial struct Scene
     {
-        internal string m_name; internal int m_index;
+        internal string m_name; internal int m_loadMode;
         public string name { get { return m_name; } }
     }
 
@@ -187,7 +187,7 @@ namespace UnityEngine.SceneManagement
     // DontDestroyOnLoad ones) and makes the named scene the active one, over a few frames when async.
     public static partial class SceneManager
     {
-        static Scene s_active = new Scene { m_name = "Main", m_index = 0 };
+        static Scene s_active = new Scene { m_name = "Main", m_loadMode = 0 };
         static readonly List<KeyValuePair<AsyncOperation, Scene>> s_pending = new List<KeyValuePair<AsyncOperation, Scene>>();
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
         public static event Action<Scene> sceneUnloaded;
@@ -197,7 +197,7 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(string name, LoadSceneMode mode)
         {
             var op = new AsyncOperation();
-            s_pending.Add(new KeyValuePair<AsyncOperation, Scene>(op, new Scene { m_name = name, m_index = mode == LoadSceneMode.Single ? 0 : 1 }));
+            s_pending.Add(new KeyValuePair<AsyncOperation, Scene>(op, new Scene { m_name = name, m_loadMode = mode == LoadSceneMode.Single ? 0 : 1 }));
             return op;
         }
 
@@ -211,7 +211,7 @@ namespace UnityEngine.SceneManagement
                 if (!op.allowSceneActivation) continue;
                 s_pending.Remove(p);
                 var old = s_active;
-                bool single = p.Value.m_index == 0;
+                bool single = p.Value.m_loadMode == 0;
                 if (single)
                 {
                     EngineLoop.UnloadScene();
@@ -227,7 +227,7 @@ namespace UnityEngine.SceneManagement
         internal static void ResetState()
         {
             sceneLoaded = null; sceneUnloaded = null; activeSceneChanged = null;
-            s_pending.Clear(); s_active = new Scene { m_name = "Main", m_index = 0 };
+            s_pending.Clear(); s_active = new Scene { m_name = "Main", m_loadMode = 0 };
         }
     }
 }

@@ -287,7 +287,7 @@ namespace UnityEngine
         }
         public static Matrix4x4 TRS(Vector3 t, Quaternion q, Vector3 s) { return Translate(t) * Rotate(q) * Scale(s); }
         public Matrix4x4 inverse { get { return Inverse(this); } }
-        static float[] Det(Matrix4x4 m, out float det)
+        static float[] Adjugate(Matrix4x4 m, out float det)
         {
             var a = new float[16]; for (int i = 0; i < 16; i++) a[i] = m[i % 4, i / 4]; // row-major copy
             var inv = new float[16];
@@ -312,7 +312,7 @@ namespace UnityEngine
         }
         public static Matrix4x4 Inverse(Matrix4x4 m)
         {
-            var inv = Det(m, out float det);
+            var inv = Adjugate(m, out float det);
             if (Math.Abs(det) < 1e-20f) return zero;
             var r = new Matrix4x4();
             for (int i = 0; i < 16; i++) r[i % 4, i / 4] = inv[i] / det;
@@ -379,8 +379,8 @@ namespace UnityEngine
     {
         public byte r, g, b, a;
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        static byte B(float f) { return (byte)Math.Round(Mathf.Clamp01(f) * 255f); }
-        public static implicit operator Color32(Color c) { return new Color32(B(c.r), B(c.g), B(c.b), B(c.a)); }
+        static byte ToByte(float f) { return (byte)Math.Round(Mathf.Clamp01(f) * 255f); }
+        public static implicit operator Color32(Color c) { return new Color32(ToByte(c.r), ToByte(c.g), ToByte(c.b), ToByte(c.a)); }
         public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
         public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
     }

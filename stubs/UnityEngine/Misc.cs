@@ -112,7 +112,6 @@ namespace UnityEngine
         }
         internal override void Activate()
         {
-            bool first = !m_awoken;
             base.Activate();
             if (playOnAwake && !m_playing) { m_playing = true; m_paused = false; m_time = 0; }
         }

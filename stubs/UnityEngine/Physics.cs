@@ -116,8 +116,7 @@ namespace UnityEngine
             if (!c.enabled || !c.gameObject.activeInHierarchy) return false;
             float d = c.Intersect(ray);
             if (d < 0 || d > maxDistance) return false;
-            var p = ray.GetPoint(d);
-            hit = new RaycastHit { point = p, distance = d, collider = c, normal = -ray.direction };
+            hit = new RaycastHit { point = ray.GetPoint(d), distance = d, collider = c, normal = -ray.direction };
             return true;
         }
 

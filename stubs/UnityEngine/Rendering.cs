@@ -135,7 +135,7 @@ namespace UnityEngine
         {
             get
             {
-                if (m_mesh != null && !m_instanced) { var m = (Mesh)Object.Instantiate(m_mesh); m.name = m_mesh.name + " Instance"; m_mesh = m; m_instanced = true; }
+                if (m_mesh != null && !m_instanced) { var m = Object.Instantiate(m_mesh); m.name = m_mesh.name + " Instance"; m_mesh = m; m_instanced = true; }
                 else if (m_mesh == null) { m_mesh = new Mesh(); m_instanced = true; }
                 return m_mesh;
             }
