@@ -374,7 +374,8 @@ namespace CinemaDirector
             if (_effectGo != null)
             {
                 // Both objects are destroyed with asset destruction allowed, except a shared art
-                // object of a read-only item. The art object is destroyed only when an instance also exists.
+                // object of a read-only item. The art object is destroyed only when an instance
+                // also exists.
                 DestroyImmediate(_effectGo, true);
                 _effectGo = null;
                 if (!IsNoEditEffect)
