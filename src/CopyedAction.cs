@@ -122,7 +122,7 @@ public class CopyedAction
            skill.SetBeattackEffectStartId(loadedskill.GetBeAttackEffectNextId());
            skill.SetSpawnObjectStartId(loadedskill.GetSpawnObjectNextId());
 
-            // Attacks and spawn objects are renumbered but not appended here.
+            // Attacks and spawn objects are held in actions, so they are appended with the actions.
             loadedskill.effects.AddRange(skill.effects);
             loadedskill.beattackeffects.AddRange(skill.beattackeffects);
             loadedskill.hitzones.AddRange(skill.hitzones);
