@@ -998,7 +998,8 @@ public class UIRichTextList : MonoBehaviour
         // removed from the total so the scroll range stays consistent.
         if (m_listChildren.Count >= m_nMaxChildren)
         {
-            m_nY -= m_listChildren[0].GetMaxHeight();
+            int nRemovedHeight = m_listChildren[0].GetMaxHeight();
+            m_nY -= nRemovedHeight;
             m_listChildren.RemoveAt(0);
 
             if (!m_bAutoScroll)
@@ -1007,7 +1008,7 @@ public class UIRichTextList : MonoBehaviour
                 // stays in view after the removal.
                 if (m_nStartLine > 0)
                 {
-                    m_nStartY -= GetChildMaxHeight(m_nStartLine);
+                    m_nStartY -= nRemovedHeight;
                     m_nStartLine--;
                     SetScrollValue(m_nStartY);
                 }
@@ -1257,8 +1258,7 @@ public class UIRichTextList : MonoBehaviour
 
         if ((e.GetParseType() & (uint)UI_TextParseType.UTPT_URL) > 0) {
             e.SetUrlText(text);
-            // A url ends its line after its first piece. If the url text wraps, only the part that
-            // fits is kept, because the loop breaks after one pass.
+            // A url ends its line after its last piece.
             bChangeLine = true;// 如果是url，解析完成后要换行
         }
         Debug.Log("while");
@@ -1276,12 +1276,11 @@ public class UIRichTextList : MonoBehaviour
             var size = m_uiRichLabel.CalculatePrintedSize(szCalLen);
             Debug.Log("m_uiRichLabel.CalculatePrintedSize(szCalLen)");
             int w = (int)size.x;
-            // The fit test reserves 64 pixels for the indent Draw adds to short lines. The cut
-            // length at 1215 measures to the full width from the current x instead.
+            // The fit test and the cut reserve 64 pixels for the indent Draw adds to short lines.
             int nWidth = GetWidth() - m_nSpaceX - 64;
             if (m_nX + w > nWidth) {
-                callLen = m_uiRichLabel.GetIndexForFixedLength(szCalLen, (GetWidth() - m_nSpaceX - m_nX));
-                Debug.Log("m_uiRichLabel.GetIndexForFixedLength(szCalLen, GetWidth() - m_nSpaceX - m_nX);");
+                callLen = m_uiRichLabel.GetIndexForFixedLength(szCalLen, (nWidth - m_nX));
+                Debug.Log("m_uiRichLabel.GetIndexForFixedLength(szCalLen, nWidth - m_nX);");
                 Debug.Log(callLen);
                 // If nothing fits on the rest of this line, start a new line and retry the same
                 // text from the left edge.
@@ -1319,10 +1318,9 @@ public class UIRichTextList : MonoBehaviour
             // Only the first piece of a run is drawn as new; the continuation pieces are not.
             e.SetNew(false);
             nPos = nPos + callLen;
-            if (bChangeLine == true) {
-                ParseBR();
-                break;
-            }
+        }
+        if (bChangeLine == true && m_CurLine.GetChildSize() > 0) {
+            ParseBR();
         }
     }
 

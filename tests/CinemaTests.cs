@@ -345,6 +345,25 @@ public class CinemaTests
     }
 
     [Fact]
+    public void FlyBombMovesAlongItsCurveAndFixedBombStays()
+    {
+        Start();
+        Curve();
+        var fly = new BombWeaponObject(new Bomb { tracetype = TraceObject.TRACETYPE_FLY, tracecurveid = 77, life = 5 });
+        var still = new BombWeaponObject(new Bomb { tracetype = TraceObject.TRACETYPE_FIXED, tracecurveid = 77, life = 5 });
+        fly.Start(Vector3.up, false, Vector3.zero, 0);
+        still.Start(Vector3.up, false, Vector3.zero, 0);
+        EngineLoop.Frames(10, 0.05f);
+        fly.Update();
+        still.Update();
+
+        Assert.Equal(Vector3.up, still.GetPos());
+        Vector3 pos = fly.GetPos(); // 0.5 s at speed 10, 30 degrees up
+        Assert.Equal(5 * Mathf.Cos(30 * Mathf.Deg2Rad), pos.z, 3);
+        Assert.Equal(1 + 5 * Mathf.Sin(30 * Mathf.Deg2Rad), pos.y, 3);
+    }
+
+    [Fact]
     public void PreviewWithoutAnAnimationItemPutsTheAttackOnTheEnemyAndRunsNoEffect()
     {
         Start();

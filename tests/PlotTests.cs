@@ -22,6 +22,17 @@ public class PlotTests
         return e;
     }
 
+    /// <summary>An object track of the cutscene, and "Hero" with an Animator in its ObjectPool.</summary>
+    static TimeLineObject HeroTrack(PlotCutscene cutscene, out Animator animator)
+    {
+        var pool = new GameObject("ObjectPool");
+        pool.transform.parent = cutscene.transform;
+        var hero = new GameObject("Hero");
+        hero.transform.parent = pool.transform;
+        animator = hero.AddComponent<Animator>();
+        return Node<TimeLineObject>("Objects", Node<GroupObject>("Object", cutscene));
+    }
+
     static void Near(float expected, float actual) { Assert.Equal(expected, actual, 3); }
 
     static void RunUntil(Func<bool> done, float dt = 0.1f, bool waitForLoads = false)
@@ -39,13 +50,8 @@ public class PlotTests
     {
         EngineLoop.Reset();
         var cutscene = Node<PlotCutscene>("Plot", null, 0, 3);
-        var pool = new GameObject("ObjectPool");
-        pool.transform.parent = cutscene.transform;
-        var hero = new GameObject("Hero");
-        hero.transform.parent = pool.transform;
-        var animator = hero.AddComponent<Animator>();
-
-        var objects = Node<TimeLineObject>("Objects", Node<GroupObject>("Object", cutscene));
+        var objects = HeroTrack(cutscene, out var animator);
+        var hero = animator.gameObject;
         var path = Node<PlotEventObjectPath>("Walk", objects, 0, 2);
         path.ObjectName = "Hero";
         path.PathMode = EventBaseTransformPath.PathModeType.Linear;
@@ -98,6 +104,31 @@ public class PlotTests
         cutscene.Play();
         RunUntil(() => cutscene.CurrentTime >= 2.1f);
         Assert.Equal(0.25f, Time.timeScale);
+    }
+
+    [Fact]
+    public void AnimatorSpeedEventsEndOnceAndBeginAgainAfterAScrubBack()
+    {
+        EngineLoop.Reset();
+        var cutscene = Node<PlotCutscene>("Plot", null, 0, 4);
+        var objects = HeroTrack(cutscene, out var animator);
+        var fast = Node<PlotEventAnimatorSpeed>("Fast", objects, 0, 1);
+        fast.ObjectName = "Hero";
+        fast.SpeedValue = 2;
+        var slow = Node<PlotEventAnimatorSpeed>("Slow", objects, 1.5f, 2);
+        slow.ObjectName = "Hero";
+        slow.SpeedValue = 0.5f;
+
+        cutscene.Play();
+        RunUntil(() => cutscene.CurrentTime >= 2.6f);
+        Assert.Equal(0.5f, animator.speed);
+        Assert.Equal((int)PlotElement.PlotElementState.Ended, fast.CurrentState);
+
+        cutscene.Pause();
+        cutscene.Sample(0.2f, 0); // Slow is reset, so it begins again when reached
+        cutscene.Play();
+        RunUntil(() => cutscene.CurrentTime >= 2f);
+        Assert.Equal(0.5f, animator.speed);
     }
 
     const string Story = @"

@@ -460,13 +460,18 @@ end")[0];
         return v.size;
     }
 
-    /// <summary>Each laid-out line as "text|type|colour" of its elements.</summary>
-    static List<string> Lines(UIRichTextList rich)
+    /// <summary>The elements of each laid-out line.</summary>
+    static IEnumerable<IEnumerable<UIRichTextList.UI_TextElement>> Rows(UIRichTextList rich)
     {
         const BindingFlags F = BindingFlags.Instance | BindingFlags.NonPublic;
         var lines = (System.Collections.IList)typeof(UIRichTextList).GetField("m_listChildren", F).GetValue(rich);
-        return lines.Cast<object>().Select(line => string.Join(" ", ((IEnumerable<UIRichTextList.UI_TextElement>)line.GetType().GetField("m_lstElements", F).GetValue(line))
-            .Select(e => e.GetText() + "|" + e.GetParseType() + "|" + e.GetColor().ToString("X8")))).ToList();
+        return lines.Cast<object>().Select(line => (IEnumerable<UIRichTextList.UI_TextElement>)line.GetType().GetField("m_lstElements", F).GetValue(line));
+    }
+
+    /// <summary>Each laid-out line as "text|type|colour" of its elements.</summary>
+    static List<string> Lines(UIRichTextList rich)
+    {
+        return Rows(rich).Select(row => string.Join(" ", row.Select(e => e.GetText() + "|" + e.GetParseType() + "|" + e.GetColor().ToString("X8")))).ToList();
     }
 
     [Fact]
@@ -478,7 +483,7 @@ end")[0];
         rich.Add("<animate=e|1|2,0.1|0.1|0,emote>" + new string('w', 60));
         EngineLoop.Frame();
 
-        Assert.Equal(5, rich.GetLineNum()); // hello | red text face item | voice | emote and 37 w | 23 w
+        Assert.Equal(5, rich.GetLineNum()); // hello | red text face item | voice | emote and 30 w | 30 w
         Assert.Equal("hellored text  item" + new string('w', 60), rich.GetComponentInChildren<UIRichLabel2>().text);
         Assert.Equal(8, Verts<UIRichSprite2>(rich)); // the image and the url's HPLink background
         Assert.Equal(8, Verts<UIRichVoiceSprite>(rich)); // bubble and speaker icon
@@ -524,12 +529,36 @@ end")[0];
     }
 
     [Fact]
-    public void RichTextHistoryIsCapped()
+    public void RichTextHistoryIsCappedAndKeepsTheViewOnItsLine()
     {
         Reset();
         var rich = RichText(out _);
-        rich.Add(string.Concat(Enumerable.Repeat("x<br>", 310)));
+        rich.SetAutoScroll(false);
+        rich.Add("<image01=head>" + string.Concat(Enumerable.Range(1, rich.GetMaxChildren() - 1).Select(i => "<br>L" + i)));
+        rich.SendMessage("OnSelect", true);
+        rich.SendMessage("OnDrag", new Vector2(0f, 65 + 4 * 21)); // the image row, then 4 text rows
+        EngineLoop.Frame();
+        var label = rich.GetComponentInChildren<UIRichLabel2>();
+        Assert.StartsWith("L5L6", label.text);
+
+        rich.Add("new"); // the image row is dropped
         Assert.Equal(rich.GetMaxChildren(), rich.GetLineNum());
+        Assert.StartsWith("L5L6", label.text);
+    }
+
+    [Fact]
+    public void RichTextWrapsInsideTheWidthAndKeepsAWrappedLinkWhole()
+    {
+        Reset();
+        var rich = RichText(out var clicks);
+        rich.Add("<image01=head>" + new string('a', 100));
+        rich.Add("<url=31234:99>" + new string('k', 50) + "</url>");
+        EngineLoop.Frame();
+
+        Assert.All(Rows(rich).SelectMany(row => row), e => Assert.True(e.GetOffsetX() + e.GetRenderWidth() <= rich.m_nMaxWidth));
+        Assert.Equal(new[] { 37, 13 }, Rows(rich).Skip(3).Select(row => Assert.Single(row).GetText().Length)); // the whole link, then no empty row
+        Press(rich, 100f, 33 + 3 * 21 + 10); // the link's second row: the image row advances 33, then three text rows
+        Assert.Equal(50, Assert.Single(clicks).strUrlText.Length);
     }
 
     [Fact]

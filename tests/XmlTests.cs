@@ -294,7 +294,7 @@ public class CopyedActionTests
         var pasted = (Skill.SkillAction)copy.Prase(new SkillConfig.ShowAction(null, to));
 
         Assert.Equal(2, pasted.GetBeAttackEffectById(2).defencereffectid);
-        Assert.Equal(2, pasted.GetAttackById(1).hitzoneid);
+        Assert.Equal((2, 2), (pasted.GetAttackById(1).hitzoneid, pasted.GetAttackById(1).beattackeffectid));
         var fly = Assert.Single(pasted.GetFlyWeapons());
         Assert.Equal((2, 2), (fly.effectid, fly.beattackeffectid));
     }

@@ -10,8 +10,8 @@ namespace CinemaDirector
     {
         public enum EBombType
         {
-            Fixed,
             Fly,
+            Fixed,
         }
 
         private Vector3 m_vecStartPos = new Vector3(0, 0, 0);

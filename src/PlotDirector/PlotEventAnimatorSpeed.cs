@@ -49,10 +49,11 @@ namespace PlotDirector
         }
 
         /// <summary>
-        /// Restores 1 rather than the speed the animator had before. It does not call base.End.
+        /// Restores 1 rather than the speed the animator had before.
         /// </summary>
         public override void End()
         {
+            base.End();
             if (targetAnimator)
             {
                 targetAnimator.speed = 1f;
@@ -73,6 +74,7 @@ namespace PlotDirector
 
         public override void Reset()
         {
+            base.Reset();
             if (targetAnimator)
             {
                 targetAnimator.speed = 1f;

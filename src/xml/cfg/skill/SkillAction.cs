@@ -226,8 +226,7 @@ namespace xml.cfg.skill
 		}	
 		
 		/// <summary>
-		/// Renumbers like SetEffectStartId. Only the fly weapon references are carried to the new
-		/// ids here.
+		/// Renumbers like SetEffectStartId, and points attacks and fly weapons at the new ids.
 		/// </summary>
 		public void SetBeattackEffectStartId(int startid)
 		{
@@ -240,6 +239,13 @@ namespace xml.cfg.skill
 			{
 				int previd=beattackeffect.id;
 				beattackeffect.id=current;
+				foreach(Attack a in this.GetAttacks())
+				{
+					if(a.beattackeffectid==previd && moved.Add(a))
+					{
+						a.beattackeffectid=current;
+					}
+				}
 				foreach(FlyWeapon flyweapon in this.GetFlyWeapons())
 				{
 					if(flyweapon.beattackeffectid==previd && moved.Add(flyweapon))
