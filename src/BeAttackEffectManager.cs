@@ -12,11 +12,12 @@ public  class BeAttackEffectManager
 
 	public void Update()
 	{
-		// Instances stay in the list after they die; only Update is called on them here.
+		// An instance is dropped once it is dead, after the update that removed its effects.
 		foreach(BeAttackEffectInst inst in m_BeAttackEffectInst)
 		{
 			inst.Update();
 		}
+		m_BeAttackEffectInst.RemoveAll(inst => inst.IsDead());
 	}
 
 	/// <summary>

@@ -166,14 +166,18 @@ public class UIListView : MonoBehaviour {
     }
 
     /// <summary>
-    /// With no widgets, nothing changes, itemCount included.
+    /// With no widgets, nothing changes, itemCount included. A widget is deleted only once
+    /// itemCount no longer exceeds the widget count.
     /// </summary>
     public void RemoveItem()
     {
         if (uiList.Count > 0)
         {
-            UIListItem item = uiList.GetItemByIndex(uiList.Count-1);
-            uiList.DelListItem(item);
+            if (itemCount <= uiList.Count)
+            {
+                UIListItem item = uiList.GetItemByIndex(uiList.Count-1);
+                uiList.DelListItem(item);
+            }
             ResetAllItem();
             itemCount -= 1;
         }
@@ -181,8 +185,7 @@ public class UIListView : MonoBehaviour {
 
     public void ResetNumberOfItem(int number)
     {
-        // This compares number against the widget count, not against itemCount.
-        int oldNum = uiList.Count;
+        int oldNum = itemCount;
         if (number > oldNum)
         {
             for (int i = 0; i < number - oldNum; i++)

@@ -1572,10 +1572,19 @@ public class UIRichTextList : MonoBehaviour
             return;
         }
         string[] strStr = strData.Split(',');
-        // The value must be "id,number". A missing second part or a non-numeric part throws here,
-        // since there is no catch.
-        ulong uVoiceId = Convert.ToUInt64(strStr[0]);
-        int nValue = Convert.ToInt32(strStr[1]);
+        // The value is "id,number". A missing or non-numeric part is logged, and it and any part
+        // after it stay 0, as other tag values do.
+        ulong uVoiceId = 0;
+        int nValue = 0;
+        try
+        {
+            uVoiceId = Convert.ToUInt64(strStr[0]);
+            nValue = Convert.ToInt32(strStr[1]);
+        }
+        catch (Exception err)
+        {
+            Debug.Log(err.ToString());
+        }
         // The voice width grows 10 per unit of the second value, clamped to 150..400. For example,
         // 3 gives 130, raised to 150; 10 gives 200; 40 gives 500, lowered to 400.
         int nWidth = 100 + nValue * 10 > 150 ? 100 + nValue * 10 : 150;//扬声器图片默认宽度

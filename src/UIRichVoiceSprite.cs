@@ -54,7 +54,10 @@ public class UIRichVoiceSprite : UIWidget
 			return;
 		}
 
-		long voiceId = (long)Convert.ToUInt64(strVoice.Split(',')[0]);
+		// An id that does not parse is 0, as UIRichTextList.ParseVoice leaves it.
+		ulong parsedId;
+		ulong.TryParse(strVoice.Split(',')[0], out parsedId);
+		long voiceId = (long)parsedId;
 		AddQuad(x, y, nWidth, nHeight, "voice_bg", color);
 
 		int nIcon = nHeight * 3 / 5;

@@ -77,14 +77,14 @@ public class playtest : MonoBehaviour {
 				gfx.Translate(forward*Time.deltaTime*flySpeed);
 			}
 		}
-		// Without fly, the effect is placed on the linked object, or on this object when
+		// Without fly, a spawned effect is placed on the linked object, or on this object when
 		// linkName is empty.
-		else if(!ExtendedString.IsNullOrEmpty(linkName))
+		else if(gfx != null && !ExtendedString.IsNullOrEmpty(linkName))
 		{
 			gfx.position = goaltemp.transform.position;
 			gfx.rotation = goaltemp.transform.rotation;
 		}
-		else
+		else if(gfx != null)
 		{
 			gfx.transform.position = this.transform.position;
 			gfx.transform.rotation = this.transform.rotation;

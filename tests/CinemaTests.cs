@@ -325,6 +325,8 @@ public class CinemaTests
         Assert.NotNull(spawned);
         Assert.True(spawned == null);   // destroyed after its duration
         Assert.Equal(0, fx.childCount);
+        var held = typeof(BeAttackEffectManager).GetField("m_BeAttackEffectInst", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        Assert.Empty((System.Collections.ICollection)held.GetValue(BeAttackEffectManager.Instance)); // a dead hit is dropped
     }
 
     [Theory]

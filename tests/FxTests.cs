@@ -699,6 +699,12 @@ public class FxTests
 		var from = second.position;
 		EngineLoop.Frames(10, 0.1f);
 		Near(from + new Vector3(0, 0, 10), second.position, 0.01f);
+
+		var errors = new List<string>();
+		Application.logMessageReceived += (msg, stack, type) => { if (type == LogType.Exception) errors.Add(msg); };
+		Obj("bench without an effect").AddComponent<playtest>();
+		EngineLoop.Frames(2, 0.1f);
+		Assert.Empty(errors);
 	}
 
 	// ---- Editor helpers ----

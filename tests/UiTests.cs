@@ -299,7 +299,8 @@ public class UiTests
     public void ListViewWidgetsShowTheirOwnRows()
     {
         var shown = new Dictionary<UIListItem, int>();
-        var items = ListView(10, (item, slot, real) => shown[item] = real, out var scroll).GetComponent<UIList>();
+        var view = ListView(10, (item, slot, real) => shown[item] = real, out var scroll);
+        var items = view.GetComponent<UIList>();
         foreach (float dx in new[] { 0f, -100f, -100f, -100f, -100f, -100f, 100f, 100f, 100f, 100f, 100f })
         {
             scroll.MoveRelative(new Vector3(dx, 0f, 0f));
@@ -309,6 +310,13 @@ public class UiTests
                 Assert.Equal(Mathf.RoundToInt(item.transform.localPosition.x / 100f), shown.GetValueOrDefault(item, -1));
             }
         }
+        // More rows than widgets: the total is what was asked for, and a removal keeps every widget.
+        view.ResetNumberOfItem(12);
+        Assert.Equal((12, 6), (view.itemCount, view.GetItemNum()));
+        view.RemoveItem();
+        Assert.Equal((11, 6), (view.itemCount, view.GetItemNum()));
+        view.ResetNumberOfItem(3);
+        Assert.Equal((3, 3), (view.itemCount, view.GetItemNum()));
     }
 
     [Theory]
@@ -520,6 +528,7 @@ end")[0];
     [InlineData("<url=71>v</url>x", "v|16|FFFFFFFF;x|0|FFFFFFFF")]
     [InlineData("<edge=FF000000><line=1FF00FF00><align>t", "t|200|FFFFFFFF")]
     [InlineData("a<b>c<", "a|0|FFFFFFFF >c|0|FFFFFFFF")] // a short tag is skipped with the character after its "<"
+    [InlineData("a<voice=x>b", "a|0|FFFFFFFF |512|FFFFFFFF b|0|FFFFFFFF")] // a voice value that does not parse: id 0
     public void RichTextMarkupParsesEachTag(string markup, string expected)
     {
         Reset();
