@@ -9,15 +9,17 @@ public  class BeAttackEffectManager
 	public static readonly BeAttackEffectManager Instance = new BeAttackEffectManager();
 
 	List<BeAttackEffectInst> m_BeAttackEffectInst = new List<BeAttackEffectInst>();
+	List<BeAttackEffectInst> m_DeadInst = new List<BeAttackEffectInst>();
 
 	public void Update()
 	{
-		// An instance is dropped once it is dead, after the update that removed its effects.
+		// A dead instance gets one more update, which destroys what it showed, and is then dropped.
 		foreach(BeAttackEffectInst inst in m_BeAttackEffectInst)
 		{
 			inst.Update();
 		}
-		m_BeAttackEffectInst.RemoveAll(inst => inst.IsDead());
+		m_BeAttackEffectInst.RemoveAll(m_DeadInst.Contains);
+		m_DeadInst = m_BeAttackEffectInst.FindAll(inst => inst.IsDead());
 	}
 
 	/// <summary>

@@ -325,6 +325,10 @@ public class CinemaTests
         Assert.NotNull(spawned);
         Assert.True(spawned == null);   // destroyed after its duration
         Assert.Equal(0, fx.childCount);
+        effect.Duration = 0f; // born and dead within one update: still destroyed
+        BeAttackEffectManager.Instance.Add(item);
+        for (int i = 0; i < 14; i++) { EngineLoop.Frame(0.05f); BeAttackEffectManager.Instance.Update(); }
+        Assert.Equal(0, fx.childCount);
         var held = typeof(BeAttackEffectManager).GetField("m_BeAttackEffectInst", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         Assert.Empty((System.Collections.ICollection)held.GetValue(BeAttackEffectManager.Instance)); // a dead hit is dropped
     }
